@@ -1,9 +1,6 @@
 using DevExpress.XtraEditors;
-using Mutabakat.Design;
-using Mutabakat.Trial_DS;
 using MutabakatDAL.CtClass;
 using MutabakatDAL.Helpers;
-using MutabakatDAL.Helpers.MssqlMethods;
 using MutabakatDAL.Helpers.SqlNative;
 using MutabakatDAL.Helpers.SqlNative.Repositories;
 using System;
@@ -108,7 +105,7 @@ namespace Mutabakat
                     // cid: references resolve only inside the mail's MIME parts, so the PDF copy
                     // gets full file paths for the logo and signature instead.
                     var topla2 = mailContent.Replace("${FirmaLogosu}", $"<img src='{Methods.GetFullPath(firmalogosu)}' />").Replace("${FirmaImzasi}", $"<img src='{Methods.GetFullPath(imza)}' />");
-                    attachList.Add(new Attachment(FileHelper.HtmlToPdf(topla2, 150, 150, 50, 50)));
+                    attachList.Add(new Attachment(Methods.HtmlToPdf(topla2, 150, 150, 50, 50)));
                 }
                 // Id is the log row Guid; Id2 and Id3 are server and company names hex-encoded by
                 // Sifrele. The font size is formatted with "#.#" and the comma swapped for a dot
@@ -233,7 +230,7 @@ namespace Mutabakat
                         {
                             repo.AddParameter(new SqlParameter("@Guid", _Guid));
                             var objScalar = string.Format(" SET {0} = @{1}", "Durumu", "Durumu");
-                            repo.AddParameter(new SqlParameter("@Durumu", MutabakatGonderimTipi.Gonderildi.GetEnumDescription()));
+                            repo.AddParameter(new SqlParameter("@Durumu", MutabakatGonderimTipi.MailGonderildi.GetEnumDescription()));
                             // The HTML is stored only when it is non-empty and the
                             // attachment-approval setting is on.
                             if (!string.IsNullOrEmpty(htmlChange) && _eSessions.ce_BildirimMailEkineOnay)
@@ -247,7 +244,7 @@ namespace Mutabakat
                             if (objReturn == null || (int)objReturn <= 0)
                                 return new ctReturn()
                                 {
-                                    SonucTuru = SonucTuru.Hatali,
+                                    SonucTuru = SonucTuru.Hata,
                                     Mesaj = "Mail gönderilemedi. Veritabanına gönderildi olarak işaretlenemedi.",
                                     ExtraData = statusReturn.Detay
                                 };
@@ -268,7 +265,7 @@ namespace Mutabakat
                                 LogSil(_Guid);
                                 return new ctReturn()
                                 {
-                                    SonucTuru = SonucTuru.Hatali,
+                                    SonucTuru = SonucTuru.Hata,
                                     Mesaj = $"Mail gönderilemedi.{statusReturn.Mesaj}-{statusReturn.Detay}",
                                     ExtraData = statusReturn.Detay
                                 };
@@ -306,7 +303,7 @@ namespace Mutabakat
                 LogSil(_Guid);
                 return new ctReturn()
                 {
-                    SonucTuru = SonucTuru.Hatali,
+                    SonucTuru = SonucTuru.Hata,
                     Mesaj = $"Hata: {ex.Message}",
                 };
             }

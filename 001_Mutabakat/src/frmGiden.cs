@@ -662,7 +662,7 @@ namespace Mutabakat
                     // logo and signature embedded.
                     if (isEvrakGerekli)
                     {
-                        string pdfPath = FileHelper.HtmlToPdf(MailIcerik, 150, 150, 50, 50);
+                        string pdfPath = Methods.HtmlToPdf(MailIcerik, 150, 150, 50, 50);
                         Attachment pdf = new Attachment(pdfPath);
 
                         mail.Attachments.Add(pdf);
@@ -952,7 +952,7 @@ namespace Mutabakat
 
                     if (isEvrakGerekli)
                     {
-                        string pdfPath = FileHelper.HtmlToPdf(MailIcerik, 200, 500, 50, 50);
+                        string pdfPath = Methods.HtmlToPdf(MailIcerik, 200, 500, 50, 50);
                         mail.Attachments.Add(new Attachment(pdfPath));
 
                         mail.Body = "Şirketimiz ile Cari Hesap mutabakatı ile ilgili  dosya ektedir." + MutabakatDAL.Helpers.Methods.GetMailFooterContent();

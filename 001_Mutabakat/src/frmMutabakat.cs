@@ -126,13 +126,13 @@ namespace Mutabakat
                                         text.IndexOf("LisansKey" + Convert.ToChar(6) + Convert.ToChar(6) + Convert.ToChar(6)) -
                                         text.IndexOf(sdas) - 7);
 
-                                if (CryptoHelper.Sifrele(frmLisans.getMac()) == lisansSerialS &
-                                    CryptoHelper.Sifrele(frmLisans.GetVolumeSerial("c")) == volumeSerial)
+                                if (Extensions.Sifrele(frmLisans.getMac()) == lisansSerialS &
+                                    Extensions.Sifrele(frmLisans.GetVolumeSerial("c")) == volumeSerial)
                                 {
                                     Program._netsis = true;
                                 }
-                                else if (CryptoHelper.Sifrele(frmLisans.getClientMac()) == lisansSerialS
-                                         & CryptoHelper.Sifrele(frmLisans.GetClientVolumeSerial()) == volumeSerial)
+                                else if (Extensions.Sifrele(frmLisans.getClientMac()) == lisansSerialS
+                                         & Extensions.Sifrele(frmLisans.GetClientVolumeSerial()) == volumeSerial)
                                 {
                                     Program._netsis = true;
                                 }
@@ -819,15 +819,15 @@ namespace Mutabakat
             UIClass.LoadingPanel("Form açılıyor");
             var frms = MdiChildren.OfType<frmGonderilmisMutabakatlar>().ToList();
 
-            if (!frms.Any(b => b._formTipi == MutabakatTipi.BaFormu))
+            if (!frms.Any(b => b._formTipi == MutabakatTipi.BaBs))
             {
-                var frm = new frmGonderilmisMutabakatlar(MutabakatTipi.BaFormu);
+                var frm = new frmGonderilmisMutabakatlar(MutabakatTipi.BaBs);
                 frm.MdiParent = this;
                 frm.Show();
             }
             else
             {
-                frms.First(b => b._formTipi == MutabakatTipi.BaFormu).Activate();
+                frms.First(b => b._formTipi == MutabakatTipi.BaBs).Activate();
             }
 
             UIClass.LoadingPanel(false);
@@ -970,15 +970,15 @@ namespace Mutabakat
             UIClass.LoadingPanel("Form açılıyor");
             var frms = MdiChildren.OfType<frmGonderilmisMutabakatlar>().ToList();
 
-            if (!frms.Any(b => b._formTipi == MutabakatTipi.Cari))
+            if (!frms.Any(b => b._formTipi == MutabakatTipi.CariHesap))
             {
-                var frm = new frmGonderilmisMutabakatlar(MutabakatTipi.Cari);
+                var frm = new frmGonderilmisMutabakatlar(MutabakatTipi.CariHesap);
                 frm.MdiParent = this;
                 frm.Show();
             }
             else
             {
-                frms.First(b => b._formTipi == MutabakatTipi.Cari).Activate();
+                frms.First(b => b._formTipi == MutabakatTipi.CariHesap).Activate();
             }
 
             UIClass.LoadingPanel(false);

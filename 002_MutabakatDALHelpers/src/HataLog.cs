@@ -21,3 +21,34 @@ namespace MutabakatDAL.Helpers
             void Yaz(string tanimlayiciYazi, Exception ex);
         }
     }
+
+namespace MutabakatDAL.Helpers
+{
+    /// <summary>
+    /// Hata kayıtlarını programın klasöründeki HataLog.txt dosyasına (HataLogYazTuru.TextFile) ekler.
+    /// </summary>
+    public class Log : ILog
+    {
+        public static ILog Instance { get; } = new Log();
+
+        private static readonly object kilit = new object();
+
+        public HataLogYazTuru YazTuru => HataLogYazTuru.TextFile;
+
+        public void Yaz(string logMessage)
+        {
+            lock (kilit)
+                System.IO.File.AppendAllText(System.IO.Path.Combine(FileOperation.GetExePath(), "HataLog.txt"), $"{DateTime.Now:dd.MM.yyyy HH:mm:ss} {logMessage}{Environment.NewLine}");
+        }
+
+        public void Yaz(Exception ex)
+        {
+            Yaz(ex.GetExceptionDetailMessage());
+        }
+
+        public void Yaz(string tanimlayiciYazi, Exception ex)
+        {
+            Yaz(tanimlayiciYazi + " " + ex.GetExceptionDetailMessage());
+        }
+    }
+}

@@ -11,7 +11,7 @@ using System.Linq;
 using System.Reflection;
 using System.Security.Principal;
 using System.Text;
-using static MutabakatDAL.CtClass;
+using MutabakatDAL.CtClass;
 
 namespace MutabakatDAL.Helpers
 {
@@ -298,7 +298,7 @@ namespace MutabakatDAL.Helpers
                             // empty.
                             kimlikText = strLine.Substring(0, strLine.IndexOf((char)5));
 
-                            cariKod = CryptoHelper.SifreCoz(kimlikText);
+                            cariKod = Extensions.SifreCoz(kimlikText);
                             objReader.Dispose();
                             objReader.Close();
                         }

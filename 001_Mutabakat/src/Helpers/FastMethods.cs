@@ -1751,10 +1751,10 @@ namespace Mutabakat.Helpers
                             "           ,@UserType) ",
                             con);
                     checkLog.Parameters.Add("@UserName", SqlDbType.NVarChar, 50).Value = "admin";
-                    // The row stores the output of CryptoHelper.Sifrele, not the text passed to
+                    // The row stores the output of Extensions.Sifrele, not the text passed to
                     // it.
                     checkLog.Parameters.Add("@PasswordEnc", SqlDbType.NVarChar, 200).Value =
-                        CryptoHelper.Sifrele("admin");
+                        Extensions.Sifrele("admin");
                     checkLog.Parameters.Add("@UserType", SqlDbType.Int).Value = 1;
                     checkLog.ExecuteNonQuery();
                     checkLog.Dispose();

@@ -37,7 +37,10 @@ namespace MutabakatDAL.CtClass
         Hata = 2,
 
         [Description("Bilgi")]
-        Bilgi = 3
+        Bilgi = 3,
+
+        [Description("Onaysız")]
+        Onaysiz = 4
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace MutabakatDAL.Helpers.SqlNative.Models
     /// Data holder with no logic. Amounts and SonTarih are nullable, so a missing value stays null
     /// instead of zero or MinValue; every string member defaults to null as well.
     /// </summary>
-    public class f_Lannezo_Fnc_Mutabakat_CariHareket
+    public class f_Lannezo_Mutabakat_CariHareket
     {
         public string CariKodu { get; set; }
         public string CariAdi { get; set; }

@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using DevExpress.XtraRichEdit.Fields;
 using DevExpress.XtraRichEdit.Model;
 using MutabakatDAL.Helpers.SqlNative.Connection;
-using MutabakatDAL.Helpers.SqlNative.Extensions;
 
 namespace MutabakatDAL.Helpers.SqlNative.Repositories
 {

@@ -1,0 +1,30 @@
+namespace MutabakatDAL.Helpers.SqlNative
+{
+    /// <summary>
+    /// SQL metnine adıyla giren tablo ve kolon adları.
+    /// </summary>
+    public enum Tables
+    {
+        _Lannezo_Mutabakat_Log
+    }
+
+    public enum Columns
+    {
+        SubeKodu
+    }
+}
+
+namespace MutabakatDAL.Helpers
+{
+    /// <summary>
+    /// _Lannezo_Mutabakat_Parametreler tablosuna sonradan eklenen kolonların adları.
+    /// </summary>
+    public enum TableColumns
+    {
+        ce_DovizliTabloKullan,
+        txt_DovizliTabloFiltresi,
+        ce_BildirimMailEkineOnay,
+        ce_BildirimMailiOnay,
+        ce_BagliCarileriTekGoster
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+
+namespace Mutabakat.Tests
+{
+    /// <summary>
+    /// tests/run.sh'ın başlattığı yerel sunuculara ortam değişkenleriyle ulaşılır.
+    /// </summary>
+    public static class TestOrtami
+    {
+        public static string SmtpHost => "127.0.0.1";
+        public static int SmtpPort => int.Parse(Environment.GetEnvironmentVariable("MUTABAKAT_SMTP_PORT") ?? "2525");
+        public static string MailKlasoru => Environment.GetEnvironmentVariable("MUTABAKAT_MAILDIR") ?? "/tmp/mutabakat-maildir";
+
+        /// <summary>Konusu verilen metni içeren mesajı gelene kadar bekler ve ham metnini döner.</summary>
+        public static string MailBekle(string konu)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                var yeni = Path.Combine(MailKlasoru, "new");
+                if (Directory.Exists(yeni))
+                {
+                    var bulunan = Directory.GetFiles(yeni).Select(File.ReadAllText).FirstOrDefault(m => m.Contains(konu));
+                    if (bulunan != null) return bulunan;
+                }
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+    }
+}
