@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraWaitForm;
-using MutabakatDAL.ClassVeri;
 using System.Data.SqlClient;
 
 namespace Mutabakat

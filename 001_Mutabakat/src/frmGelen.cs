@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using MutabakatDAL.CommonModel;
 using MutabakatDAL.Helpers;
 using System;
 using System.IO;

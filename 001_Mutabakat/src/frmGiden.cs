@@ -1,4 +1,3 @@
-using Mutabakat.XLSExport;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -651,7 +651,7 @@ namespace Mutabakat
 
         private void ShowLoginForm()
         {
-            var frm = new frmLogin();
+            var frm = new frmSirketAyarla();
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 try

@@ -142,7 +142,7 @@ namespace Mutabakat
                 
                 ConfigUpdate();
 
-                if (frmMutabakat.HepAdminKal == false && IsUserTableRenewed)
+                if (frmMutabakat.HepAdminKal == false && FastMethods.IsUserTableRenewed)
                     MessageBox.Show("Uygulamaya bundan sonra kullanıcı adı ve şifre ile giriş yapabileceksiniz." +
                         "\nBaşlangıç için hesap bilgileri:\n\nKullanıcı Adı: admin\nŞifre: admin\n\nBu bilgileri ve diğer kullanıcı bilgilerini üst veya sol menüden \"Kullanıcı Yönetimi\" ekranından düzenleyebilirsiniz.",
                         "Kullanıcı Girişi Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
