@@ -15,7 +15,7 @@ trap stop EXIT
 
 dotnet build Mutabakat.sln -nologo -v q || exit 1
 
-mkdir -p "$MUTABAKAT_MAILDIR"
+mkdir -p "$MUTABAKAT_MAILDIR"/{tmp,new,cur}
 /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$MUTABAKAT_SMTP_PORT -c aiosmtpd.handlers.Mailbox "$MUTABAKAT_MAILDIR" &
 PIDS+=($!)
 if [ -f stubs/SqlServer/bin/Debug/net48/SqlServer.exe ]; then

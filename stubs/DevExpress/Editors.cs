@@ -231,7 +231,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() { box.Multiline = true; box.AcceptsReturn = true; box.ScrollBars = ScrollBars.Both; box.WordWrap = false; }
+        public MemoEdit() { box.AutoSize = false; box.Multiline = true; box.AcceptsReturn = true; box.ScrollBars = ScrollBars.Both; box.WordWrap = false; }
         protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)props;
     }
@@ -252,12 +252,34 @@ namespace DevExpress.XtraEditors
             var list = Properties.Buttons.Count > 0 ? Properties.Buttons : new List<EditorButton> { new EditorButton(DefaultKind) };
             foreach (var eb in list)
             {
-                var b = new Button { Text = eb.Kind == ButtonPredefines.Combo ? "▾" : "…", Dock = DockStyle.Right, Width = 20, TabStop = false, FlatStyle = FlatStyle.Flat };
-                b.FlatAppearance.BorderSize = 0;
+                var b = new GlyphButton { Kind = eb.Kind, TabStop = false };
                 var kept = eb;
                 b.Click += (s, e) => OnButtonClick(kept);
                 buttons.Add(b);
                 Controls.Add(b);
+            }
+            PerformLayout();
+        }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (box == null) return;
+            box.Dock = DockStyle.None;
+            int x = ClientSize.Width;
+            foreach (var b in buttons) { x -= 18; b.SetBounds(x, 0, 18, ClientSize.Height); }
+            box.SetBounds(0, 0, Math.Max(10, x), ClientSize.Height);
+        }
+        class GlyphButton : Button
+        {
+            public ButtonPredefines Kind;
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                int cx = Width / 2, cy = Height / 2;
+                if (Kind == ButtonPredefines.Combo)
+                    e.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) });
+                else
+                    for (int i = -1; i <= 1; i++) e.Graphics.FillRectangle(SystemBrushes.ControlText, cx + i * 4 - 1, cy, 2, 2);
             }
         }
         protected virtual ButtonPredefines DefaultKind => ButtonPredefines.Ellipsis;
@@ -286,7 +308,8 @@ namespace DevExpress.XtraEditors
         /// <summary>A list popup: picking an entry calls pick with its index.</summary>
         protected Control ListPopup(IList<string> items, int selected, Action<int> pick)
         {
-            var lb = new ListBox { IntegralHeight = false, Width = Math.Max(Width, 120), Height = Math.Min(200, Math.Max(1, items.Count) * 16 + 6) };
+            var lb = new ListBox { IntegralHeight = false, Font = Font, Width = Math.Max(Width, 120) };
+            lb.Height = Math.Min(240, Math.Max(1, items.Count) * lb.ItemHeight + 6);
             foreach (var i in items) lb.Items.Add(i);
             if (selected >= 0 && selected < items.Count) lb.SelectedIndex = selected;
             void Done() { if (lb.SelectedIndex >= 0) pick(lb.SelectedIndex); ClosePopup(); }
@@ -447,7 +470,7 @@ namespace DevExpress.XtraEditors
         protected override void OnResize(EventArgs e) { base.OnResize(e); LayoutItems(); }
         void LayoutItems()
         {
-            int n = panel.Controls.Count;
+            int n = panel?.Controls.Count ?? 0;
             if (n == 0) return;
             bool across = Width >= Height * 2;
             for (int i = 0; i < n; i++)

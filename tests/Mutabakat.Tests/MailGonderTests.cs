@@ -26,6 +26,9 @@ namespace Mutabakat.Tests
             Assert.Contains("Disposition-Notification-To: okundu@firma.test", mail);
             Assert.Contains("denetim@firma.test", mail.Substring(mail.IndexOf("X-RcptTo", StringComparison.Ordinal)));
             Assert.DoesNotContain("Bcc:", mail);
+            var govde = TestOrtami.Govde(mail);
+            Assert.StartsWith("<p>Bakiye mutabakatı</p>", govde);
+            Assert.Contains("Mutabakat&#39; uygulaması tarafından", govde);
         }
 
         [Fact]

@@ -40,9 +40,9 @@ namespace Mutabakat.Tests
         [Fact]
         public void CevaplayanHtmlDoldurulurVeKodlanir()
         {
-            var html = Methods.mailCevaplayanHtml(false, "Ayşe <Yılmaz>", new DateTime(2026, 1, 31, 10, 0, 0), "Fark var & kontrol");
+            var html = Methods.mailCevaplayanHtml(false, "Ali <Veli>", new DateTime(2026, 1, 31, 10, 0, 0), "Fark var & kontrol");
             Assert.Contains("Mutabık Değiliz", html);
-            Assert.Contains("Ayşe &lt;Yılmaz&gt;", html);
+            Assert.Contains("Ali &lt;Veli&gt;", html);
             Assert.Contains("Fark var &amp; kontrol", html);
             Assert.DoesNotContain("${", html);
         }

@@ -29,5 +29,12 @@ namespace Mutabakat.Tests
             }
             return null;
         }
+
+        /// <summary>Tek parçalı, base64 kodlu HTML gövdeyi çözer.</summary>
+        public static string Govde(string mail)
+        {
+            var ayrac = mail.IndexOf("\n\n", StringComparison.Ordinal);
+            return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(ayrac + 2).Replace("\n", "").Replace("\r", "")));
+        }
     }
 }

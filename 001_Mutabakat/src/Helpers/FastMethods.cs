@@ -35,9 +35,9 @@ namespace Mutabakat.Helpers
             // only that all three calls returned.
             try
             {
-                ScriptCreateUpdate(ScriptList.CariHar);
-                ScriptCreateUpdate(ScriptList.CariHarDovizli);
-                ScriptCreateUpdate(ScriptList.CariHarRaporlama);
+                ScriptCreateUpdate(ScriptList._Lannezo_Fnc_Mutabakat_CariHareket);
+                ScriptCreateUpdate(ScriptList._Lannezo_Fnc_Mutabakat_CariHareket_AltCariler);
+                ScriptCreateUpdate(ScriptList._Lannezo_Fnc_Mutabakat_CariHareket_AltCarilerListesi);
                 return true;
             }
             catch (Exception)
@@ -326,11 +326,11 @@ namespace Mutabakat.Helpers
                 conn.Open();
 
                 // The function name comes from the enum member name, so
-                // ScriptList.CariHarRaporlama must be spelled exactly like the SQL function. Only
+                // ScriptList._Lannezo_Fnc_Mutabakat_CariHareket_AltCarilerListesi must be spelled exactly like the SQL function. Only
                 // the arguments are passed as parameters.
                 command =
                     new SqlCommand(
-                        $"SELECT * FROM dbo.{ScriptList.CariHarRaporlama} (@BazTarihi, @Sifirlar, @KacAy, @SUBEKODU, @MERKEZSUBEOLARAKCALIS, @CariKodu)",
+                        $"SELECT * FROM dbo.{ScriptList._Lannezo_Fnc_Mutabakat_CariHareket_AltCarilerListesi} (@BazTarihi, @Sifirlar, @KacAy, @SUBEKODU, @MERKEZSUBEOLARAKCALIS, @CariKodu)",
                         conn); //SqlParametresi ekleniyor
                 // Same last-second-of-month end point as in BirdenFazlaDoviziHareketleriGetir.
                 command.Parameters.AddWithValue("@BazTarihi", bazTarihi.AyinSonGunu().AddDays(1).AddSeconds(-1));

@@ -1,0 +1,146 @@
+-- Seed of the SQL Server stand-in (test data only): the ERP's master catalog NETSIS and one company catalog
+-- ORNEK2024 with the ERP tables the program and its scripts read. Run once through the stand-in itself on first start.
+-- Like the ERP, texts store Turkish letters as their Latin-1 look-alikes (Ð Þ Ý ð þ ý); dbo.TRK maps them back.
+CREATE DATABASE NETSIS;
+USE NETSIS;
+CREATE TABLE [dbo].[SIRKETLER30] ([SIRKET] [varchar](30) NOT NULL PRIMARY KEY, [ACIKLAMA] [varchar](100) NULL, [KAYITTARIHI] [datetime] NULL);
+INSERT INTO [dbo].[SIRKETLER30] ([SIRKET], [ACIKLAMA], [KAYITTARIHI]) VALUES ('ORNEK2024', 'Örnek Ticaret A.Þ.', '2024-01-02');
+-- company registry of the add-on in the master catalog (present on installed systems)
+CREATE TABLE [dbo].[_Lannezo_Mutabakat_tblSirketler] ([Id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [SirketAdi] [varchar](50) NULL);
+
+CREATE DATABASE ORNEK2024;
+USE ORNEK2024;
+
+CREATE TABLE [dbo].[TBLSUBELER] ([SUBE_KODU] [smallint] NOT NULL PRIMARY KEY, [ISLETME_KODU] [smallint] NULL, [UNVAN] [varchar](100) NULL,
+    [MERKEZMI] [char](1) NULL, [ADRES] [varchar](100) NULL, [IL] [varchar](15) NULL, [TELEFON] [varchar](20) NULL);
+INSERT INTO TBLSUBELER VALUES (-1, 1, 'Tüm Þubeler', 'H', NULL, NULL, NULL);
+INSERT INTO TBLSUBELER VALUES (0, 1, 'Örnek Ticaret A.Þ. Merkez', 'E', 'Atatürk Cad. No:1', 'ÝSTANBUL', '0212 555 00 00');
+INSERT INTO TBLSUBELER VALUES (1, 1, 'Örnek Ticaret A.Þ. Ankara Þubesi', 'H', 'Kýzýlay Mah. No:5', 'ANKARA', '0312 555 00 00');
+
+CREATE TABLE [dbo].[TBLCAGRUP] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
+INSERT INTO TBLCAGRUP VALUES ('MUSTERI', 'Müþteriler');
+INSERT INTO TBLCAGRUP VALUES ('SATICI', 'Satýcýlar');
+INSERT INTO TBLCAGRUP VALUES ('IHRACAT', 'Ýhracat Müþterileri');
+CREATE TABLE [dbo].[TBLCARIKOD1] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
+INSERT INTO TBLCARIKOD1 VALUES ('IST', 'Ýstanbul'); INSERT INTO TBLCARIKOD1 VALUES ('ANK', 'Ankara'); INSERT INTO TBLCARIKOD1 VALUES ('YD', 'Yurt Dýþý');
+CREATE TABLE [dbo].[TBLCARIKOD2] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
+INSERT INTO TBLCARIKOD2 VALUES ('BUYUK', 'Büyük Ölçekli'); INSERT INTO TBLCARIKOD2 VALUES ('KUCUK', 'Küçük Ölçekli');
+CREATE TABLE [dbo].[TBLCARIKOD3] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
+INSERT INTO TBLCARIKOD3 VALUES ('INSAAT', 'Ýnþaat'); INSERT INTO TBLCARIKOD3 VALUES ('GIDA', 'Gýda'); INSERT INTO TBLCARIKOD3 VALUES ('TEKSTIL', 'Tekstil'); INSERT INTO TBLCARIKOD3 VALUES ('LOJISTIK', 'Lojistik');
+CREATE TABLE [dbo].[TBLCARIKOD4] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
+INSERT INTO TBLCARIKOD4 VALUES ('A', 'A Sýnýfý'); INSERT INTO TBLCARIKOD4 VALUES ('B', 'B Sýnýfý');
+CREATE TABLE [dbo].[TBLCARIKOD5] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
+INSERT INTO TBLCARIKOD5 VALUES ('P1', 'Plasiyer Ahmet'); INSERT INTO TBLCARIKOD5 VALUES ('P2', 'Plasiyer Ayþe');
+
+CREATE TABLE [dbo].[TBLCASABIT] ([CARI_KOD] [varchar](35) NOT NULL PRIMARY KEY, [SUBE_KODU] [smallint] NOT NULL DEFAULT 0, [ISLETME_KODU] [smallint] NULL DEFAULT 1,
+    [CARI_ISIM] [varchar](100) NULL, [CARI_TEL] [varchar](20) NULL, [CARI_IL] [varchar](15) NULL, [CARI_ILCE] [varchar](15) NULL, [CARI_ADRES] [varchar](100) NULL,
+    [ULKE_KODU] [varchar](4) NULL, [FAX] [varchar](20) NULL, [EMAIL] [varchar](60) NULL, [VERGI_DAIRESI] [varchar](15) NULL, [VERGI_NUMARASI] [varchar](15) NULL,
+    [GRUP_KODU] [varchar](8) NULL, [RAPOR_KODU1] [varchar](8) NULL, [RAPOR_KODU2] [varchar](8) NULL, [RAPOR_KODU3] [varchar](8) NULL, [RAPOR_KODU4] [varchar](8) NULL, [RAPOR_KODU5] [varchar](8) NULL,
+    [CARI_TIP] [char](1) NULL, [DOVIZLIMI] [char](1) NULL DEFAULT 'H', [DOVIZ_TIPI] [tinyint] NULL, [M_KOD] [varchar](15) NULL, [KAYITTARIHI] [datetime] NULL);
+INSERT INTO TBLCASABIT VALUES ('120.01.001', 0, 1, 'ÖZTÜRK ÝNÞAAT LTD. ÞTÝ.', '0216 411 22 33', 'ÝSTANBUL', 'KADIKÖY', 'Moda Cad. No:12', 'TR', '0216 411 22 34', 'muhasebe@ozturk-insaat.test', 'KADIKÖY', '6470012345', 'MUSTERI', 'IST', 'BUYUK', 'INSAAT', 'A', 'P1', 'A', 'H', 0, '120.01.001', '2024-01-05');
+INSERT INTO TBLCASABIT VALUES ('120.01.002', 0, 1, 'YILDIZ GIDA A.Þ.', '0212 320 40 50', 'ÝSTANBUL', 'ÞÝÞLÝ', 'Halaskargazi Cad. No:88', 'TR', NULL, 'finans@yildiz-gida.test', 'ÞÝÞLÝ', '9870023456', 'MUSTERI', 'IST', 'BUYUK', 'GIDA', 'A', 'P2', 'A', 'H', 0, '120.01.002', '2024-01-05');
+INSERT INTO TBLCASABIT VALUES ('120.01.002.01', 0, 1, 'YILDIZ GIDA A.Þ. ÝZMÝR DEPO', '0232 444 10 10', 'ÝZMÝR', 'BORNOVA', 'Sanayi Sit. 4. Blok', 'TR', NULL, 'izmir@yildiz-gida.test', 'BORNOVA', '9870023456', 'MUSTERI', 'IST', 'KUCUK', 'GIDA', 'B', 'P2', 'A', 'H', 0, '120.01.002.01', '2024-03-01');
+INSERT INTO TBLCASABIT VALUES ('120.01.002.02', 1, 1, 'YILDIZ GIDA A.Þ. ANKARA DEPO', '0312 222 33 44', 'ANKARA', 'OSTÝM', 'Ostim OSB 12. Cad.', 'TR', NULL, 'ankara@yildiz-gida.test', 'OSTÝM', '9870023456', 'MUSTERI', 'ANK', 'KUCUK', 'GIDA', 'B', 'P2', 'A', 'H', 0, '120.01.002.02', '2024-03-01');
+INSERT INTO TBLCASABIT VALUES ('120.01.003', 1, 1, 'AKDENÝZ TEKSTÝL SAN. VE TÝC. A.Þ.', '0312 466 70 80', 'ANKARA', 'ÇANKAYA', 'Tunalý Hilmi Cad. No:40', 'TR', '0312 466 70 81', 'mutabakat@akdeniz-tekstil.test', 'ÇANKAYA', '0120034567', 'MUSTERI', 'ANK', 'BUYUK', 'TEKSTIL', 'A', 'P1', 'A', 'H', 0, '120.01.003', '2024-02-10');
+INSERT INTO TBLCASABIT VALUES ('120.02.001', 0, 1, 'GLOBAL TRADE GMBH', '+49 40 123456', 'HAMBURG', NULL, 'Hafenstrasse 7', 'DE', NULL, 'accounting@global-trade.test', 'YURTDIÞI', '2220000001', 'IHRACAT', 'YD', 'BUYUK', 'TEKSTIL', 'A', 'P1', 'A', 'E', 2, '120.02.001', '2024-04-01');
+INSERT INTO TBLCASABIT VALUES ('320.01.001', 0, 1, 'DEMÝR ÇELÝK SANAYÝ A.Þ.', '0262 333 11 22', 'KOCAELÝ', 'GEBZE', 'GOSB 700. Sok. No:3', 'TR', '0262 333 11 23', 'alacak@demir-celik.test', 'GEBZE', '2730045678', 'SATICI', 'IST', 'BUYUK', 'INSAAT', 'A', NULL, 'S', 'H', 0, '320.01.001', '2024-01-10');
+INSERT INTO TBLCASABIT VALUES ('320.01.002', 1, 1, 'KARADENÝZ LOJÝSTÝK LTD. ÞTÝ.', '0312 398 12 12', 'ANKARA', 'ETÝMESGUT', 'Lojistik Merkezi No:9', 'TR', NULL, 'muhasebe@karadeniz-lojistik.test', 'ETÝMESGUT', '5080056789', 'SATICI', 'ANK', 'KUCUK', 'LOJISTIK', 'B', NULL, 'S', 'H', 0, '320.01.002', '2024-01-10');
+
+CREATE TABLE [dbo].[TBLCASABITEK] ([CARI_KOD] [varchar](35) NOT NULL PRIMARY KEY, [S_YEDEK1] [varchar](20) NULL, [S_YEDEK2] [varchar](35) NULL, [KAYITTARIHI] [datetime] NULL);
+INSERT INTO TBLCASABITEK VALUES ('120.01.001', NULL, NULL, '2024-01-05');
+INSERT INTO TBLCASABITEK VALUES ('120.01.002', NULL, NULL, '2024-01-05');
+INSERT INTO TBLCASABITEK VALUES ('120.01.002.01', NULL, '120.01.002', '2024-03-01');
+INSERT INTO TBLCASABITEK VALUES ('120.01.002.02', NULL, '120.01.002', '2024-03-01');
+INSERT INTO TBLCASABITEK VALUES ('120.01.003', NULL, NULL, '2024-02-10');
+
+CREATE TABLE [dbo].[TBLCARIEMAIL] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [CARI_KOD] [varchar](35) NOT NULL, [YETKILIKISI] [varchar](50) NULL,
+    [EMAIL] [varchar](255) NULL, [DUYURU_KOD] [varchar](8) NULL);
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('120.01.001', 'Ayþe Öztürk', 'ayse.ozturk@ozturk-insaat.test', 'M');
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('120.01.001', 'Mehmet Yýlmaz', 'satinalma@ozturk-insaat.test', 'F');
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('120.01.002', 'Fatma Yýldýz', 'fatma@yildiz-gida.test', 'M');
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('120.01.003', 'Ali Akdeniz', 'ali@akdeniz-tekstil.test', 'M');
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('120.02.001', 'Hans Weber', 'h.weber@global-trade.test', 'M');
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('320.01.001', 'Hakan Demir', 'hakan@demir-celik.test', 'M');
+INSERT INTO TBLCARIEMAIL (CARI_KOD, YETKILIKISI, EMAIL, DUYURU_KOD) VALUES ('320.01.002', 'Zeynep Kara', 'zeynep@karadeniz-lojistik.test', 'M');
+
+-- account movements; DOVIZ_TURU 0 = TL, 1 = USD, 2 = EUR
+CREATE TABLE [dbo].[TBLCAHAR] ([INC_KEY_NUMBER] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [CARI_KOD] [varchar](35) NOT NULL, [SUBE_KODU] [smallint] NOT NULL DEFAULT 0,
+    [ISLETME_KODU] [smallint] NULL DEFAULT 1, [TARIH] [datetime] NOT NULL, [VADE_TARIHI] [datetime] NULL, [BELGE_NO] [varchar](15) NULL, [ACIKLAMA] [varchar](50) NULL,
+    [HAREKET_TURU] [char](1) NULL, [BORC] [decimal](18, 2) NOT NULL DEFAULT 0, [ALACAK] [decimal](18, 2) NOT NULL DEFAULT 0, [DOVIZ_TURU] [tinyint] NULL DEFAULT 0,
+    [DOVIZ_TUTAR] [decimal](18, 2) NULL, [DOVIZ_KURU] [decimal](18, 4) NULL, [PROJE_KODU] [varchar](15) NULL, [PLASIYER_KODU] [varchar](8) NULL, [KAYITTARIHI] [datetime] NULL);
+INSERT INTO TBLCAHAR (CARI_KOD, SUBE_KODU, TARIH, VADE_TARIHI, BELGE_NO, ACIKLAMA, HAREKET_TURU, BORC, ALACAK, DOVIZ_TURU) VALUES
+ ('120.01.001', 0, '2025-01-01', '2025-01-01', 'DEVIR2025', 'Devir', 'A', 12500.00, 0, 0),
+ ('120.01.001', 0, '2025-01-15', '2025-02-14', 'SF2025000001', 'Satýþ faturasý', 'B', 48000.00, 0, 0),
+ ('120.01.001', 0, '2025-02-20', '2025-02-20', 'TH2025000011', 'Havale', 'D', 0, 35000.00, 0),
+ ('120.01.001', 0, '2025-06-10', '2025-07-10', 'SF2025000045', 'Satýþ faturasý', 'B', 23600.00, 0, 0),
+ ('120.01.001', 0, '2025-09-30', '2025-09-30', 'CK2025000007', 'Çek tahsilatý', 'E', 0, 30000.00, 0),
+ ('120.01.001', 0, '2026-01-12', '2026-02-11', 'SF2026000003', 'Satýþ faturasý', 'B', 17700.00, 0, 0),
+ ('120.01.001', 0, '2026-02-25', '2026-02-25', 'TH2026000004', 'Havale', 'D', 0, 10000.00, 0),
+ ('120.01.002', 0, '2025-01-01', '2025-01-01', 'DEVIR2025', 'Devir', 'A', 0, 4200.00, 0),
+ ('120.01.002', 0, '2025-03-05', '2025-04-04', 'SF2025000020', 'Satýþ faturasý', 'B', 64900.00, 0, 0),
+ ('120.01.002', 0, '2025-04-04', '2025-04-04', 'TH2025000030', 'Havale', 'D', 0, 64900.00, 0),
+ ('120.01.002', 0, '2025-11-18', '2025-12-18', 'SF2025000090', 'Satýþ faturasý', 'B', 8850.00, 0, 0),
+ ('120.01.002', 0, '2026-03-02', '2026-04-01', 'SF2026000015', 'Satýþ faturasý', 'B', 29500.00, 0, 0),
+ ('120.01.002.01', 0, '2025-05-14', '2025-06-13', 'SF2025000038', 'Satýþ faturasý ÝZMÝR', 'B', 11800.00, 0, 0),
+ ('120.01.002.01', 0, '2025-06-13', '2025-06-13', 'KS2025000012', 'Nakit tahsilat', 'D', 0, 6000.00, 0),
+ ('120.01.002.01', 0, '2026-01-20', '2026-02-19', 'SF2026000006', 'Satýþ faturasý ÝZMÝR', 'B', 7080.00, 0, 0),
+ ('120.01.002.02', 1, '2025-07-01', '2025-07-31', 'SF2025000055', 'Satýþ faturasý ANKARA', 'B', 15340.00, 0, 0),
+ ('120.01.002.02', 1, '2025-08-15', '2025-08-15', 'TH2025000061', 'Havale', 'D', 0, 15340.00, 0),
+ ('120.01.002.02', 1, '2026-02-03', '2026-03-05', 'SF2026000010', 'Satýþ faturasý ANKARA', 'B', 5900.00, 0, 0),
+ ('120.01.003', 1, '2025-01-01', '2025-01-01', 'DEVIR2025', 'Devir', 'A', 3000.00, 0, 0),
+ ('120.01.003', 1, '2025-02-11', '2025-03-13', 'SF2025000014', 'Satýþ faturasý', 'B', 41300.00, 0, 0),
+ ('120.01.003', 1, '2025-02-28', '2025-02-28', 'IF2025000002', 'Ýade faturasý', 'C', 0, 2360.00, 0),
+ ('120.01.003', 1, '2025-05-30', '2025-05-30', 'TH2025000040', 'Havale', 'D', 0, 30000.00, 0),
+ ('120.01.003', 1, '2026-01-08', '2026-02-07', 'SF2026000002', 'Satýþ faturasý', 'B', 21240.00, 0, 0),
+ ('320.01.001', 0, '2025-01-01', '2025-01-01', 'DEVIR2025', 'Devir', 'A', 0, 8000.00, 0),
+ ('320.01.001', 0, '2025-02-03', '2025-03-05', 'AF2025000005', 'Alýþ faturasý', 'B', 0, 94400.00, 0),
+ ('320.01.001', 0, '2025-03-05', '2025-03-05', 'TH2025000021', 'Havale ödeme', 'D', 94400.00, 0, 0),
+ ('320.01.001', 0, '2025-10-14', '2025-11-13', 'AF2025000060', 'Alýþ faturasý', 'B', 0, 35400.00, 0),
+ ('320.01.001', 0, '2026-02-16', '2026-03-18', 'AF2026000008', 'Alýþ faturasý', 'B', 0, 47200.00, 0),
+ ('320.01.002', 1, '2025-04-22', '2025-05-22', 'AF2025000030', 'Nakliye faturasý', 'B', 0, 7080.00, 0),
+ ('320.01.002', 1, '2025-05-22', '2025-05-22', 'KS2025000020', 'Nakit ödeme', 'D', 7080.00, 0, 0),
+ ('320.01.002', 1, '2026-01-27', '2026-02-26', 'AF2026000004', 'Nakliye faturasý', 'B', 0, 4720.00, 0);
+-- foreign-currency account: TL amounts with the EUR amount and rate
+INSERT INTO TBLCAHAR (CARI_KOD, SUBE_KODU, TARIH, VADE_TARIHI, BELGE_NO, ACIKLAMA, HAREKET_TURU, BORC, ALACAK, DOVIZ_TURU, DOVIZ_TUTAR, DOVIZ_KURU) VALUES
+ ('120.02.001', 0, '2025-03-18', '2025-04-17', 'IHR2025000003', 'Ýhracat faturasý', 'B', 378000.00, 0, 2, 10000.00, 37.8000),
+ ('120.02.001', 0, '2025-04-17', '2025-04-17', 'TH2025000033', 'Döviz havale', 'D', 0, 229500.00, 2, 6000.00, 38.2500),
+ ('120.02.001', 0, '2025-10-02', '2025-11-01', 'IHR2025000011', 'Ýhracat faturasý', 'B', 292000.00, 0, 2, 6000.00, 48.6667),
+ ('120.02.001', 0, '2026-02-09', '2026-03-11', 'IHR2026000002', 'Ýhracat faturasý', 'B', 255000.00, 0, 2, 5000.00, 51.0000);
+UPDATE TBLCAHAR SET KAYITTARIHI = TARIH;
+
+-- invoice headers; FTIRSIP '1' = sales invoice, '2' = purchase invoice
+CREATE TABLE [dbo].[TBLFATUIRS] ([SUBE_KODU] [smallint] NOT NULL DEFAULT 0, [FTIRSIP] [char](1) NOT NULL, [FATIRS_NO] [varchar](15) NOT NULL, [CARI_KODU] [varchar](35) NOT NULL,
+    [TARIH] [datetime] NOT NULL, [TIPI] [tinyint] NULL, [BRUTTUTAR] [decimal](18, 2) NULL, [KDV] [decimal](18, 2) NULL, [GENELTOPLAM] [decimal](18, 2) NULL,
+    [ACIKLAMA] [varchar](50) NULL, [ODEMETARIHI] [datetime] NULL, [DOVIZTIP] [tinyint] NULL, [DOVIZTUT] [decimal](18, 2) NULL,
+    CONSTRAINT [PK_TBLFATUIRS] PRIMARY KEY CLUSTERED ([FTIRSIP] ASC, [FATIRS_NO] ASC) ON [PRIMARY]) ON [PRIMARY];
+INSERT INTO TBLFATUIRS (SUBE_KODU, FTIRSIP, FATIRS_NO, CARI_KODU, TARIH, TIPI, BRUTTUTAR, KDV, GENELTOPLAM, ACIKLAMA, ODEMETARIHI, DOVIZTIP, DOVIZTUT) VALUES
+ (0, '1', 'SF2025000001', '120.01.001', '2025-01-15', 2, 40000.00, 8000.00, 48000.00, NULL, '2025-02-14', 0, NULL),
+ (0, '1', 'SF2025000045', '120.01.001', '2025-06-10', 2, 20000.00, 3600.00, 23600.00, NULL, '2025-07-10', 0, NULL),
+ (0, '1', 'SF2026000003', '120.01.001', '2026-01-12', 2, 15000.00, 2700.00, 17700.00, NULL, '2026-02-11', 0, NULL),
+ (0, '1', 'SF2025000020', '120.01.002', '2025-03-05', 2, 55000.00, 9900.00, 64900.00, NULL, '2025-04-04', 0, NULL),
+ (0, '1', 'SF2025000090', '120.01.002', '2025-11-18', 2, 7500.00, 1350.00, 8850.00, NULL, '2025-12-18', 0, NULL),
+ (0, '1', 'SF2026000015', '120.01.002', '2026-03-02', 2, 25000.00, 4500.00, 29500.00, NULL, '2026-04-01', 0, NULL),
+ (0, '1', 'SF2025000038', '120.01.002.01', '2025-05-14', 2, 10000.00, 1800.00, 11800.00, NULL, '2025-06-13', 0, NULL),
+ (0, '1', 'SF2026000006', '120.01.002.01', '2026-01-20', 2, 6000.00, 1080.00, 7080.00, NULL, '2026-02-19', 0, NULL),
+ (1, '1', 'SF2025000055', '120.01.002.02', '2025-07-01', 2, 13000.00, 2340.00, 15340.00, NULL, '2025-07-31', 0, NULL),
+ (1, '1', 'SF2026000010', '120.01.002.02', '2026-02-03', 2, 5000.00, 900.00, 5900.00, NULL, '2026-03-05', 0, NULL),
+ (1, '1', 'SF2025000014', '120.01.003', '2025-02-11', 2, 35000.00, 6300.00, 41300.00, NULL, '2025-03-13', 0, NULL),
+ (1, '2', 'IF2025000002', '120.01.003', '2025-02-28', 2, 2000.00, 360.00, 2360.00, 'Ýade', '2025-02-28', 0, NULL),
+ (1, '1', 'SF2026000002', '120.01.003', '2026-01-08', 2, 18000.00, 3240.00, 21240.00, NULL, '2026-02-07', 0, NULL),
+ (0, '1', 'IHR2025000003', '120.02.001', '2025-03-18', 2, 378000.00, 0, 378000.00, 'Ýhracat', '2025-04-17', 2, 10000.00),
+ (0, '1', 'IHR2025000011', '120.02.001', '2025-10-02', 2, 292000.00, 0, 292000.00, 'Ýhracat', '2025-11-01', 2, 6000.00),
+ (0, '1', 'IHR2026000002', '120.02.001', '2026-02-09', 2, 255000.00, 0, 255000.00, 'Ýhracat', '2026-03-11', 2, 5000.00),
+ (0, '2', 'AF2025000005', '320.01.001', '2025-02-03', 2, 80000.00, 14400.00, 94400.00, NULL, '2025-03-05', 0, NULL),
+ (0, '2', 'AF2025000060', '320.01.001', '2025-10-14', 2, 30000.00, 5400.00, 35400.00, NULL, '2025-11-13', 0, NULL),
+ (0, '2', 'AF2026000008', '320.01.001', '2026-02-16', 2, 40000.00, 7200.00, 47200.00, NULL, '2026-03-18', 0, NULL),
+ (1, '2', 'AF2025000030', '320.01.002', '2025-04-22', 2, 6000.00, 1080.00, 7080.00, NULL, '2025-05-22', 0, NULL),
+ (1, '2', 'AF2026000004', '320.01.002', '2026-01-27', 2, 4000.00, 720.00, 4720.00, NULL, '2026-02-26', 0, NULL);
+
+-- BA/BS form lines written by the external-data import
+CREATE TABLE [dbo].[TBLBFORMU] ([INCKEYNO] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [ISLETME_KODU] [smallint] NULL, [ALISSATIS] [char](1) NULL, [SIRANO] [int] NULL,
+    [UNVAN] [varchar](100) NULL, [ULKEKODU] [varchar](4) NULL, [VERGINUMARASI] [varchar](15) NULL, [BELGESAYISI] [int] NULL, [TUTAR] [decimal](18, 2) NULL,
+    [KAYITYAPANKUL] [varchar](12) NULL, [KAYITTARIHI] [datetime] NULL, [DUZELTMEYAPANKUL] [varchar](12) NULL, [DUZELTMETARIHI] [datetime] NULL,
+    [TCKIMLIKNO] [varchar](15) NULL, [CARI_KOD] [varchar](35) NULL, [C_YEDEK1] [varchar](1) NULL, [C_YEDEK2] [varchar](1) NULL,
+    [I_YEDEK1] [int] NULL, [I_YEDEK2] [int] NULL, [I_YEDEK3] [int] NULL, [I_YEDEK4] [int] NULL,
+    [F_YEDEK1] [float] NULL, [F_YEDEK2] [float] NULL, [F_YEDEK3] [float] NULL, [F_YEDEK4] [float] NULL,
+    [D_YEDEK1] [datetime] NULL, [D_YEDEK2] [datetime] NULL, [D_YEDEK3] [datetime] NULL, [D_YEDEK4] [datetime] NULL);
