@@ -6,7 +6,7 @@ namespace Mutabakat
         /// Maps Turkish letters to the characters the older code page stores at the same positions.
         /// Any of those characters already in the text are left as they are.
         /// </summary>
-        public static string ReplaceToSqlChar(string text)
+        public static string ReplaceToSqlChar(this string text)
         {
             text = text.Replace("Ğ", "Ð");
             text = text.Replace("Ü", "Ü");

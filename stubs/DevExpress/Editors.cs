@@ -233,6 +233,7 @@ namespace DevExpress.XtraEditors
     {
         public MemoEdit() { box.AutoSize = false; box.Multiline = true; box.AcceptsReturn = true; box.ScrollBars = ScrollBars.Both; box.WordWrap = false; }
         protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); box?.SetBounds(0, 0, ClientSize.Width, ClientSize.Height); }
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)props;
     }
 

@@ -217,6 +217,7 @@ namespace DevExpress.XtraEditors
                 content.Dock = DockStyle.Fill;
                 f.Controls.Add(content);
                 content.BringToFront();
+                f.Shown += (s, e) => content.SelectNextControl(null, true, true, true, false);
                 var r = f.ShowDialog();
                 f.Controls.Remove(content);
                 return r;

@@ -34,9 +34,9 @@ namespace SqlServerStandIn
 
         public SqliteConnection Open(string cat)
         {
-            var c = new SqliteConnection("Data Source=" + FileOf(cat) + ";Version=3;");
+            var c = new SqliteConnection("Data Source=" + FileOf(cat) + ";Version=3;Journal Mode=WAL;Default Timeout=30;");
             c.Open();
-            Exec(c, "PRAGMA busy_timeout=10000; PRAGMA journal_mode=WAL;");
+            Exec(c, "PRAGMA busy_timeout=30000;");
             Exec(c, "CREATE TABLE IF NOT EXISTS __tsql_modules(name TEXT PRIMARY KEY COLLATE NOCASE, type TEXT, params TEXT, body TEXT);" +
                 "CREATE VIEW IF NOT EXISTS sysobjects AS SELECT name, TSQL_OBJID(name) AS id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type " +
                 " FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT IN ('sysobjects','sys_objects','sys_columns')" +
@@ -236,8 +236,10 @@ namespace SqlServerStandIn
                 }
             }
 
+            static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1";
             SqliteCommand Cmd(string sql)
             {
+                if (Trace) Console.Error.WriteLine("[sqlite] " + sql);
                 var cmd = Db.CreateCommand(); cmd.CommandText = sql;
                 foreach (var u in used) cmd.Parameters.AddWithValue(u.ToLowerInvariant(), vars[u] ?? DBNull.Value);
                 return cmd;
@@ -262,7 +264,8 @@ namespace SqlServerStandIn
                     case "SELECT":
                         if (st.Count > 2 && st[1].T?.Kind == K.Var && st[2].IsOp("=")) { AssignSelect(st); return; }
                         Query(st); return;
-                    case "WITH": case "INSERT": case "UPDATE": case "DELETE": Query(st); return;
+                    case "INSERT": Query(InsertColumns(st)); return;
+                    case "WITH": case "UPDATE": case "DELETE": Query(st); return;
                     case "SET":
                         if (st.Count > 2 && st[1].T?.Kind == K.Var && st[2].IsOp("=")) { Assign(st[1].T.Text, Eval(st.Skip(3).ToList())); }
                         return;
@@ -285,6 +288,26 @@ namespace SqlServerStandIn
                     case "PRINT": case "COMMIT": case "ROLLBACK": case "GRANT": case "BEGIN": case "GO": return;
                 }
                 throw new SqlError("Incorrect syntax near '" + (st[0].T?.Text ?? "(") + "'.");
+            }
+
+            // INSERT without a column list leaves out the IDENTITY column, as in T-SQL.
+            List<Node> InsertColumns(List<Node> st)
+            {
+                int i = W(st[1], "INTO") ? 2 : 1;
+                if (i + 1 >= st.Count || !W(st[i + 1], "VALUES", "SELECT") || st[i].T == null) return st;
+                var tn = Sql.Emit(new Rewriter(this).Rewrite(new List<Node> { st[i] }));
+                var cols = new List<string>(); bool id = false;
+                using (var cmd = Db.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT name, type, pk FROM pragma_table_info(" + Sql.Lit(st[i].T.Last) + ")";
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) { if (r.GetString(1) == "INTEGER" && Convert.ToInt64(r.GetValue(2)) == 1) id = true; else cols.Add(r.GetString(0)); }
+                }
+                if (!id) return st;
+                var l = st.Take(i + 1).ToList();
+                var k = new List<Node>(); foreach (var c in cols) { if (k.Count > 0) k.Add(Node.O(",")); k.Add(new Node(new Tok { Kind = K.QName, Text = c })); }
+                l.Add(Node.P(k)); l.AddRange(st.Skip(i + 1));
+                return l;
             }
 
             void Assign(string name, object v) { if (!vars.ContainsKey(name)) throw new SqlError("Must declare the scalar variable \"" + name + "\".", 137); vars[name] = v; }
@@ -333,6 +356,8 @@ namespace SqlServerStandIn
                 if (l.Count == 0 || !W(l[0], "SELECT")) return h;
                 int from = l.FindIndex(n => W(n, "FROM", "UNION", "WHERE", "ORDER", "GROUP", "LIMIT"));
                 var items = Sql.SplitComma(l.GetRange(1, (from < 0 ? l.Count : from) - 1));
+                if (items.Count == 1 && items[0].Count == 1 && items[0][0].IsOp("*") && from >= 0 && from + 1 < l.Count && l[from + 1].IsParen)
+                    return Hints(l[from + 1].Kids); // SELECT * FROM (subquery): e.g. an expanded table-valued function
                 foreach (var it in items)
                 {
                     var x = it.Where(n => !W(n, "DISTINCT", "ALL")).ToList();

@@ -34,7 +34,7 @@ namespace SqlServerStandIn
             var eng = new Engine(data);
             if (!eng.Exists("NETSIS"))
             {
-                try { new Engine.Session(eng, null).Run(File.ReadAllText(seed), null, new NullSink()); }
+                try { var ss = new Engine.Session(eng, null); ss.Run(File.ReadAllText(seed), null, new NullSink()); ss.Close(); }
                 catch (Exception e)
                 {
                     Console.Error.WriteLine("seed failed: " + e.Message);

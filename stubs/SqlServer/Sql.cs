@@ -11,7 +11,7 @@ namespace SqlServerStandIn
 
     class Tok
     {
-        public K Kind; public string Text; public bool N; public int Pos;
+        public K Kind; public string Text; public bool N; public int Pos, End;
         public List<string> Parts;       // for Name: identifier parts (last may be "*")
         public bool Is(string w) => (Kind == K.Word) && string.Equals(Text, w, StringComparison.OrdinalIgnoreCase);
         public string Last => Kind == K.Name ? Parts[Parts.Count - 1] : Text;
@@ -22,7 +22,7 @@ namespace SqlServerStandIn
     class Node
     {
         public Tok T; public char G; public List<Node> Kids; public int Start, End;
-        public Node(Tok t) { T = t; Start = t.Pos; End = t.Pos + 1; }
+        public Node(Tok t) { T = t; Start = t.Pos; End = Math.Max(t.End, t.Pos + 1); }
         public Node(char g, List<Node> kids, int s, int e) { G = g; Kids = kids; Start = s; End = e; }
         public bool Is(string w) => T != null && T.Is(w);
         public bool IsOp(string o) => T != null && T.Kind == K.Op && T.Text == o;
@@ -53,18 +53,18 @@ namespace SqlServerStandIn
                 {
                     char close = c == '[' ? ']' : '"'; var sb = new StringBuilder(); i++;
                     while (i < n) { if (s[i] == close) { if (i + 1 < n && s[i + 1] == close) { sb.Append(close); i += 2; continue; } i++; break; } sb.Append(s[i++]); }
-                    r.Add(new Tok { Kind = K.QName, Text = sb.ToString(), Pos = st }); continue;
+                    r.Add(new Tok { Kind = K.QName, Text = sb.ToString(), Pos = st , End = i }); continue;
                 }
                 if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\''))
                 {
                     bool isN = c != '\''; if (isN) i++; i++; var sb = new StringBuilder();
                     while (i < n) { if (s[i] == '\'') { if (i + 1 < n && s[i + 1] == '\'') { sb.Append('\''); i += 2; continue; } i++; break; } sb.Append(s[i++]); }
-                    r.Add(new Tok { Kind = K.Str, Text = sb.ToString(), N = isN, Pos = st }); continue;
+                    r.Add(new Tok { Kind = K.Str, Text = sb.ToString(), N = isN, Pos = st , End = i }); continue;
                 }
                 if (c == '@')
                 {
                     i++; while (i < n && (s[i] == '@' || char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '$')) i++;
-                    r.Add(new Tok { Kind = K.Var, Text = s.Substring(st, i - st), Pos = st }); continue;
+                    r.Add(new Tok { Kind = K.Var, Text = s.Substring(st, i - st), Pos = st , End = i }); continue;
                 }
                 if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
                 {
@@ -74,16 +74,16 @@ namespace SqlServerStandIn
                         while (i < n && (char.IsDigit(s[i]) || s[i] == '.')) i++;
                         if (i < n && (s[i] == 'e' || s[i] == 'E') && i + 1 < n && (char.IsDigit(s[i + 1]) || s[i + 1] == '-' || s[i + 1] == '+')) { i += 2; while (i < n && char.IsDigit(s[i])) i++; }
                     }
-                    r.Add(new Tok { Kind = K.Num, Text = s.Substring(st, i - st), Pos = st }); continue;
+                    r.Add(new Tok { Kind = K.Num, Text = s.Substring(st, i - st), Pos = st , End = i }); continue;
                 }
                 if (char.IsLetter(c) || c == '_' || c == '#')
                 {
                     while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '$')) i++;
-                    r.Add(new Tok { Kind = K.Word, Text = s.Substring(st, i - st), Pos = st }); continue;
+                    r.Add(new Tok { Kind = K.Word, Text = s.Substring(st, i - st), Pos = st , End = i }); continue;
                 }
                 string two = i + 1 < n ? s.Substring(i, 2) : null;
-                if (two == "<>" || two == "!=" || two == "<=" || two == ">=" || two == "||" || two == "!<" || two == "!>") { r.Add(new Tok { Kind = K.Op, Text = two, Pos = st }); i += 2; continue; }
-                r.Add(new Tok { Kind = K.Op, Text = c.ToString(), Pos = st }); i++;
+                if (two == "<>" || two == "!=" || two == "<=" || two == ">=" || two == "||" || two == "!<" || two == "!>") { r.Add(new Tok { Kind = K.Op, Text = two, Pos = st, End = st + 2 }); i += 2; continue; }
+                r.Add(new Tok { Kind = K.Op, Text = c.ToString(), Pos = st, End = st + 1 }); i++;
             }
             // merge multi-part names a.b.c (also a..b and t.*)
             var m = new List<Tok>();
@@ -92,16 +92,16 @@ namespace SqlServerStandIn
                 var t = r[j];
                 if ((t.Kind == K.Word || t.Kind == K.QName) && j + 1 < r.Count && r[j + 1].Kind == K.Op && r[j + 1].Text == ".")
                 {
-                    var parts = new List<string> { t.Text };
+                    var parts = new List<string> { t.Text }; int end = t.End;
                     while (j + 1 < r.Count && r[j + 1].Kind == K.Op && r[j + 1].Text == ".")
                     {
                         var nx = j + 2 < r.Count ? r[j + 2] : null;
-                        if (nx != null && (nx.Kind == K.Word || nx.Kind == K.QName)) { parts.Add(nx.Text); j += 2; }
-                        else if (nx != null && nx.Kind == K.Op && nx.Text == "*") { parts.Add("*"); j += 2; break; }
+                        if (nx != null && (nx.Kind == K.Word || nx.Kind == K.QName)) { parts.Add(nx.Text); j += 2; end = nx.End; }
+                        else if (nx != null && nx.Kind == K.Op && nx.Text == "*") { parts.Add("*"); j += 2; end = nx.End; break; }
                         else if (nx != null && nx.Kind == K.Op && nx.Text == ".") { parts.Add(""); j += 1; }
                         else break;
                     }
-                    m.Add(new Tok { Kind = K.Name, Parts = parts, Text = string.Join(".", parts), Pos = t.Pos });
+                    m.Add(new Tok { Kind = K.Name, Parts = parts, Text = string.Join(".", parts), Pos = t.Pos, End = end });
                 }
                 else m.Add(t);
             }

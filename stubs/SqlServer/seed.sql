@@ -32,11 +32,12 @@ INSERT INTO TBLCARIKOD4 VALUES ('A', 'A Sýnýfý'); INSERT INTO TBLCARIKOD4 VAL
 CREATE TABLE [dbo].[TBLCARIKOD5] ([GRUP_KOD] [varchar](8) NOT NULL PRIMARY KEY, [GRUP_ISIM] [varchar](50) NULL);
 INSERT INTO TBLCARIKOD5 VALUES ('P1', 'Plasiyer Ahmet'); INSERT INTO TBLCARIKOD5 VALUES ('P2', 'Plasiyer Ayþe');
 
-CREATE TABLE [dbo].[TBLCASABIT] ([CARI_KOD] [varchar](35) NOT NULL PRIMARY KEY, [SUBE_KODU] [smallint] NOT NULL DEFAULT 0, [ISLETME_KODU] [smallint] NULL DEFAULT 1,
+CREATE TABLE [dbo].[TBLCASABIT] ([INCKEYNO] [int] IDENTITY(1,1) NOT NULL, [CARI_KOD] [varchar](35) NOT NULL UNIQUE, [SUBE_KODU] [smallint] NOT NULL DEFAULT 0, [ISLETME_KODU] [smallint] NULL DEFAULT 1,
     [CARI_ISIM] [varchar](100) NULL, [CARI_TEL] [varchar](20) NULL, [CARI_IL] [varchar](15) NULL, [CARI_ILCE] [varchar](15) NULL, [CARI_ADRES] [varchar](100) NULL,
     [ULKE_KODU] [varchar](4) NULL, [FAX] [varchar](20) NULL, [EMAIL] [varchar](60) NULL, [VERGI_DAIRESI] [varchar](15) NULL, [VERGI_NUMARASI] [varchar](15) NULL,
     [GRUP_KODU] [varchar](8) NULL, [RAPOR_KODU1] [varchar](8) NULL, [RAPOR_KODU2] [varchar](8) NULL, [RAPOR_KODU3] [varchar](8) NULL, [RAPOR_KODU4] [varchar](8) NULL, [RAPOR_KODU5] [varchar](8) NULL,
-    [CARI_TIP] [char](1) NULL, [DOVIZLIMI] [char](1) NULL DEFAULT 'H', [DOVIZ_TIPI] [tinyint] NULL, [M_KOD] [varchar](15) NULL, [KAYITTARIHI] [datetime] NULL);
+    [CARI_TIP] [char](1) NULL, [DOVIZLIMI] [char](1) NULL DEFAULT 'H', [DOVIZ_TIPI] [tinyint] NULL, [M_KOD] [varchar](15) NULL, [KAYITTARIHI] [datetime] NULL,
+    CONSTRAINT [PK_TBLCASABIT] PRIMARY KEY CLUSTERED ([INCKEYNO] ASC) ON [PRIMARY]) ON [PRIMARY];
 INSERT INTO TBLCASABIT VALUES ('120.01.001', 0, 1, 'ÖZTÜRK ÝNÞAAT LTD. ÞTÝ.', '0216 411 22 33', 'ÝSTANBUL', 'KADIKÖY', 'Moda Cad. No:12', 'TR', '0216 411 22 34', 'muhasebe@ozturk-insaat.test', 'KADIKÖY', '6470012345', 'MUSTERI', 'IST', 'BUYUK', 'INSAAT', 'A', 'P1', 'A', 'H', 0, '120.01.001', '2024-01-05');
 INSERT INTO TBLCASABIT VALUES ('120.01.002', 0, 1, 'YILDIZ GIDA A.Þ.', '0212 320 40 50', 'ÝSTANBUL', 'ÞÝÞLÝ', 'Halaskargazi Cad. No:88', 'TR', NULL, 'finans@yildiz-gida.test', 'ÞÝÞLÝ', '9870023456', 'MUSTERI', 'IST', 'BUYUK', 'GIDA', 'A', 'P2', 'A', 'H', 0, '120.01.002', '2024-01-05');
 INSERT INTO TBLCASABIT VALUES ('120.01.002.01', 0, 1, 'YILDIZ GIDA A.Þ. ÝZMÝR DEPO', '0232 444 10 10', 'ÝZMÝR', 'BORNOVA', 'Sanayi Sit. 4. Blok', 'TR', NULL, 'izmir@yildiz-gida.test', 'BORNOVA', '9870023456', 'MUSTERI', 'IST', 'KUCUK', 'GIDA', 'B', 'P2', 'A', 'H', 0, '120.01.002.01', '2024-03-01');

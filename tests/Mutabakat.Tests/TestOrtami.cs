@@ -12,6 +12,13 @@ namespace Mutabakat.Tests
     {
         public static string SmtpHost => "127.0.0.1";
         public static int SmtpPort => int.Parse(Environment.GetEnvironmentVariable("MUTABAKAT_SMTP_PORT") ?? "2525");
+        public static string SqlSunucu => "127.0.0.1," + (Environment.GetEnvironmentVariable("MUTABAKAT_SQL_PORT") ?? "14331");
+        public const string Sirket = "ORNEK2024";
+
+        /// <summary>Programın kurduğu biçimde NETSIS bağlantısı.</summary>
+        public static string NetsisBaglantisi => MutabakatDAL.Helpers.Extensions.ConnectionStringOlustur(SqlSunucu, "sa", "sifre", "NETSIS");
+        public static string SirketBaglantisi => NetsisBaglantisi.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + Sirket);
+
         public static string MailKlasoru => Environment.GetEnvironmentVariable("MUTABAKAT_MAILDIR") ?? "/tmp/mutabakat-maildir";
 
         /// <summary>Konusu verilen metni içeren mesajı gelene kadar bekler ve ham metnini döner.</summary>
