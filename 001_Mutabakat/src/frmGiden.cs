@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using System.Reflection;
 using DevExpress.XtraSplashScreen;
+using DevExpress.Utils;
 using System.Net;
 
 namespace Mutabakat

@@ -91,12 +91,12 @@ namespace Mutabakat
             // 
             // lblDurum
             // 
+            this.lblDurum.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblDurum.Location = new System.Drawing.Point(15, 92);
             this.lblDurum.Name = "lblDurum";
             this.lblDurum.Size = new System.Drawing.Size(385, 90);
             this.lblDurum.TabIndex = 31;
             this.lblDurum.Text = "Lisans bulunamadı. Program demo olarak çalışır.";
-            this.lblDurum.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             // 
             // btnLisansAl
             // 

@@ -109,12 +109,12 @@ namespace Mutabakat
             // 
             // lblDurum
             // 
+            this.lblDurum.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblDurum.Location = new System.Drawing.Point(15, 118);
             this.lblDurum.Name = "lblDurum";
             this.lblDurum.Size = new System.Drawing.Size(325, 26);
             this.lblDurum.TabIndex = 46;
             this.lblDurum.Text = "";
-            this.lblDurum.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             // 
             // btnBaglan
             // 

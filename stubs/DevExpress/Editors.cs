@@ -215,10 +215,9 @@ namespace DevExpress.XtraEditors
                 if (char.IsControl(e.KeyChar) || box.ReadOnly) return;
                 string t = box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString());
                 var m = Properties.Mask;
-                if (m.MaskType == MaskType.Numeric ? !m.Accepts(t) : m.MaskType == MaskType.RegEx && !m.Accepts(t) && !PrefixOk(t)) e.Handled = true;
+                if (!m.Accepts(t)) e.Handled = true; // keystrokes that would break the mask are refused
             };
         }
-        bool PrefixOk(string t) { for (int i = t.Length; i > 0; i--) if (Properties.Mask.Accepts(t.Substring(0, i))) return i == t.Length; return false; }
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();
         public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)props;
         internal protected override void ApplyProperties() => box.PasswordChar = Properties.PasswordChar;

@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlString { get => html; set { html = value; Text = raw; } }
-        public new LabelAutoSizeMode AutoSizeMode { get => sizeMode; set { sizeMode = value; AutoSize = value != LabelAutoSizeMode.None; } }
+        public LabelAutoSizeMode AutoSizeMode { get => sizeMode; set { sizeMode = value; AutoSize = value != LabelAutoSizeMode.None; } }
         public override string Text
         {
             get => raw;

@@ -18,7 +18,7 @@ namespace SqlServerStandIn
 
     class ResultSet { public List<Col> Cols = new List<Col>(); public List<object[]> Rows = new List<object[]>(); }
 
-    interface ISink { void Result(ResultSet rs); void Done(long count, bool hasCount); }
+    interface ISink { void Result(ResultSet rs); void Done(long count, bool hasCount, ushort curCmd = 0xC1); }
 
     class Engine
     {
@@ -115,7 +115,7 @@ namespace SqlServerStandIn
             public void Run(string batch, Dictionary<string, object> parameters, ISink s)
             {
                 sink = s; vars = new Dictionary<string, object>(parameters ?? new Dictionary<string, object>(), StringComparer.OrdinalIgnoreCase);
-                nest = 0;
+                nest = 0; modules = null; // other connections may have created or changed procedures/functions
                 var l = Sql.Parse(batch);
                 ExecList(l, 0, l.Count, batch);
             }
@@ -329,13 +329,13 @@ namespace SqlServerStandIn
             void Query(List<Node> st)
             {
                 var rw = new Rewriter(this);
-                var l = rw.Rewrite(st);
+                var l = Names(rw.Rewrite(st));
                 var hints = Hints(l);
                 var sql = Sql.Emit(l);
                 using (var cmd = Cmd(sql))
                 using (var r = cmd.ExecuteReader())
                 {
-                    if (r.FieldCount == 0) { r.Read(); r.Close(); sink.Done(r.RecordsAffected < 0 ? 0 : r.RecordsAffected, true); return; }
+                    if (r.FieldCount == 0) { r.Read(); r.Close(); sink.Done(r.RecordsAffected < 0 ? 0 : r.RecordsAffected, true, 0xC5); return; }
                     var rs = new ResultSet(); var decl = new string[r.FieldCount];
                     for (int k = 0; k < r.FieldCount; k++) { decl[k] = r.GetDataTypeName(k); rs.Cols.Add(new Col { Name = r.GetName(k) }); }
                     while (r.Read())
@@ -347,6 +347,26 @@ namespace SqlServerStandIn
                     for (int k = 0; k < rs.Cols.Count; k++) Types.Resolve(rs.Cols[k], decl[k], hints.Count > k ? hints[k] : null, rs.Rows.Select(x => x[k]));
                     sink.Result(rs); sink.Done(rs.Rows.Count, true);
                 }
+            }
+
+            // A bare column in the select list is named as written (SQL Server), not as declared (SQLite).
+            static List<Node> Names(List<Node> l)
+            {
+                if (l.Count == 0 || !W(l[0], "SELECT")) return l;
+                int end = l.FindIndex(n => W(n, "FROM", "UNION", "WHERE", "ORDER", "GROUP", "LIMIT", "INTO", "EXCEPT", "INTERSECT", "HAVING"));
+                if (end < 0) end = l.Count;
+                var r = new List<Node> { l[0] }; var item = new List<Node>();
+                void Flush()
+                {
+                    var x = item.Where(n => !W(n, "DISTINCT", "ALL")).ToList();
+                    r.AddRange(item);
+                    if (x.Count == 1 && x[0].T != null && (x[0].T.Kind == K.QName || x[0].T.Kind == K.Name || (x[0].T.Kind == K.Word && !W(x[0], "NULL"))) && x[0].T.Last != "*")
+                    { r.Add(Node.W("AS")); r.Add(new Node(new Tok { Kind = K.QName, Text = x[0].T.Last })); }
+                    item.Clear();
+                }
+                for (int i = 1; i < end; i++) { if (l[i].IsOp(",")) { Flush(); r.Add(l[i]); } else item.Add(l[i]); }
+                Flush(); r.AddRange(l.Skip(end));
+                return r;
             }
 
             // Type hints from CAST/CONVERT at the top of select-list items.
@@ -569,7 +589,7 @@ namespace SqlServerStandIn
                 var items = new List<List<Node>>();
                 foreach (var it in Sql.SplitComma(defs))
                 {
-                    int c = it.FindIndex(1, n => W(n, "CONSTRAINT") || (W(n, "PRIMARY") && false));
+                    int c = it.FindIndex(1, n => W(n, "CONSTRAINT"));
                     int pk = c >= 0 ? it.FindIndex(c, n => W(n, "PRIMARY", "UNIQUE", "FOREIGN")) : -1;
                     if (c > 0 && pk > 0 && it.Skip(pk).Any(n => n.IsParen) && !W(it[0], "CONSTRAINT")) { items.Add(it.Take(c).ToList()); items.Add(it.Skip(c).ToList()); }
                     else items.Add(it);

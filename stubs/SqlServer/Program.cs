@@ -53,7 +53,7 @@ namespace SqlServerStandIn
             }
         }
 
-        class NullSink : ISink { public void Result(ResultSet rs) { } public void Done(long c, bool h) { } }
+        class NullSink : ISink { public void Result(ResultSet rs) { } public void Done(long c, bool h, ushort k) { } }
     }
 
     class Tds : ISink
@@ -205,7 +205,7 @@ namespace SqlServerStandIn
         void Login(byte[] b)
         {
             int size = BitConverter.ToInt32(b, 8);
-            string db = LoginStr(b, 68); if (db == "") db = "NETSIS";
+            string db = LoginStr(b, 68); if (db == "" || db.Equals("master", StringComparison.OrdinalIgnoreCase)) db = "NETSIS"; // the master catalog
             try { sess = new Engine.Session(eng, db); }
             catch (SqlError)
             {
@@ -232,9 +232,9 @@ namespace SqlServerStandIn
             w.Write((byte)nv.Length); w.Write(n); w.Write((byte)ov.Length); w.Write(ol);
         }
 
-        void DoneTok(byte tok, ushort status, long count)
+        void DoneTok(byte tok, ushort status, long count, ushort curCmd = 0xC1)
         {
-            w.Write(tok); w.Write(status); w.Write((ushort)0xC1); w.Write(count);
+            w.Write(tok); w.Write(status); w.Write(curCmd); w.Write(count);
         }
 
         void Error(Exception e)
@@ -398,7 +398,7 @@ namespace SqlServerStandIn
             x.Flush(); w.Write(ms.ToArray());
         }
 
-        public void Done(long count, bool hasCount) => DoneTok(inProc ? (byte)0xFF : (byte)0xFD, (ushort)(hasCount ? 0x11 : 0x01), count);
+        public void Done(long count, bool hasCount, ushort curCmd = 0xC1) => DoneTok(inProc ? (byte)0xFF : (byte)0xFD, (ushort)(hasCount ? 0x11 : 0x01), count, curCmd);
 
         static void WriteVal(BinaryWriter x, Col c, object v)
         {

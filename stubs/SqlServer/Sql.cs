@@ -352,7 +352,7 @@ namespace SqlServerStandIn
             {
                 int j = i; var ops = new List<string>(); var operands = new List<List<Node>>();
                 var first = Operand(l, ref j);
-                if (first == null || (i > 0 && IsBinaryContext(r))) { r.Add(l[i]); i++; continue; }
+                if (first == null) { r.Add(l[i]); i++; continue; }
                 operands.Add(first);
                 while (j < l.Count && (l[j].IsOp("+") || l[j].IsOp("-")))
                 {
@@ -370,8 +370,6 @@ namespace SqlServerStandIn
             }
             return r;
         }
-
-        static bool IsBinaryContext(List<Node> r) => false;
 
         // operand := [-|+] primary ((*|/|%) [-] primary)*
         List<Node> Operand(List<Node> l, ref int j)
