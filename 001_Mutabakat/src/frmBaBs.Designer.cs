@@ -48,7 +48,6 @@ namespace Mutabakat
             this.btnTemizle = new DevExpress.XtraEditors.SimpleButton();
             this.btnGetir = new DevExpress.XtraEditors.SimpleButton();
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
-            this.lblSecenekler = new DevExpress.XtraEditors.LabelControl();
             this.chkEkstreGonder = new DevExpress.XtraEditors.CheckEdit();
             this.chkEvrakGerekli = new DevExpress.XtraEditors.CheckEdit();
             this.btnGonder = new DevExpress.XtraEditors.SimpleButton();
@@ -272,7 +271,6 @@ namespace Mutabakat
             // 
             // groupControl2
             // 
-            this.groupControl2.Controls.Add(this.lblSecenekler);
             this.groupControl2.Controls.Add(this.chkEkstreGonder);
             this.groupControl2.Controls.Add(this.chkEvrakGerekli);
             this.groupControl2.Controls.Add(this.btnGonder);
@@ -285,14 +283,6 @@ namespace Mutabakat
             this.groupControl2.Size = new System.Drawing.Size(1048, 381);
             this.groupControl2.TabIndex = 1;
             this.groupControl2.Text = "groupControl2";
-            // 
-            // lblSecenekler
-            // 
-            this.lblSecenekler.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblSecenekler.Location = new System.Drawing.Point(400, 350);
-            this.lblSecenekler.Name = "lblSecenekler";
-            this.lblSecenekler.Size = new System.Drawing.Size(480, 13);
-            this.lblSecenekler.TabIndex = 24;
             // 
             // chkEkstreGonder
             // 
@@ -417,7 +407,6 @@ namespace Mutabakat
         private DevExpress.XtraEditors.LabelControl labelControl6;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.LabelControl labelControl8;
-        private DevExpress.XtraEditors.LabelControl lblSecenekler;
         private DevExpress.XtraEditors.LookUpEdit lookGrupKod;
         private DevExpress.XtraEditors.LookUpEdit lookKod1;
         private DevExpress.XtraEditors.LookUpEdit lookKod2;

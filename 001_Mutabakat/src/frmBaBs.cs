@@ -35,7 +35,7 @@ namespace Mutabakat
             // BA/BS forms are given for the previous month.
             deBasTar.DateTime = DateTime.Now.AyinIlkGunu().AddMonths(-1);
             deBitTar.DateTime = DateTime.Now.AyinIlkGunu().AddDays(-1);
-            lblSecenekler.Text = string.Format("Üst limit: {0:n2} ₺ | Aynı vergi numaralı cariler birleşsin: {1} | Merkez şube olarak çalış: {2}",
+            groupControl1.Text += string.Format("   [Üst limit: {0:n2} ₺ | Aynı vergi numaralı cariler birleşsin: {1} | Merkez şube olarak çalış: {2}]",
                 _eSessions.txtBaBsUstLimit, frmCariHesap.EvetHayir(_eSessions.txtBaBsCarilerBirlessin), frmCariHesap.EvetHayir(_eSessions.ceMerkezSubeOlarakCalis));
             if (!Program._netsis)
             {

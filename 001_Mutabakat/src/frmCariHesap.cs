@@ -46,7 +46,7 @@ namespace Mutabakat
             FiltreleriYukle(lookGrupKod, lookKod1, lookKod2, lookKod3, lookKod4, lookKod5);
             // Reconciliations are usually made for the end of the previous month.
             deBazTarihi.DateTime = DateTime.Now.AyinIlkGunu().AddDays(-1);
-            lblSecenekler.Text = string.Format("Sıfır bakiyeler: {0} | Son {1} ayda işlem görenler: {2} | Merkez şube olarak çalış: {3} | Bağlı cariler tek: {4}",
+            groupControl1.Text += string.Format("   [Sıfır bakiyeler: {0} | Son {1} ayda işlem görenler: {2} | Merkez şube olarak çalış: {3} | Bağlı cariler tek: {4}]",
                 EvetHayir(_eSessions.txtCaharSifirBakiyeler), _eSessions.txtKacAy, EvetHayir(_eSessions.txtCaharSonAyIslemGorenler),
                 EvetHayir(_eSessions.ceMerkezSubeOlarakCalis), EvetHayir(_eSessions.ce_BagliCarileriTekGoster));
             if (!Program._netsis)
