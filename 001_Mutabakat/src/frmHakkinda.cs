@@ -201,6 +201,7 @@ namespace Mutabakat
             }
             catch (Exception)
             {
+                UIClass.LoadingPanel(false);
                 return "Versiyon listesi alınamadı.";
             }
         }
