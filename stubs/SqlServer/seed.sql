@@ -5,8 +5,6 @@ CREATE DATABASE NETSIS;
 USE NETSIS;
 CREATE TABLE [dbo].[SIRKETLER30] ([SIRKET] [varchar](30) NOT NULL PRIMARY KEY, [ACIKLAMA] [varchar](100) NULL, [KAYITTARIHI] [datetime] NULL);
 INSERT INTO [dbo].[SIRKETLER30] ([SIRKET], [ACIKLAMA], [KAYITTARIHI]) VALUES ('ORNEK2024', 'Örnek Ticaret A.Þ.', '2024-01-02');
--- company registry of the add-on in the master catalog (present on installed systems)
-CREATE TABLE [dbo].[_Lannezo_Mutabakat_tblSirketler] ([Id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [SirketAdi] [varchar](50) NULL);
 
 CREATE DATABASE ORNEK2024;
 USE ORNEK2024;
