@@ -1360,15 +1360,17 @@ namespace Mutabakat.Helpers
                     checkLog.Parameters["@txtTasarimFax1"].Value = "";
                     checkLog.Parameters.Add("@txtTasarimFax2", SqlDbType.VarChar, 50);
                     checkLog.Parameters["@txtTasarimFax2"].Value = "";
-                    checkLog.Parameters.Add("@txtBaBsTasarim", SqlDbType.VarChar);
+                    // Templates go as NVarChar: a varchar parameter takes the server's code page, and a
+                    // Turkish one has no room for the look-alike letters of ReplaceToSqlChar (Ý, Þ, ð, ý).
+                    checkLog.Parameters.Add("@txtBaBsTasarim", SqlDbType.NVarChar);
                     checkLog.Parameters["@txtBaBsTasarim"].Value = strBaBsDataFormat;
-                    checkLog.Parameters.Add("@txtCariHesapAlacakTasarim", SqlDbType.VarChar);
+                    checkLog.Parameters.Add("@txtCariHesapAlacakTasarim", SqlDbType.NVarChar);
                     checkLog.Parameters["@txtCariHesapAlacakTasarim"].Value = strCariAlacakDataFormat;
-                    checkLog.Parameters.Add("@txtCariHesapBorcTasarim", SqlDbType.VarChar);
+                    checkLog.Parameters.Add("@txtCariHesapBorcTasarim", SqlDbType.NVarChar);
                     checkLog.Parameters["@txtCariHesapBorcTasarim"].Value = strCariBorcDataFormat;
-                    checkLog.Parameters.Add("@txtCariHesapAlacakDenetimTasarim", SqlDbType.VarChar);
+                    checkLog.Parameters.Add("@txtCariHesapAlacakDenetimTasarim", SqlDbType.NVarChar);
                     checkLog.Parameters["@txtCariHesapAlacakDenetimTasarim"].Value = strCariDenetimAlacakDataFormat;
-                    checkLog.Parameters.Add("@txtCariHesapBorcDenetimTasarim", SqlDbType.VarChar);
+                    checkLog.Parameters.Add("@txtCariHesapBorcDenetimTasarim", SqlDbType.NVarChar);
                     checkLog.Parameters["@txtCariHesapBorcDenetimTasarim"].Value = strCariDenetimBorcDataFormat;
                     checkLog.Parameters.Add("@txtDesignParam1Desc", SqlDbType.VarChar);
                     checkLog.Parameters["@txtDesignParam1Desc"].Value = "";
@@ -1527,9 +1529,9 @@ namespace Mutabakat.Helpers
 
                 //Script (BA_BS)
                 var scrBaBs = "";
+                var birlestirme = false;
                 try
                 {
-                    var birlestirme = false;
                     // The merged-or-separate choice here is read from the branch's stored row, not
                     // from _eSessions.
                     using (var cmd_tmp = new SqlCommand("SELECT TOP 1 txtBaBsCarilerBirlessin FROM[dbo].[_Lannezo_Mutabakat_Parametreler] WHERE SubeKodu = @SubeKodu", con))
@@ -1601,10 +1603,9 @@ namespace Mutabakat.Helpers
                 var scrBaBsOld = "";
                 try
                 {
-                    // The same object is built again here, this time choosing the file by the
-                    // session flag. Whichever of the two runs comes last decides the definition
-                    // that stays in the database.
-                    if (_eSessions.txtBaBsCarilerBirlessin)
+                    // The same object is built again here from the same stored choice: the session
+                    // flag is loaded only below and still holds the previous (or default) value.
+                    if (birlestirme)
                     {
                         using (StreamReader sr = new StreamReader("scrBaBsBir.txt"))
                         {
@@ -1810,10 +1811,8 @@ namespace Mutabakat.Helpers
                     // The session always gets false here, whatever the stored value is.
                     _eSessions.txtBaBsyiUygulamaHesaplasin = false;
 
-                    // Turns '.' into ',' and parses with the current culture, so a culture with
-                    // ',' as decimal separator is expected. For example, "12.800000" becomes
-                    // "12,800000" and reads as 12.8 under such a culture.
-                    _eSessions.txtBaBsUstLimit = Convert.ToDecimal(rwParameter["txtBaBsUstLimit"].ToString().Replace('.', ','));
+                    // The numeric(18,6) column comes back as a decimal, read as it is in any culture.
+                    _eSessions.txtBaBsUstLimit = Convert.ToDecimal(rwParameter["txtBaBsUstLimit"]);
                     _eSessions.txtBagimsizKurulBelgesiGonder =
                         bool.Parse(rwParameter["txtBagimsizKurulBelgesiGonder"].ToString());
                     _eSessions.txtBagimsizKurulAdi = rwParameter["txtBagimsizKurulAdi"].ToString();
@@ -1825,9 +1824,8 @@ namespace Mutabakat.Helpers
                     _eSessions.txtTasarimMail2 = rwParameter["txtTasarimMail2"].ToString();
                     _eSessions.txtTasarimFax1 = rwParameter["txtTasarimFax1"].ToString();
                     _eSessions.txtTasarimFax2 = rwParameter["txtTasarimFax2"].ToString();
-                    // Same separator rule as txtBaBsUstLimit above; the inserted default 12.8
-                    // reads back as 12.8 under a culture with ',' as decimal separator.
-                    _eSessions.txtCevaplamaLinkiBoyutu = Convert.ToDecimal(rwParameter["txtCevaplamaLinkiBoyutu"].ToString().Replace('.', ','));
+                    // Read as a decimal like txtBaBsUstLimit above.
+                    _eSessions.txtCevaplamaLinkiBoyutu = Convert.ToDecimal(rwParameter["txtCevaplamaLinkiBoyutu"]);
                     _eSessions.txtCevaplamaLinkiUstteMi =
                         bool.Parse(rwParameter["txtCevaplamaLinkiUstteMi"].ToString());
                     _eSessions.ceMerkezSubeOlarakCalis =
@@ -2043,15 +2041,15 @@ namespace Mutabakat.Helpers
                     insertSqlBySube.Parameters["@txtTasarimFax1"].Value = "";
                     insertSqlBySube.Parameters.Add("@txtTasarimFax2", SqlDbType.VarChar, 50);
                     insertSqlBySube.Parameters["@txtTasarimFax2"].Value = "";
-                    insertSqlBySube.Parameters.Add("@txtBaBsTasarim", SqlDbType.VarChar);
+                    insertSqlBySube.Parameters.Add("@txtBaBsTasarim", SqlDbType.NVarChar);
                     insertSqlBySube.Parameters["@txtBaBsTasarim"].Value = strBaBsDataFormat;
-                    insertSqlBySube.Parameters.Add("@txtCariHesapAlacakTasarim", SqlDbType.VarChar);
+                    insertSqlBySube.Parameters.Add("@txtCariHesapAlacakTasarim", SqlDbType.NVarChar);
                     insertSqlBySube.Parameters["@txtCariHesapAlacakTasarim"].Value = strCariAlacakDataFormat;
-                    insertSqlBySube.Parameters.Add("@txtCariHesapBorcTasarim", SqlDbType.VarChar);
+                    insertSqlBySube.Parameters.Add("@txtCariHesapBorcTasarim", SqlDbType.NVarChar);
                     insertSqlBySube.Parameters["@txtCariHesapBorcTasarim"].Value = strCariBorcDataFormat;
-                    insertSqlBySube.Parameters.Add("@txtCariHesapAlacakDenetimTasarim", SqlDbType.VarChar);
+                    insertSqlBySube.Parameters.Add("@txtCariHesapAlacakDenetimTasarim", SqlDbType.NVarChar);
                     insertSqlBySube.Parameters["@txtCariHesapAlacakDenetimTasarim"].Value = strCariDenetimAlacakDataFormat;
-                    insertSqlBySube.Parameters.Add("@txtCariHesapBorcDenetimTasarim", SqlDbType.VarChar);
+                    insertSqlBySube.Parameters.Add("@txtCariHesapBorcDenetimTasarim", SqlDbType.NVarChar);
                     insertSqlBySube.Parameters["@txtCariHesapBorcDenetimTasarim"].Value = strCariDenetimBorcDataFormat;
 
                     insertSqlBySube.Parameters.Add("@txtDesignParam1Desc", SqlDbType.VarChar);
