@@ -54,9 +54,13 @@ namespace Mutabakat.Tests
             else
                 using (var frm = new frmBaBs())
                     Assert.Empty(frm.Gonder(frm.Getir(BaBsBaslangic, BazTarihi).Where(s => kodlar.Contains(s.CariKodu)).ToList(), BaBsBaslangic, BazTarihi, false, false));
-            int son = Convert.ToInt32(Sorgu("SELECT MAX(id) FROM [dbo].[_Lannezo_Mutabakat_Log]"));
-            Assert.Equal(kodlar.Length, son - ilk);
-            return Enumerable.Range(ilk + 1, son - ilk).ToList();
+            using (var sql = new SqlRepository(TestOrtami.SirketBaglantisi))
+            {
+                sql.AddParameter("@id", ilk);
+                var yeni = sql.ExecuteQuery("SELECT id FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE id > @id ORDER BY id").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
+                Assert.Equal(kodlar.Length, yeni.Count);
+                return yeni;
+            }
         }
 
         static List<grd_GonderilmisMutabakatlar> Gonderilenler(frmGonderilmisMutabakatlar frm) => (List<grd_GonderilmisMutabakatlar>)Alan<GridControl>(frm, "gcGiden").DataSource;
