@@ -707,6 +707,7 @@ namespace Mutabakat
             this.txtCariEkstreTumYilMi.Properties.Caption = "Cari Ekstre Tüm Yılın Verileri Gönderilsin";
             this.txtCariEkstreTumYilMi.Size = new System.Drawing.Size(331, 20);
             this.txtCariEkstreTumYilMi.TabIndex = 35;
+            this.txtCariEkstreTumYilMi.CheckedChanged += new System.EventHandler(this.txtCariEkstreTumYilMi_CheckedChanged);
             // 
             // txtKacAy
             // 
@@ -739,6 +740,7 @@ namespace Mutabakat
             this.txtCaharSifirBakiyeler.Properties.Caption = "Cari Hareket - 0 Bakiyeler Gösterilsin";
             this.txtCaharSifirBakiyeler.Size = new System.Drawing.Size(331, 20);
             this.txtCaharSifirBakiyeler.TabIndex = 26;
+            this.txtCaharSifirBakiyeler.CheckedChanged += new System.EventHandler(this.txtCaharSifirBakiyeler_CheckedChanged);
             // 
             // tp_BaBs
             // 

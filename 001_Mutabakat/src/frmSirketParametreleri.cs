@@ -234,10 +234,9 @@ namespace Mutabakat
                     command.Parameters["@txtBaBsyiUygulamaHesaplasin"].Value = txtBaBsyiUygulamaHesaplasin.Checked;
 
                     command.Parameters.Add("@txtBaBsUstLimit", SqlDbType.Decimal);
-                    // Convert.ToDecimal uses the current culture. With a comma decimal separator,
-                    // "12.5" is rewritten to "12,5" and parses as 12.5. Empty text throws before
-                    // the UPDATE runs.
-                    command.Parameters["@txtBaBsUstLimit"].Value = Convert.ToDecimal(txtBaBsUstLimit.Text.Replace(Convert.ToChar("."), Convert.ToChar(",")));
+                    // Either separator is read as the decimal point, whatever the current culture
+                    // (Load writes the current culture's). Empty text throws before the UPDATE runs.
+                    command.Parameters["@txtBaBsUstLimit"].Value = decimal.Parse(txtBaBsUstLimit.Text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
 
                     command.Parameters.Add("@txtBagimsizKurulBelgesiGonder", SqlDbType.Bit);
                     command.Parameters["@txtBagimsizKurulBelgesiGonder"].Value = txtBagimsizKurulBelgesiGonder.Checked;
@@ -267,7 +266,7 @@ namespace Mutabakat
                     command.Parameters["@txtTasarimFax2"].Value = txtTasarimFax2.Text;
 
                     command.Parameters.Add("@txtCevaplamaLinkiBoyutu", SqlDbType.Decimal);
-                    command.Parameters["@txtCevaplamaLinkiBoyutu"].Value = Convert.ToDecimal(txtCevaplamaLinkiBoyutu.Text.Replace(Convert.ToChar("."), Convert.ToChar(",")));
+                    command.Parameters["@txtCevaplamaLinkiBoyutu"].Value = decimal.Parse(txtCevaplamaLinkiBoyutu.Text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
 
                     command.Parameters.Add("@txtCevaplamaLinkiUstteMi", SqlDbType.Bit);
                     command.Parameters["@txtCevaplamaLinkiUstteMi"].Value = txtCevaplamaLinkiUstteMi.Checked;
@@ -325,7 +324,7 @@ namespace Mutabakat
                     _eSessions.txtFirmaMailKullaniciAdi = txtFirmaMailKullaniciAdi.Text;
                     // This stays false to match Load, which always clears this hidden checkbox.
                     _eSessions.txtBaBsyiUygulamaHesaplasin = false;
-                    _eSessions.txtBaBsUstLimit = Convert.ToDecimal(txtBaBsUstLimit.Text.Replace(Convert.ToChar("."), Convert.ToChar(",")));
+                    _eSessions.txtBaBsUstLimit = (decimal)command.Parameters["@txtBaBsUstLimit"].Value;
                     _eSessions.txtBagimsizKurulBelgesiGonder = txtBagimsizKurulBelgesiGonder.Checked;
                     _eSessions.txtBagimsizKurulAdi = txtBagimsizKurulAdi.Text;
                     _eSessions.txtBagimsizKurulAdresi = txtBagimsizKurulAdresi.Text;
@@ -335,7 +334,7 @@ namespace Mutabakat
                     _eSessions.txtTasarimMail2 = txtTasarimMail2.Text;
                     _eSessions.txtTasarimFax1 = txtTasarimFax1.Text;
                     _eSessions.txtTasarimFax2 = txtTasarimFax2.Text;
-                    _eSessions.txtCevaplamaLinkiBoyutu = Convert.ToDecimal(txtCevaplamaLinkiBoyutu.Text.Replace(Convert.ToChar("."), Convert.ToChar(",")));
+                    _eSessions.txtCevaplamaLinkiBoyutu = (decimal)command.Parameters["@txtCevaplamaLinkiBoyutu"].Value;
                     _eSessions.txtCevaplamaLinkiUstteMi = txtCevaplamaLinkiUstteMi.Checked;
                     _eSessions.ceMerkezSubeOlarakCalis = ceMerkezSubeOlarakCalis.Checked;
                     _eSessions.ce_DovizliTabloKullan = ce_DovizliTabloKullan.Checked;
@@ -677,9 +676,9 @@ namespace Mutabakat
             }
             btnMailTest.Enabled = false;
 
-            // The port text must parse as an int.
+            // The port text must parse as an int. The test mail goes to the sender address and logs in with the user name.
             MailSendStatus mailGonderDurum = Methods.MailGonder(txtFirmaUnvani.Text + " - Mutabakat Test Maili - " + DateTime.Now, @"Mutabakat uygulamanızın mail parametreleri doğru yapılandırılmıştır."
-                , kullaniciAdi, txtFirmaSMTP.Text, int.Parse(txtFirmaSMTPPort.Text), txtSSL.Checked, txtFirmaMailHesapAdi.Text
+                , txtFirmaMailHesapAdi.Text, txtFirmaSMTP.Text, int.Parse(txtFirmaSMTPPort.Text), txtSSL.Checked, kullaniciAdi
                 , txtFirmaMailHesapSifresi.Text, txtFirmaMailHesapAdi.Text, txtFirmaUnvani.Text, null, null, "", "");
 
             if (mailGonderDurum.Durum)
