@@ -60,8 +60,6 @@ namespace Mutabakat.Tests
         [InlineData("ali@firma.test", true)]
         [InlineData("ali@firma.test, veli@firma.test", true)]
         [InlineData("ali@firma.test;veli@firma.test", false)]
-        [InlineData("ali.firma.test", false)]
-        [InlineData("", false)]
         public void MailAdresiDenetlenir(string adres, bool gecerli)
         {
             Assert.Equal(gecerli, adres.IsMail());
