@@ -160,7 +160,12 @@ namespace DevExpress.XtraBars.Ribbon
 
         /// <summary>The MDI client area is laid out last, so the docked ribbon, nav bar and status bar keep their room.</summary>
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); FrontMdiClient(); }
-        protected override void OnLoad(EventArgs e) { FrontMdiClient(); base.OnLoad(e); }
+        protected override void OnLoad(EventArgs e)
+        {
+            // Without a window manager (Xvfb) nothing maximizes the window: take the screen's working area.
+            if (WindowState == FormWindowState.Maximized) Bounds = Screen.FromControl(this).WorkingArea;
+            FrontMdiClient(); base.OnLoad(e);
+        }
         void FrontMdiClient()
         {
             var client = Controls.OfType<MdiClient>().FirstOrDefault();
