@@ -20,19 +20,10 @@ namespace Mutabakat.Tests
     {
         static readonly DateTime BazTarihi = new DateTime(2025, 12, 31), BaBsBaslangic = new DateTime(2025, 1, 1);
 
-        /// <summary>Şirket parametrelerinin vereceği SMTP ayarları: yerel sunucu, SSL kapalı, canlı açık.</summary>
-        static void SmtpAyarla()
-        {
-            _eSessions.txtFirmaSMTP = TestOrtami.SmtpHost;
-            _eSessions.txtFirmaSMTPPort = TestOrtami.SmtpPort.ToString();
-            _eSessions.txtSSL = false;
-            _eSessions.txtCanli = true;
-        }
-
         [Fact]
         public void CariHesapMutabakatiTutarCevapLinkiVeEkstreyleGider()
         {
-            SmtpAyarla();
+            TestOrtami.SmtpAyarla();
             var form = new frmCariHesap();
             var satir = form.Getir(BazTarihi).Single(s => s.CariKodu == "120.01.002");
             Assert.Equal(4650m, satir.BorcBakiye);
@@ -65,7 +56,7 @@ namespace Mutabakat.Tests
         [Fact]
         public void BaBsMutabakatiEvrakGerekliyseBelgeVeEkstreEkiyleGider()
         {
-            SmtpAyarla();
+            TestOrtami.SmtpAyarla();
             var form = new frmBaBs();
             var satir = form.Getir(BaBsBaslangic, BazTarihi).Single(s => s.CariKodu == "120.01.003");
 
@@ -95,7 +86,7 @@ namespace Mutabakat.Tests
         [Fact]
         public void GonderilemeyenMutabakatKaydiSilinirVeHatasiBildirilir()
         {
-            SmtpAyarla();
+            TestOrtami.SmtpAyarla();
             var form = new frmCariHesap();
             var satirlar = form.Getir(BazTarihi).Where(s => s.CariKodu == "320.01.001" || s.CariKodu == "120.02.001").OrderBy(s => s.CariKodu).ToList();
             satirlar[0].Mail = "gecersiz-adres";

@@ -42,10 +42,7 @@ namespace Mutabakat.Tests
         /// <summary>Seçilenlere programın gönderim yoluyla mutabakat yollar; yazılan log satırlarının id'lerini döner.</summary>
         static List<int> Gonder(MutabakatTipi tip, params string[] kodlar)
         {
-            _eSessions.txtFirmaSMTP = TestOrtami.SmtpHost;
-            _eSessions.txtFirmaSMTPPort = TestOrtami.SmtpPort.ToString();
-            _eSessions.txtSSL = false;
-            _eSessions.txtCanli = true;
+            TestOrtami.SmtpAyarla();
             _eSessions.txtBaBsUstLimit = 5000;
             int ilk = Convert.ToInt32(Sorgu("SELECT ISNULL(MAX(id), 0) FROM [dbo].[_Lannezo_Mutabakat_Log]"));
             if (tip == MutabakatTipi.CariHesap)

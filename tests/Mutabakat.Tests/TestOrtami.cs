@@ -21,6 +21,15 @@ namespace Mutabakat.Tests
 
         public static string MailKlasoru => Environment.GetEnvironmentVariable("MUTABAKAT_MAILDIR") ?? "/tmp/mutabakat-maildir";
 
+        /// <summary>Şirket parametrelerinin vereceği SMTP ayarları: yerel sunucu, SSL kapalı, canlı açık.</summary>
+        public static void SmtpAyarla()
+        {
+            Mutabakat._eSessions.txtFirmaSMTP = SmtpHost;
+            Mutabakat._eSessions.txtFirmaSMTPPort = SmtpPort.ToString();
+            Mutabakat._eSessions.txtSSL = false;
+            Mutabakat._eSessions.txtCanli = true;
+        }
+
         /// <summary>Konusu verilen metni içeren mesajı gelene kadar bekler ve ham metnini döner.</summary>
         public static string MailBekle(string konu)
         {
