@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -68,7 +67,7 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode { get => sizeMode; set { sizeMode = value; AutoSize = value != LabelAutoSizeMode.None; } }
         public override string Text
         {
-            get => raw;
+            get => html ? base.Text : raw;  // Mono's Label paints and sizes what Text returns: the converted text with HTML on
             set { raw = value ?? ""; base.Text = html ? HtmlText.ToPlain(raw) : raw; }
         }
         void ApplyAppearance()
@@ -332,12 +331,11 @@ namespace DevExpress.XtraSplashScreen
 
     public enum SplashFormStartPosition { Default, Manual }
 
-    /// <summary>Shows a wait form on its own UI thread, so it keeps painting while the caller's thread is busy.</summary>
+    /// <summary>Shows a wait form on the calling (UI) thread: Mono's WinForms has one X11 event queue, so no other thread may pump it.</summary>
     public class SplashScreenManager
     {
         readonly Form parent; readonly Type formType; readonly SplashFormStartPosition startPos; readonly Point location;
-        volatile WaitForm form;
-        Thread thread;
+        WaitForm form;
         static SplashScreenManager shared;
 
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, SplashFormStartPosition startPos, Point location)
@@ -348,43 +346,38 @@ namespace DevExpress.XtraSplashScreen
         public void ShowWaitForm()
         {
             if (form != null) return;
-            Rectangle? over = null;
-            try { if (parent != null && parent.IsHandleCreated) over = (Rectangle)parent.Invoke(new Func<Rectangle>(() => parent.Bounds)); } catch (Exception) { }
-            var ready = new ManualResetEvent(false);
-            WaitForm f = null;
-            thread = new Thread(() =>
+            WaitForm f;
+            try { f = formType != null && typeof(WaitForm).IsAssignableFrom(formType) ? (WaitForm)Activator.CreateInstance(formType) : null; }
+            catch (Exception) { f = null; }
+            if (f == null) f = new WaitForm();
+            if (startPos == SplashFormStartPosition.Manual) { f.StartPosition = FormStartPosition.Manual; f.Location = location; }
+            else if (parent != null && parent.IsHandleCreated)
             {
-                try { f = formType != null && typeof(WaitForm).IsAssignableFrom(formType) ? (WaitForm)Activator.CreateInstance(formType) : null; }
-                catch (Exception) { f = null; }
-                if (f == null) f = new WaitForm();
-                if (startPos == SplashFormStartPosition.Manual) { f.StartPosition = FormStartPosition.Manual; f.Location = location; }
-                else if (over != null) { f.StartPosition = FormStartPosition.Manual; f.Location = new Point(over.Value.X + (over.Value.Width - f.Width) / 2, over.Value.Y + (over.Value.Height - f.Height) / 2); }
-                f.Shown += (s, e) => ready.Set();
-                try { Application.Run(f); } finally { ready.Set(); }
-            }) { IsBackground = true, Name = "WaitForm" };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            ready.WaitOne(10000);
+                var over = parent.Bounds;
+                f.StartPosition = FormStartPosition.Manual;
+                f.Location = new Point(over.X + (over.Width - f.Width) / 2, over.Y + (over.Height - f.Height) / 2);
+            }
+            f.Show();
             form = f;
+            Paint();
         }
 
-        void Post(Action<WaitForm> action)
+        /// <summary>Paints the form and its panels now; reading the pointer is a round trip to the X server, which sends the drawing on.</summary>
+        void Paint()
         {
-            var f = form;
-            if (f == null) return;
-            try { if (f.IsHandleCreated && !f.IsDisposed) f.BeginInvoke(action, f); } catch (Exception) { }
+            form.Refresh();
+            foreach (Control c in form.Controls) c.Refresh();
+            _ = Control.MousePosition;
         }
-        public void SetWaitFormCaption(string caption) => Post(f => f.SetCaption(caption));
-        public void SetWaitFormDescription(string description) => Post(f => f.SetDescription(description));
+
+        public void SetWaitFormCaption(string caption) { if (form == null) return; form.SetCaption(caption); Paint(); }
+        public void SetWaitFormDescription(string description) { if (form == null) return; form.SetDescription(description); Paint(); }
 
         public void CloseWaitForm()
         {
             var f = form;
             form = null;
-            if (f == null) return;
-            try { if (f.IsHandleCreated && !f.IsDisposed) f.BeginInvoke(new Action(f.Close)); } catch (Exception) { }
-            thread?.Join(5000);
-            thread = null;
+            if (f != null && !f.IsDisposed) f.Close();
         }
 
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
