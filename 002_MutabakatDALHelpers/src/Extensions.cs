@@ -513,7 +513,7 @@ namespace MutabakatDAL.Helpers
                     }
 
                     object value = dataRow[column.ColumnName];
-                    if (value.GetType() == typeof(long))
+                    if (value is long uzun && uzun >= int.MinValue && uzun <= int.MaxValue)
                     {
                         value = Convert.ToInt32(value);
                     }
@@ -528,9 +528,9 @@ namespace MutabakatDAL.Helpers
                         propertyType = new NullableConverter(property.PropertyType).UnderlyingType;
                     }
 
-                    if (property.PropertyType.IsEnum)
+                    if (propertyType.IsEnum)
                     {
-                        object enumValue = Enum.Parse(property.PropertyType, value.ToString());
+                        object enumValue = Enum.Parse(propertyType, value.ToString());
                         property.SetValue(obj, enumValue, null);
                     }
                     else
@@ -620,7 +620,7 @@ namespace MutabakatDAL.Helpers
             {
                 FieldInfo field = item.GetType().GetField(item.ToString());
                 DescriptionAttribute[] attributes = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
-                enumValList.Add(new KeyValuePair<string, int>(attributes.Length != 0 ? attributes[0].Description : item.ToString(), (int)item));
+                enumValList.Add(new KeyValuePair<string, int>(attributes.Length != 0 ? attributes[0].Description : item.ToString(), Convert.ToInt32(item)));
             }
             return enumValList;
         }

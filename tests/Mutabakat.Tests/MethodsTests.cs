@@ -73,6 +73,8 @@ namespace Mutabakat.Tests
             public Renk Renk { get; set; }
             public int Sayi { get; set; }
             public string Ad { get; set; }
+            public Renk? Secim { get; set; }
+            public long Buyuk { get; set; }
         }
 
         [Fact]
@@ -84,8 +86,10 @@ namespace Mutabakat.Tests
             dt.Columns.Add("Sayi", typeof(long));
             dt.Columns.Add("Ad", typeof(string));
             dt.Columns.Add("Fazla", typeof(string));
-            dt.Rows.Add(DBNull.Value, "Mavi", 5L, "x", "y");
-            dt.Rows.Add(3, "Kirmizi", 7L, DBNull.Value, "y");
+            dt.Columns.Add("Secim", typeof(string));
+            dt.Columns.Add("Buyuk", typeof(long));
+            dt.Rows.Add(DBNull.Value, "Mavi", 5L, "x", "y", "Mavi", 5000000000L);
+            dt.Rows.Add(3, "Kirmizi", 7L, DBNull.Value, "y", DBNull.Value, 7L);
 
             List<Satir> liste = dt.ToList<Satir>();
 
@@ -94,6 +98,9 @@ namespace Mutabakat.Tests
             Assert.Equal(5, liste[0].Sayi);
             Assert.Equal(3, liste[1].Adet);
             Assert.Null(liste[1].Ad);
+            Assert.Equal(Renk.Mavi, liste[0].Secim);
+            Assert.Null(liste[1].Secim);
+            Assert.Equal(5000000000L, liste[0].Buyuk);
         }
 
         [Fact]
