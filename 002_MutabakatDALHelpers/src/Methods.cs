@@ -498,7 +498,7 @@ namespace MutabakatDAL.Helpers
                     <html xmlns='http://www.w3.org/1999/xhtml'>
 	                    <head>
 		                    <meta http-equiv='Content-Type' content='text/html; charset=utf-8' /><title>
-		
+		                    </title>
 		                    <style type='text/css'>
 			                    .cs2D2816FE{}
 			                    .csEF0B75D1{width:81pt;padding:0pt 5.4pt 0pt 5.4pt;background-color:#FFFFFF;border-top:none;border-right:none;border-bottom:none;border-left:none}

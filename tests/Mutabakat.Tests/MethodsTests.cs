@@ -45,6 +45,7 @@ namespace Mutabakat.Tests
             Assert.Contains("Ali &lt;Veli&gt;", html);
             Assert.Contains("Fark var &amp; kontrol", html);
             Assert.DoesNotContain("${", html);
+            Assert.Matches(@"<title>\s*</title>\s*<style", html);
         }
 
         [Fact]
