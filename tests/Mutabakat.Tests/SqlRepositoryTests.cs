@@ -60,7 +60,7 @@ namespace Mutabakat.Tests
             {
                 var ex = Assert.Throws<Exception>(() => repository.ExecuteQuery("SELECT * FROM [dbo].[OLMAYAN_TABLO_X]"));
                 Assert.Equal("Veriler getirilirken bir hata oluştu. Detaylar için log kayıtlarına bakınız.", ex.Message);
-                Assert.Empty(repository.ExecuteQueryToList<Sube>("SELECT * FROM [dbo].[OLMAYAN_TABLO_X]"));
+                Assert.Equal(ex.Message, Assert.Throws<Exception>(() => repository.ExecuteQueryToList<Sube>("SELECT * FROM [dbo].[OLMAYAN_TABLO_X]")).Message);
                 Assert.Throws<SqlException>(() => repository.ExecuteNonQuery("UPDATE [dbo].[OLMAYAN_TABLO_X] SET A = 1"));
             }
             Assert.Contains("OLMAYAN_TABLO_X", File.ReadAllText(logDosyasi));

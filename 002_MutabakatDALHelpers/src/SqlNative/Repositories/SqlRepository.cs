@@ -127,8 +127,8 @@ namespace MutabakatDAL.Helpers.SqlNative.Repositories
         public List<T> ExecuteQueryToList<T>(string query)            
         {
 
-            // Returns an empty list, never null. It does so both for no rows and when the query
-            // fails, since the failure is only logged.
+            // Returns an empty list, never null, when there are no rows. A failed query or mapping
+            // is logged and thrown on to the caller.
             List<T> ilkLISTE = new List<T>();
 
             try
@@ -146,6 +146,7 @@ namespace MutabakatDAL.Helpers.SqlNative.Repositories
             catch (Exception ex)
             {
                 Log.Instance.Yaz("ExecuteQuerytoList", ex);
+                throw;
             }
 
             return ilkLISTE;
@@ -203,7 +204,7 @@ namespace MutabakatDAL.Helpers.SqlNative.Repositories
             {
                 if (disposing)
                 {
-                    this._sqlConnection.Dispose();   
+                    this._sqlConnection?.Dispose();   
                 }
             }
            
