@@ -30,7 +30,8 @@ namespace MutabakatDAL.Helpers
         /// Never throws: every failure, including the SMTP send, comes back as a MailSendStatus
         /// with Durum false and the exception message in Detay. bccMailler and
         /// headersNotificationMailler must not be null, or Replace throws and the call reports a
-        /// send error.
+        /// send error. The message is disposed on return, and with it the attachments and view
+        /// passed in.
         /// </summary>
         public static MailSendStatus MailGonder(string konu, string icerik, string gonderilenAdres, string host, int port, bool ssl, string mailKullaniciAdi, string mailSifresi, string gonderenAdres, string gorunenIsim, List<System.Net.Mail.Attachment> ekler, System.Net.Mail.AlternateView av, string bccMailler, string headersNotificationMailler)
         {
@@ -44,7 +45,7 @@ namespace MutabakatDAL.Helpers
                         Detay = string.Empty
                     };
 
-                var smtpServer = new System.Net.Mail.SmtpClient();
+                using var smtpServer = new System.Net.Mail.SmtpClient();
                 // Must come before Credentials: setting UseDefaultCredentials replaces the
                 // credentials, and false clears them.
                 smtpServer.UseDefaultCredentials = false;
@@ -54,7 +55,10 @@ namespace MutabakatDAL.Helpers
                 smtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                 smtpServer.EnableSsl = ssl;
 
-                var mail = new System.Net.Mail.MailMessage();
+                using var mail = new System.Net.Mail.MailMessage();
+                // Under Mono, disposing the message leaves the attachments' and the view's files open.
+                using var mailEkleri = mail.Attachments;
+                using var mailGorunumu = av;
                 mail.From = new System.Net.Mail.MailAddress(gonderenAdres, gorunenIsim);
 
                 // Lists may use ';' or ',' between addresses; each entry is kept only if
