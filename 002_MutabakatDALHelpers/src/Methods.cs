@@ -249,12 +249,11 @@ namespace MutabakatDAL.Helpers
         /// </summary>
         public static bool merkezSubeMi(string connectionString, string sirketAdi, int subeKodu)
         {
-            SqlConnection conn;
             DataTable dt = new DataTable();
-            conn = new SqlConnection(connectionString);
+            using SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
             string sirket = (sirketAdi ?? string.Empty).Replace("]", "]]");
-            SqlCommand cmd = new SqlCommand("Select SUBE_KODU,[" + sirket + "].dbo.trk(UNVAN) as UNVAN,MERKEZMI from [" + sirket + "].[dbo].[TBLSUBELER] where SUBE_KODU <> -1 and SUBE_KODU <> 32767 and MERKEZMI='E' and SUBE_KODU=@subeKodu ", conn);
+            using SqlCommand cmd = new SqlCommand("Select SUBE_KODU,[" + sirket + "].dbo.trk(UNVAN) as UNVAN,MERKEZMI from [" + sirket + "].[dbo].[TBLSUBELER] where SUBE_KODU <> -1 and SUBE_KODU <> 32767 and MERKEZMI='E' and SUBE_KODU=@subeKodu ", conn);
             cmd.Parameters.AddWithValue("@subeKodu", subeKodu.ToString());
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             adapter.Fill(dt);
@@ -615,7 +614,7 @@ namespace MutabakatDAL.Helpers
                         }
                     }
 
-                    sql.AppendLine("exec [" + sc.CommandText + "]");
+                    sql.AppendLine("exec @return_value = [" + sc.CommandText + "]");
 
                     foreach (SqlParameter sp in sc.Parameters)
                     {
