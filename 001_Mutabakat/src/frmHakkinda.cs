@@ -51,7 +51,7 @@ namespace Mutabakat
                 FileVersionInfo OpenFileVersionInfo = FileVersionInfo.GetVersionInfo(OpenAssembly.Location);
                 string version = OpenFileVersionInfo.FileVersion;
 
-                RegistryKey regKey = Registry.CurrentUser.CreateSubKey(@"Software\FenberixHizmet\Mutabakat");
+                using RegistryKey regKey = Registry.CurrentUser.CreateSubKey(@"Software\FenberixHizmet\Mutabakat");
                 //update object
                 string newVersion = regKey.GetValue("DownloadVersionNumber")?.ToString();
                 bool updateValue = Convert.ToBoolean(regKey.GetValue("DownloadVersionNumberUpdate") ?? false);
@@ -82,6 +82,7 @@ namespace Mutabakat
             catch (Exception)
             {
                 MessageBox.Show("Uygulamanız güncellenirken bir hata oluştu. Sonraki açılışta güncelleme tekrar denenecektir.", "Güncelleme Sırasında Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             try
@@ -169,10 +170,14 @@ namespace Mutabakat
                         }
                     }
                 }
-                else
+                else if (result.Success)
                 {
                     MessageBox.Show("Uygulamanız güncel.", "Güncelleme Bilgisi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
+                }
+                else
+                {
+                    MessageBox.Show(result.Description, "Güncelleme Bilgisi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception)
