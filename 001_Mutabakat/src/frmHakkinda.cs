@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -107,8 +108,10 @@ namespace Mutabakat
 
                             if (msgResult == DialogResult.Yes)
                             {
-                                WebClient webClient = new WebClient();
+                                using WebClient webClient = new WebClient();
                                 webClient.DownloadProgressChanged += WebClient_DownloadProgressChanged;
+                                AsyncCompletedEventArgs indirme = null;
+                                webClient.DownloadFileCompleted += (s, a) => indirme = a;
 
                                 downloadFileProgressBar = new ProgressBar();
 
@@ -137,8 +140,9 @@ namespace Mutabakat
 
                                 webClient.DownloadFileAsync(new Uri(result.DownloadUrl), tempPath);
 
-                                while (webClient.IsBusy) { Application.DoEvents(); }
+                                while (indirme == null) { Application.DoEvents(); }
                                 frm.Close();
+                                if (indirme.Error != null) throw indirme.Error;
 
                                 DialogResult updateResult = MessageBox.Show("Evet'e bastığınızda uygulama kapanıp güncelleme yüklenecek ve ardından uygulama tekrar açılacak.\nUygulamanız şimdi güncellensin mi?", "Güncelleme Bildirimi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -185,7 +189,7 @@ namespace Mutabakat
                 this.Enabled = true;
                 foreach (Form frmOpen in Application.OpenForms)
                 {
-                    if (frmOpen == frm) frm.Close();
+                    if (frmOpen == frm) { frm.Close(); break; }
                 }
                 MessageBox.Show("Uygulamanız güncellenirken bir hata oluştu. Sonraki açılışta güncelleme tekrar denenecektir.", "Güncelleme Sırasında Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -287,8 +287,10 @@ namespace Mutabakat
                             var result = MessageBox.Show(versionResult.Description + "\n\nUygulamanız güncellensin mi?", "Güncelleme Bildirimi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
                             {
-                                WebClient client = new WebClient();
+                                using WebClient client = new WebClient();
                                 client.DownloadProgressChanged += WebClient_DownloadProgressChanged;
+                                AsyncCompletedEventArgs indirme = null;
+                                client.DownloadFileCompleted += (s, a) => indirme = a;
 
                                 downloadFileProgressBar = new ProgressBar();
                                 downloadFileProgressBar.Step = 1;
@@ -315,11 +317,12 @@ namespace Mutabakat
                                 var fileToDownload = Path.Combine(tmpDir, "MutabakatUpdateSetup.exe");
 
                                 client.DownloadFileAsync(new System.Uri(versionResult.DownloadUrl), fileToDownload);
-                                while (client.IsBusy)
+                                while (indirme == null)
                                 {
                                     Application.DoEvents();
                                 }
                                 frm.Close();
+                                if (indirme.Error != null) throw indirme.Error;
                                 var resultInstall = MessageBox.Show("Evet'e bastığınızda uygulama kapanıp güncelleme yüklenecek ve ardından uygulama tekrar açılacak.\nUygulamanız şimdi güncellensin mi?", "Güncelleme Bildirimi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (resultInstall == DialogResult.Yes)
                                 {
@@ -348,7 +351,10 @@ namespace Mutabakat
                 foreach (var item in Application.OpenForms)
                 {
                     if (item == frm)
+                    {
                         frm.Close();
+                        break;
+                    }
                 }
                 MessageBox.Show("Uygulamanız güncellenirken bir hata oluştu. Sonraki açılışta güncelleme tekrar denenecektir.",
                                       "Güncelleme Sırasında Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
