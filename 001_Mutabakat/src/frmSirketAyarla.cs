@@ -151,6 +151,7 @@ namespace Mutabakat
             }
             catch (Exception ex)
             {
+                this.DialogResult = DialogResult.None;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -204,6 +205,8 @@ namespace Mutabakat
             }
             catch (Exception ex)
             {
+                sqlcmd?.Dispose();
+                cnn?.Dispose();
                 MessageBox.Show(ex.GetBaseException().ToString());
             }
 
@@ -212,7 +215,7 @@ namespace Mutabakat
             {
                 try
                 {
-                    SqlConnection cnn2 = new SqlConnection(_eSessions.ConnectionString);
+                    using SqlConnection cnn2 = new SqlConnection(_eSessions.ConnectionString);
                     cnn2.Open();
                     
                     try
