@@ -171,7 +171,7 @@ namespace Mutabakat
             else
             {
                 User user = (User)gwKullanicilar.GetRow(rows[0]);
-                frmUserAddUpdate frm = new frmUserAddUpdate(user);
+                using frmUserAddUpdate frm = new frmUserAddUpdate(user);
                 DialogResult dialResult = frm.ShowDialog(this);
 
                 // Only OK brings the message and the reload. Any other result leaves the list as
@@ -186,7 +186,7 @@ namespace Mutabakat
 
         private void btnKullaniciEkle_Click(object sender, EventArgs e)
         {
-            frmUserAddUpdate frm = new frmUserAddUpdate();
+            using frmUserAddUpdate frm = new frmUserAddUpdate();
             DialogResult dialResult = frm.ShowDialog(this);
 
             if (dialResult == DialogResult.OK)
