@@ -127,6 +127,9 @@ namespace Mutabakat
             }
             catch (Exception ex)
             {
+                reader?.Dispose();
+                cmd?.Dispose();
+                cnn?.Dispose();
                 MessageBox.Show(ex.GetBaseException().ToString());
             }
         }
