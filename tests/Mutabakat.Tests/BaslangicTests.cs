@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using MutabakatDAL.Helpers;
 using MutabakatDAL.Helpers.SqlNative.Repositories;
@@ -74,6 +76,24 @@ namespace Mutabakat.Tests
             var cevap = frmLisans.LisansIste("musteri", "sifre");
             Assert.StartsWith("Lisans alınamadı:", cevap);
             Assert.False(File.Exists("Mutabakat.lic"));
+        }
+
+        [Fact]
+        public void HakkindaSurumListesiAlinamayincaBeklemeFormuKapanir()
+        {
+            var adres = File.Exists(Program.LicenseConfigFilePath) ? File.ReadAllText(Program.LicenseConfigFilePath) : null;
+            File.WriteAllText(Program.LicenseConfigFilePath, "127.0.0.1:1");
+            try
+            {
+                var form = new frmHakkinda();
+                typeof(frmHakkinda).GetMethod("frmHakkinda_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Empty(Application.OpenForms.OfType<DevExpress.XtraWaitForm.WaitForm>());
+                form.Dispose();
+            }
+            finally
+            {
+                if (adres == null) File.Delete(Program.LicenseConfigFilePath); else File.WriteAllText(Program.LicenseConfigFilePath, adres);
+            }
         }
     }
 }
