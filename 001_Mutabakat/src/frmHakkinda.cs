@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -51,7 +52,7 @@ namespace Mutabakat
                 FileVersionInfo OpenFileVersionInfo = FileVersionInfo.GetVersionInfo(OpenAssembly.Location);
                 string version = OpenFileVersionInfo.FileVersion;
 
-                RegistryKey regKey = Registry.CurrentUser.CreateSubKey(@"Software\FenberixHizmet\Mutabakat");
+                using RegistryKey regKey = Registry.CurrentUser.CreateSubKey(@"Software\FenberixHizmet\Mutabakat");
                 //update object
                 string newVersion = regKey.GetValue("DownloadVersionNumber")?.ToString();
                 bool updateValue = Convert.ToBoolean(regKey.GetValue("DownloadVersionNumberUpdate") ?? false);
@@ -82,6 +83,7 @@ namespace Mutabakat
             catch (Exception)
             {
                 MessageBox.Show("Uygulamanız güncellenirken bir hata oluştu. Sonraki açılışta güncelleme tekrar denenecektir.", "Güncelleme Sırasında Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             try
@@ -106,8 +108,10 @@ namespace Mutabakat
 
                             if (msgResult == DialogResult.Yes)
                             {
-                                WebClient webClient = new WebClient();
+                                using WebClient webClient = new WebClient();
                                 webClient.DownloadProgressChanged += WebClient_DownloadProgressChanged;
+                                AsyncCompletedEventArgs indirme = null;
+                                webClient.DownloadFileCompleted += (s, a) => indirme = a;
 
                                 downloadFileProgressBar = new ProgressBar();
 
@@ -136,8 +140,9 @@ namespace Mutabakat
 
                                 webClient.DownloadFileAsync(new Uri(result.DownloadUrl), tempPath);
 
-                                while (webClient.IsBusy) { Application.DoEvents(); }
+                                while (indirme == null) { Application.DoEvents(); }
                                 frm.Close();
+                                if (indirme.Error != null) throw indirme.Error;
 
                                 DialogResult updateResult = MessageBox.Show("Evet'e bastığınızda uygulama kapanıp güncelleme yüklenecek ve ardından uygulama tekrar açılacak.\nUygulamanız şimdi güncellensin mi?", "Güncelleme Bildirimi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -169,10 +174,14 @@ namespace Mutabakat
                         }
                     }
                 }
-                else
+                else if (result.Success)
                 {
                     MessageBox.Show("Uygulamanız güncel.", "Güncelleme Bilgisi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
+                }
+                else
+                {
+                    MessageBox.Show(result.Description, "Güncelleme Bilgisi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception)
@@ -180,7 +189,7 @@ namespace Mutabakat
                 this.Enabled = true;
                 foreach (Form frmOpen in Application.OpenForms)
                 {
-                    if (frmOpen == frm) frm.Close();
+                    if (frmOpen == frm) { frm.Close(); break; }
                 }
                 MessageBox.Show("Uygulamanız güncellenirken bir hata oluştu. Sonraki açılışta güncelleme tekrar denenecektir.", "Güncelleme Sırasında Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
