@@ -57,7 +57,7 @@ namespace Mutabakat
                 // The replace only matches the exact text "Initial Catalog=NETSIS", and it is
                 // case-sensitive. Any other spelling leaves the connection on that catalog instead
                 // of the company database named by _eSessions.Sirket.
-                SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+                using SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
                 connection.Open();
                 // This only updates an existing row for the current branch. If SubeKodu has no
                 // row, nothing changes and the "saved" message still appears, because the
@@ -94,7 +94,7 @@ namespace Mutabakat
         {
             try
             {
-                SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+                using SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
                 connection.Open();
                 SqlCommand command = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtCariHesapAlacakDenetimTasarim = @txtCariHesapAlacakDenetimTasarim WHERE SubeKodu = @SubeKodu", connection);
                 command.Parameters.AddWithValue("@txtCariHesapAlacakDenetimTasarim", TrkHelper.ReplaceToSqlChar(FileHelper.ReadCariHesapAlacakDenetimTasarim().Replace("'", "\"")));
@@ -120,7 +120,7 @@ namespace Mutabakat
         {
             try
             {
-                SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+                using SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
                 connection.Open();
                 SqlCommand command = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtCariHesapBorcTasarim = @txtCariHesapBorcTasarim WHERE SubeKodu = @SubeKodu", connection);
                 command.Parameters.AddWithValue("@txtCariHesapBorcTasarim", TrkHelper.ReplaceToSqlChar(FileHelper.ReadCariHesapBorcTasarim().Replace("'", "\"")));
@@ -146,7 +146,7 @@ namespace Mutabakat
         {
             try
             {
-                SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+                using SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
                 connection.Open();
                 SqlCommand command = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtCariHesapAlacakTasarim = @txtCariHesapAlacakTasarim WHERE SubeKodu = @SubeKodu", connection);
                 command.Parameters.AddWithValue("@txtCariHesapAlacakTasarim", TrkHelper.ReplaceToSqlChar(FileHelper.ReadCariHesapAlacakTasarim().Replace("'", "\"")));
@@ -172,7 +172,7 @@ namespace Mutabakat
         {
             try
             {
-                SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+                using SqlConnection connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
                 connection.Open();
                 SqlCommand command = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtBaBsTasarim = @txtBaBsTasarim WHERE SubeKodu = @SubeKodu", connection);
                 command.Parameters.AddWithValue("@txtBaBsTasarim", TrkHelper.ReplaceToSqlChar(FileHelper.ReadBaBsTasarim().Replace("'", "\"")));
