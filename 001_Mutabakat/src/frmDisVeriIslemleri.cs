@@ -68,8 +68,9 @@ namespace Mutabakat
         }
 
         /// <summary>
-        /// Inserts every form row, then replaces the contact list. Any exception stops the rest and
-        /// is shown and logged.
+        /// Inserts every form row, then replaces the contact list, in one transaction. Any exception
+        /// stops the rest and is shown and logged, and closing the connection uncommitted rolls back
+        /// everything written so far.
         /// </summary>
         private void btn_NetsiseKaydet_Click(object sender, EventArgs e)
         {
@@ -145,6 +146,7 @@ namespace Mutabakat
                 string _connString = _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", $"Initial Catalog={_eSessions.Sirket}");
                 using (var _sql = new MutabakatDAL.Helpers.SqlNative.Repositories.SqlRepository(_connString))
                 {
+                    _sql.BeginTransaction();
                     UIClass.LoadingPanel("Veriler Aktarılıyor... BFORMU", "");
                     // If no file was loaded, xmlKayitlar is null and this throws into the catch.
                     // Every named column must also exist in the table.
@@ -215,8 +217,8 @@ namespace Mutabakat
                     ,@VERGI_NUMARASI
 		            )";
                     UIClass.LoadingPanel("Veriler Aktarılıyor... MAIL", "");
-                    // The file must hold a second table with these columns. By the time this is
-                    // read, the contact table has already been emptied.
+                    // The file must hold a second table with these columns. If it does not, the
+                    // emptied contact table is restored by the rollback.
                     foreach (DataRow item in xmlKayitlar.Tables[1].Rows)
                     {
                         _sql.ClearParameters();
@@ -229,6 +231,7 @@ namespace Mutabakat
                         _sql.AddParameter(new SqlParameter("@VERGI_NUMARASI", item["VERGI_NUMARASI"]));
                         _sql.ExecuteNonQuery(query);
                     }
+                    _sql.CommitTransaction();
                     UIClass.LoadingPanel("Veriler Aktarılıyor...", "");
                 }
 
