@@ -1,4 +1,5 @@
 using Mutabakat.Classes;
+using MutabakatDAL.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -119,7 +120,8 @@ namespace Mutabakat
                 sqlConnection.Open();
                 string cmdText = "SELECT TOP 1 txtDesignParam1Desc, txtDesignParam1Query, txtDesignParam2Desc, " +
                     "txtDesignParam2Query, txtDesignParam3Desc, txtDesignParam3Query, " +
-                    "txtDesignParam4Desc, txtDesignParam4Query, txtDesignParam5Desc, txtDesignParam5Query " +
+                    "txtDesignParam4Desc, txtDesignParam4Query, txtDesignParam5Desc, txtDesignParam5Query, " +
+                    "txtBYedek1, txtBYedek2, txtBYedek3, txtBYedek4, txtBYedek5 " +
                     "FROM [dbo].[_Lannezo_Mutabakat_Parametreler] WHERE SubeKodu = @SubeKodu";
                 SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
                 // The row is chosen by the session's branch code, so each branch keeps its own
@@ -128,7 +130,8 @@ namespace Mutabakat
                 sqlCommand.Parameters.Add(sqlParameter);
                 SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                 // The query is TOP 1, so this loop runs at most once. If the branch has no row,
-                // all ten fields keep their empty designer values.
+                // all fields keep their empty designer values. The spare bit columns txtBYedek1..5
+                // hold the five date-required flags; NULL reads as unticked.
                 while (sqlDataReader.Read())
                 {
                     this.txtParam1Aciklama.Text = sqlDataReader["txtDesignParam1Desc"].ToString();
@@ -141,6 +144,11 @@ namespace Mutabakat
                     this.txtParam4Sql.Text = sqlDataReader["txtDesignParam4Query"].ToString();
                     this.txtParam5Aciklama.Text = sqlDataReader["txtDesignParam5Desc"].ToString();
                     this.txtParam5Sql.Text = sqlDataReader["txtDesignParam5Query"].ToString();
+                    this.chkParam1TarihGerekli.Checked = sqlDataReader["txtBYedek1"].ToBool();
+                    this.chkParam2TarihGerekli.Checked = sqlDataReader["txtBYedek2"].ToBool();
+                    this.chkParam3TarihGerekli.Checked = sqlDataReader["txtBYedek3"].ToBool();
+                    this.chkParam4TarihGerekli.Checked = sqlDataReader["txtBYedek4"].ToBool();
+                    this.chkParam5TarihGerekli.Checked = sqlDataReader["txtBYedek5"].ToBool();
                 }
                 sqlDataReader.Dispose();
                 sqlCommand.Dispose();
@@ -258,7 +266,7 @@ namespace Mutabakat
                     // This only updates. The row for the current SubeKodu must already exist. The
                     // affected-row count is not read, so the confirmation below appears even when
                     // nothing matched.
-                    SqlCommand sqlCommand = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtDesignParam1Desc = @txtDesignParam1Desc, txtDesignParam1Query = @txtDesignParam1Query, txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query, txtDesignParam3Desc = @txtDesignParam3Desc, txtDesignParam3Query = @txtDesignParam3Query, txtDesignParam4Desc = @txtDesignParam4Desc, txtDesignParam4Query = @txtDesignParam4Query, txtDesignParam5Desc = @txtDesignParam5Desc, txtDesignParam5Query = @txtDesignParam5Query WHERE SubeKodu = @SubeKodu", sqlConnection);
+                    SqlCommand sqlCommand = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtDesignParam1Desc = @txtDesignParam1Desc, txtDesignParam1Query = @txtDesignParam1Query, txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query, txtDesignParam3Desc = @txtDesignParam3Desc, txtDesignParam3Query = @txtDesignParam3Query, txtDesignParam4Desc = @txtDesignParam4Desc, txtDesignParam4Query = @txtDesignParam4Query, txtDesignParam5Desc = @txtDesignParam5Desc, txtDesignParam5Query = @txtDesignParam5Query, txtBYedek1 = @txtBYedek1, txtBYedek2 = @txtBYedek2, txtBYedek3 = @txtBYedek3, txtBYedek4 = @txtBYedek4, txtBYedek5 = @txtBYedek5 WHERE SubeKodu = @SubeKodu", sqlConnection);
                     sqlCommand.Parameters.AddWithValue("@txtDesignParam1Desc", (object)this.txtParam1Aciklama.Text);
                     sqlCommand.Parameters.AddWithValue("@txtDesignParam1Query", (object)this.txtParam1Sql.Text);
                     sqlCommand.Parameters.AddWithValue("@txtDesignParam2Desc", (object)this.txtParam2Aciklama.Text);
@@ -269,6 +277,11 @@ namespace Mutabakat
                     sqlCommand.Parameters.AddWithValue("@txtDesignParam4Query", (object)this.txtParam4Sql.Text);
                     sqlCommand.Parameters.AddWithValue("@txtDesignParam5Desc", (object)this.txtParam5Aciklama.Text);
                     sqlCommand.Parameters.AddWithValue("@txtDesignParam5Query", (object)this.txtParam5Sql.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek1", (object)this.chkParam1TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek2", (object)this.chkParam2TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek3", (object)this.chkParam3TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek4", (object)this.chkParam4TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek5", (object)this.chkParam5TarihGerekli.Checked);
                     sqlCommand.Parameters.AddWithValue("@SubeKodu", (object)_eSessions.SubeKodu);
                     sqlCommand.ExecuteNonQuery();
                     sqlCommand.Dispose();

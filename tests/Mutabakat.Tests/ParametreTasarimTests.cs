@@ -266,6 +266,8 @@ namespace Mutabakat.Tests
                 form.Show();
                 Assert.Equal(sorgu, Kontrol<MemoEdit>(form, "txtParam1Sql").Text);
                 Assert.Equal("Ünvan", Kontrol<TextEdit>(form, "txtParam2Aciklama").Text);
+                Assert.True(Kontrol<CheckEdit>(form, "chkParam1TarihGerekli").Checked);
+                Assert.False(Kontrol<CheckEdit>(form, "chkParam2TarihGerekli").Checked);
 
                 // Mektupta ${DesignParam1} ve ${açıklama} yer tutucuları sorgunun carinin ve dönemin değerleriyle sonucunu alır.
                 var cari = new GonderimBilgisi { CariKodu = "120.01.001", VergiNo = "0120034567" };
@@ -277,10 +279,10 @@ namespace Mutabakat.Tests
                 form.Close();
                 using (var repository = new SqlRepository(TestOrtami.SirketBaglantisi))
                 {
-                    foreach (var ad in new[] { "txtDesignParam1Desc", "txtDesignParam1Query", "txtDesignParam2Desc", "txtDesignParam2Query" })
+                    foreach (var ad in new[] { "txtDesignParam1Desc", "txtDesignParam1Query", "txtDesignParam2Desc", "txtDesignParam2Query", "txtBYedek1", "txtBYedek2" })
                         repository.AddParameter("@" + ad, ilk[ad]);
                     repository.ExecuteNonQuery("UPDATE [dbo].[_Lannezo_Mutabakat_Parametreler] SET txtDesignParam1Desc = @txtDesignParam1Desc, txtDesignParam1Query = @txtDesignParam1Query, " +
-                        "txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query WHERE SubeKodu = 0");
+                        "txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query, txtBYedek1 = @txtBYedek1, txtBYedek2 = @txtBYedek2 WHERE SubeKodu = 0");
                 }
             }
         }
@@ -355,5 +357,6 @@ namespace Mutabakat.Tests
                 }
             }
         }
+
     }
 }
