@@ -354,7 +354,7 @@ namespace Mutabakat
                 {
                     string str = "";
                     string connectionString = _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket);
-                    SqlConnection sqlConnection = new SqlConnection(connectionString);
+                    using SqlConnection sqlConnection = new SqlConnection(connectionString);
                     sqlConnection.Open();
                     SqlCommand sqlCommand = new SqlCommand(sqlQuery, sqlConnection);
                     // All five parameters are bound every time, whether or not the query uses
@@ -365,11 +365,9 @@ namespace Mutabakat
                     sqlCommand.Parameters.AddWithValue("@VergiNo", (object)vergiNo);
                     sqlCommand.Parameters.AddWithValue("@DonemBaslangic", donemBaslangic);
                     sqlCommand.Parameters.AddWithValue("@DonemBitis", donemBitis);
-                    // ExecuteScalar returns the first column of the first row. The cast needs that
-                    // value to be character data. A number or a NULL value makes the cast throw,
-                    // which lands in the catch below. No rows at all gives null and prints an
-                    // empty result.
-                    str = (string)sqlCommand.ExecuteScalar();
+                    // ExecuteScalar returns the first column of the first row, of any type. A NULL
+                    // value or no rows at all prints an empty result.
+                    str = Convert.ToString(sqlCommand.ExecuteScalar());
                     sqlCommand.Dispose();
                     MessageBox.Show(string.Format("Sonuç : {0}", (object)str));
                 }
