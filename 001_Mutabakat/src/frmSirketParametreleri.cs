@@ -110,7 +110,7 @@ namespace Mutabakat
 
             try
             {
-                var connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+                using var connection = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
 
                 connection.Open();
 
@@ -369,7 +369,7 @@ namespace Mutabakat
         /// </summary>
         private void BaBsProcedureOlustur()
         {
-            SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
 
             string scrProcedure = "";
@@ -448,6 +448,7 @@ namespace Mutabakat
             }
             catch (Exception)
             {
+                mySqlConnection?.Dispose();
                 return 0;
             }
         }
@@ -467,7 +468,7 @@ namespace Mutabakat
             try
             {
                 string connstr = (_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
-                SqlConnection connection = new SqlConnection(connstr);
+                using SqlConnection connection = new SqlConnection(connstr);
                 connection.Open();
 
                 // TOP 1 gives at most one row. With no row, the loop body never runs and every
@@ -667,18 +668,18 @@ namespace Mutabakat
             // A blank user name falls back to the sender address for SMTP login.
             string kullaniciAdi = string.IsNullOrWhiteSpace(txtFirmaMailKullaniciAdi.Text) ? txtFirmaMailHesapAdi.Text : txtFirmaMailKullaniciAdi.Text;
 
-            // The login name, password, sender address and company title must all be non-blank
-            // before a send is tried.
-            if (string.IsNullOrWhiteSpace(kullaniciAdi) || string.IsNullOrWhiteSpace(txtFirmaMailHesapSifresi.Text) || string.IsNullOrWhiteSpace(txtFirmaMailHesapAdi.Text) || string.IsNullOrWhiteSpace(txtFirmaUnvani.Text))
+            // The login name, password, sender address and company title must all be non-blank,
+            // and the port a number, before a send is tried.
+            if (string.IsNullOrWhiteSpace(kullaniciAdi) || string.IsNullOrWhiteSpace(txtFirmaMailHesapSifresi.Text) || string.IsNullOrWhiteSpace(txtFirmaMailHesapAdi.Text) || string.IsNullOrWhiteSpace(txtFirmaUnvani.Text) || !int.TryParse(txtFirmaSMTPPort.Text, out int port))
             {
                 MessageBox.Show("Mail parametrelerinizi kontrol ediniz.");
                 return;
             }
             btnMailTest.Enabled = false;
 
-            // The port text must parse as an int. The test mail goes to the sender address and logs in with the user name.
+            // The test mail goes to the sender address and logs in with the user name.
             MailSendStatus mailGonderDurum = Methods.MailGonder(txtFirmaUnvani.Text + " - Mutabakat Test Maili - " + DateTime.Now, @"Mutabakat uygulamanızın mail parametreleri doğru yapılandırılmıştır."
-                , txtFirmaMailHesapAdi.Text, txtFirmaSMTP.Text, int.Parse(txtFirmaSMTPPort.Text), txtSSL.Checked, kullaniciAdi
+                , txtFirmaMailHesapAdi.Text, txtFirmaSMTP.Text, port, txtSSL.Checked, kullaniciAdi
                 , txtFirmaMailHesapSifresi.Text, txtFirmaMailHesapAdi.Text, txtFirmaUnvani.Text, null, null, "", "");
 
             if (mailGonderDurum.Durum)
