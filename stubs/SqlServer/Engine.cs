@@ -73,8 +73,20 @@ namespace SqlServerStandIn
                 Db?.Dispose(); attachedNames.Clear();
                 Db = E.Open(cat); Catalog = cat; modules = null;
             }
-            public void Reset() { if (!string.Equals(Catalog, LoginCatalog, StringComparison.OrdinalIgnoreCase)) Use(LoginCatalog); }
+            public void Reset(bool tran) { if (tran) End(false); if (!string.Equals(Catalog, LoginCatalog, StringComparison.OrdinalIgnoreCase)) Use(LoginCatalog); }
             public void Close() { Db?.Dispose(); Db = null; }
+
+            // Transaction-manager requests: one SQLite transaction on Db (attached catalogs included); Tran is its
+            // descriptor, 0 when none is open. Closing Db rolls back an open one.
+            public long Tran;
+            static long lastTran;
+            public void Begin() { Engine.Exec(Db, "BEGIN"); Tran = System.Threading.Interlocked.Increment(ref lastTran); }
+            public bool End(bool commit)
+            {
+                if (Tran == 0) return false;
+                if (!commit) Tran = 0; // cleared first: a ROLLBACK that fails has no transaction left to undo
+                Engine.Exec(Db, commit ? "COMMIT" : "ROLLBACK"); Tran = 0; return true;
+            }
 
             public bool IsCurrent(string db) => string.Equals(db, Catalog, StringComparison.OrdinalIgnoreCase);
             public string Attach(string db)

@@ -1,6 +1,7 @@
 // Stand-in for SQL Server and the ERP's database (a test double; it holds no logic of the program).
 // A small TDS 7.4 server on 127.0.0.1 for System.Data.SqlClient: PRELOGIN (no encryption), LOGIN7, SQL batches,
-// RPC sp_executesql with typed parameters, pooled-connection reset bits, MARS (SMP framing), ERROR tokens.
+// RPC sp_executesql with typed parameters, pooled-connection reset bits, MARS (SMP framing), ERROR tokens,
+// transaction-manager begin/commit/rollback as a SQLite transaction (rolled back on reset and disconnect).
 // Each statement is rewritten from T-SQL to SQLite (Sql.cs) and run on one SQLite file per catalog (Engine.cs).
 // Usage: mono SqlServer.exe [--port 1433] [--data <folder>] [--bind 127.0.0.1] [--seed <file.sql>]
 using System;
@@ -168,13 +169,23 @@ namespace SqlServerStandIn
                 case 0x12: Prelogin(b); break;
                 case 0x10: Login(b); break;
                 case 0x06: DoneTok(0xFD, 0x20, 0); break;
-                case 0x0E: DoneTok(0xFD, 0, 0); break;
+                case 0x0E:
+                    try
+                    {
+                        if ((status & 0x18) != 0) sess.Reset((status & 0x08) != 0);
+                        int p = BitConverter.ToInt32(b, 0), req = BitConverter.ToUInt16(b, p); long tran = sess.Tran; // ALL_HEADERS, request type
+                        if (req == 5) { sess.Begin(); EnvTran(8, sess.Tran); }
+                        else if ((req == 7 || req == 8) && sess.End(req == 7)) EnvTran((byte)(req == 7 ? 9 : 10), tran);
+                        DoneTok(0xFD, 0, 0);
+                    }
+                    catch (Exception e) { Error(e); DoneTok(0xFD, 0x02, 0); }
+                    break;
                 case 0x01: case 0x03:
                     inProc = type == 0x03;
                     try
                     {
                         if (sess == null) throw new SqlError("Login required.", 18456);
-                        if ((status & 0x18) != 0) sess.Reset();
+                        if ((status & 0x18) != 0) sess.Reset((status & 0x08) != 0);
                         int p = BitConverter.ToInt32(b, 0); // ALL_HEADERS
                         if (type == 0x01) sess.Run(Utf16.GetString(b, p, b.Length - p), null, this);
                         else Rpc(b, p);
@@ -230,6 +241,15 @@ namespace SqlServerStandIn
             var n = Utf16.GetBytes(nv); var ol = Utf16.GetBytes(ov);
             w.Write((byte)0xE3); w.Write((ushort)(3 + n.Length + ol.Length)); w.Write(type);
             w.Write((byte)nv.Length); w.Write(n); w.Write((byte)ov.Length); w.Write(ol);
+        }
+
+        // Begin (8) carries the new transaction descriptor, commit (9) and rollback (10) the ended one.
+        void EnvTran(byte type, long id)
+        {
+            w.Write((byte)0xE3); w.Write((ushort)11); w.Write(type);
+            if (type != 8) w.Write((byte)0);
+            w.Write((byte)8); w.Write(id);
+            if (type == 8) w.Write((byte)0);
         }
 
         void DoneTok(byte tok, ushort status, long count, ushort curCmd = 0xC1)
