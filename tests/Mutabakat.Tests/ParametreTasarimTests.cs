@@ -338,6 +338,16 @@ namespace Mutabakat.Tests
                     // Eklenen yetkili carinin mail adreslerine katılır.
                     Assert.Equal(1, (int)repository.ExecuteScalar("SELECT COUNT(*) FROM _Lannezo_Mutabakat_CariMailBilgileri WHERE CARI_KOD = '120.01.003' AND EMAIL = 'ek.yetkili@akdeniz-tekstil.test'"));
                 }
+
+                // Yalnız BFORMU tablosu olan dosya: satırlar eklenip ek tablo boşaltıldıktan sonra hata verir; hiçbiri kalmaz.
+                Kontrol<DataSet>(form, "xmlKayitlar").Tables.RemoveAt(1);
+                Kontrol<CheckEdit>(form, "ce_BFormuCalistirdim").Checked = true;
+                Assert.StartsWith("Netsise kayıtlar aktarılırken bir hata oluştu.", Tikla(form, "btn_NetsiseKaydet_Click").Single());
+                using (var repository = new SqlRepository(TestOrtami.SirketBaglantisi))
+                {
+                    Assert.Equal(2, (int)repository.ExecuteScalar("SELECT COUNT(*) FROM TBLBFORMU WHERE KAYITYAPANKUL = 'XMLTEST'"));
+                    Assert.Equal("120.01.003", repository.ExecuteScalar("SELECT CARI_KOD FROM _Lannezo_Mutabakat_CariMailBilgileriEk"));
+                }
             }
             finally
             {
