@@ -266,6 +266,8 @@ namespace Mutabakat.Tests
                 form.Show();
                 Assert.Equal(sorgu, Kontrol<MemoEdit>(form, "txtParam1Sql").Text);
                 Assert.Equal("Ünvan", Kontrol<TextEdit>(form, "txtParam2Aciklama").Text);
+                Assert.True(Kontrol<CheckEdit>(form, "chkParam1TarihGerekli").Checked);
+                Assert.False(Kontrol<CheckEdit>(form, "chkParam2TarihGerekli").Checked);
 
                 // Mektupta ${DesignParam1} ve ${açıklama} yer tutucuları sorgunun carinin ve dönemin değerleriyle sonucunu alır.
                 var cari = new GonderimBilgisi { CariKodu = "120.01.001", VergiNo = "0120034567" };
@@ -277,10 +279,10 @@ namespace Mutabakat.Tests
                 form.Close();
                 using (var repository = new SqlRepository(TestOrtami.SirketBaglantisi))
                 {
-                    foreach (var ad in new[] { "txtDesignParam1Desc", "txtDesignParam1Query", "txtDesignParam2Desc", "txtDesignParam2Query" })
+                    foreach (var ad in new[] { "txtDesignParam1Desc", "txtDesignParam1Query", "txtDesignParam2Desc", "txtDesignParam2Query", "txtBYedek1", "txtBYedek2" })
                         repository.AddParameter("@" + ad, ilk[ad]);
                     repository.ExecuteNonQuery("UPDATE [dbo].[_Lannezo_Mutabakat_Parametreler] SET txtDesignParam1Desc = @txtDesignParam1Desc, txtDesignParam1Query = @txtDesignParam1Query, " +
-                        "txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query WHERE SubeKodu = 0");
+                        "txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query, txtBYedek1 = @txtBYedek1, txtBYedek2 = @txtBYedek2 WHERE SubeKodu = 0");
                 }
             }
         }
@@ -336,6 +338,16 @@ namespace Mutabakat.Tests
                     // Eklenen yetkili carinin mail adreslerine katılır.
                     Assert.Equal(1, (int)repository.ExecuteScalar("SELECT COUNT(*) FROM _Lannezo_Mutabakat_CariMailBilgileri WHERE CARI_KOD = '120.01.003' AND EMAIL = 'ek.yetkili@akdeniz-tekstil.test'"));
                 }
+
+                // Yalnız BFORMU tablosu olan dosya: satırlar eklenip ek tablo boşaltıldıktan sonra hata verir; hiçbiri kalmaz.
+                Kontrol<DataSet>(form, "xmlKayitlar").Tables.RemoveAt(1);
+                Kontrol<CheckEdit>(form, "ce_BFormuCalistirdim").Checked = true;
+                Assert.StartsWith("Netsise kayıtlar aktarılırken bir hata oluştu.", Tikla(form, "btn_NetsiseKaydet_Click").Single());
+                using (var repository = new SqlRepository(TestOrtami.SirketBaglantisi))
+                {
+                    Assert.Equal(2, (int)repository.ExecuteScalar("SELECT COUNT(*) FROM TBLBFORMU WHERE KAYITYAPANKUL = 'XMLTEST'"));
+                    Assert.Equal("120.01.003", repository.ExecuteScalar("SELECT CARI_KOD FROM _Lannezo_Mutabakat_CariMailBilgileriEk"));
+                }
             }
             finally
             {
@@ -355,5 +367,6 @@ namespace Mutabakat.Tests
                 }
             }
         }
+
     }
 }
