@@ -25,8 +25,9 @@ namespace Mutabakat
     {
 
         /// <summary>
-        /// Deletes the log row for one send. The company database is reached by swapping the
-        /// catalog name inside the shared connection string.
+        /// Deletes the log row for one send while it is still "Mail Gönderilecek", so a failed
+        /// resend leaves the row of a mail that went out earlier. The company database is reached
+        /// by swapping the catalog name inside the shared connection string.
         /// </summary>
         public static void LogSil(Guid lookup_oku_guid)
         {
@@ -34,21 +35,23 @@ namespace Mutabakat
             // swapped; any other spelling or spacing leaves the catalog unchanged.
             SqlConnection cnn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             cnn.Open();
-            SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid", cnn);
+            SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid AND Durumu = @Durumu", cnn);
             cmd.Parameters.AddWithValue("@Guid", lookup_oku_guid.ToString());
+            cmd.Parameters.AddWithValue("@Durumu", MutabakatGonderimTipi.MailGonderilecek.GetEnumDescription());
             cmd.ExecuteNonQuery();
             cmd.Dispose();
             cnn.Dispose();
         }
 
         /// <summary>
-        /// The log row for _Guid is updated to sent on success and deleted on every other path
-        /// (send failure, mail not live, exception), except when the send succeeds but the UPDATE
-        /// matches no row. Returns Basarili with the stored HTML as ExtraData, Hatali, or Onaysiz.
+        /// The log row for _Guid is updated to sent on success; on every other path (send failure,
+        /// mail not live, exception before the mail went out) LogSil deletes it if it is still
+        /// unsent. Returns Basarili with the stored HTML as ExtraData, Hatali, or Onaysiz.
         /// </summary>
         public static ctReturn MailIcerikAyarlaAt(MutabakatDAL.Helpers.MutabakatTipi mutabakatTipi, System.Guid _Guid, GonderimBilgisi gonderimBilgisi, bool chkEvrakGerekli, System.DateTime txtBazTarihi, bool extreGonder)
         {
             var htmlChange = string.Empty;
+            var gonderildi = false;
             try
             {
                 var cariKodu = gonderimBilgisi.CariKodu;
@@ -224,6 +227,7 @@ namespace Mutabakat
                     // The user name falls back to the account name when blank. A non-numeric port
                     // makes int.Parse throw into the outer catch.
                     var statusReturn = Methods.MailGonder($"{_eSessions.txtFirmaUnvani} - {( mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap ? "Cari Hesap" : "Ba Bs")} Mutabakatı - {DateTime.Now}", htmlChange, kime, _eSessions.txtFirmaSMTP, int.Parse(_eSessions.txtFirmaSMTPPort), _eSessions.txtSSL, string.IsNullOrWhiteSpace(_eSessions.txtFirmaMailKullaniciAdi) ? _eSessions.txtFirmaMailHesapAdi : _eSessions.txtFirmaMailKullaniciAdi, _eSessions.txtFirmaMailHesapSifresi, _eSessions.txtFirmaMailHesapAdi, _eSessions.txtFirmaUnvani, attachList, !chkEvrakGerekli ? mailDesign : null, _eSessions.txtIkinciMailHesapAdi, _eSessions.txtCevapMailHesapAdi);
+                    gonderildi = statusReturn.Durum;
                     using (var repo = new SqlRepository(_eSessions.ActiveSirketConnectionString))
                     {
                         if (statusReturn.Durum)
@@ -300,7 +304,8 @@ namespace Mutabakat
                 // stack traces.
                 File.WriteAllText(FileHelper.GetRoamingAddress("ErrorCari2.txt"), "Hata: " + ex.StackTrace + "\nInner: " + (ex.InnerException == null ? "" : ex.InnerException.StackTrace));
                 Log.Instance.Yaz("MailIcerikAyarlaAt", ex);
-                LogSil(_Guid);
+                // A mail that already went out keeps its row, even if marking it sent failed.
+                if (!gonderildi) LogSil(_Guid);
                 return new ctReturn()
                 {
                     SonucTuru = SonucTuru.Hata,

@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using MutabakatDAL.CtClass;
 using MutabakatDAL.Helpers;
+using MutabakatDAL.Helpers.SqlNative.Models;
 using MutabakatDAL.Helpers.SqlNative.Repositories;
 using Xunit;
 
@@ -50,7 +52,7 @@ namespace Mutabakat.Tests
                 Assert.Contains("SF2025000090", Encoding.ASCII.GetString(ekstre.Item3));
                 Assert.DoesNotContain(parcalar, p => p.Item1 == "application/pdf");
             }
-            finally { Fonksiyonlar.LogSil((Guid)log["Guid"]); }
+            finally { KayitSil((Guid)log["Guid"]); }
         }
 
         [Fact]
@@ -80,7 +82,7 @@ namespace Mutabakat.Tests
                 Assert.Contains("Ka\\003e:", pdf);
                 Assert.Single(parcalar, p => p.Item2 != null && p.Item2.EndsWith(".xls"));
             }
-            finally { Fonksiyonlar.LogSil((Guid)log["Guid"]); }
+            finally { KayitSil((Guid)log["Guid"]); }
         }
 
         [Fact]
@@ -109,6 +111,34 @@ namespace Mutabakat.Tests
                 Assert.Equal(kayitSayisi, LogSayisi());
             }
             finally { _eSessions.txtCanli = true; }
+        }
+
+        [Fact]
+        public void GonderilmisMutabakatTekrarGonderilemezseKaydiKalir()
+        {
+            TestOrtami.SmtpAyarla();
+            var guid = Guid.NewGuid();
+            frmCariHesap.LogEkle(new _Lannezo_Mutabakat_Log { Guid = guid, Tur = MutabakatTipi.CariHesap.ToString(), CariKodu = "120.01.001", OlusturmaTarihi = BazTarihi,
+                Tarih = DateTime.Now, Durumu = "Mail Gonderildi" });
+            try
+            {
+                // frmGonderilmisMutabakatlar'ın tekrar gönderimi gibi aynı Guid ile; adres reddedilir.
+                var bilgi = new GonderimBilgisi { CariKodu = "120.01.001", CariAdi = "ÖZTÜRK İNŞAAT LTD. ŞTİ.", Mail = "gecersiz-adres" };
+                Assert.Equal(SonucTuru.Hata, Fonksiyonlar.MailIcerikAyarlaAt(MutabakatTipi.CariHesap, guid, bilgi, false, BazTarihi, false).SonucTuru);
+                var log = SonLog("120.01.001", MutabakatTipi.CariHesap);
+                Assert.Equal(guid, log["Guid"]);
+                Assert.Equal("Mail Gonderildi", log["Durumu"]);
+            }
+            finally { KayitSil(guid); }
+        }
+
+        static void KayitSil(Guid guid)
+        {
+            using (var sql = new SqlRepository(TestOrtami.SirketBaglantisi))
+            {
+                sql.AddParameter("@Guid", guid);
+                sql.ExecuteNonQuery("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid");
+            }
         }
 
         static DataRow SonLog(string cariKodu, MutabakatTipi tip)
