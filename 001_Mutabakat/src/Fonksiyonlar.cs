@@ -213,7 +213,7 @@ namespace Mutabakat
                     if (mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap)
                         str = Helpers.FastMethods.GenerateEkstreCari(cariKodu, txtBazTarihi, "");
                     else
-                        str = Helpers.FastMethods.GenerateEkstreBabs(vn, "");
+                        str = Helpers.FastMethods.GenerateEkstreBabs(vn, gonderimBilgisi.BaBsBaslangic ?? new DateTime(txtBazTarihi.Year, 1, 1), gonderimBilgisi.BaBsBitis ?? txtBazTarihi, "");
 
                     // An empty path from the statement generator means nothing is attached.
                     if (!string.IsNullOrWhiteSpace(str))

@@ -80,7 +80,10 @@ namespace Mutabakat.Tests
                 Assert.Contains("35.000,00 TL \\(OTUZBE", pdf);
                 Assert.Contains("0120034567", pdf);
                 Assert.Contains("Ka\\003e:", pdf);
-                Assert.Single(parcalar, p => p.Item2 != null && p.Item2.EndsWith(".xls"));
+                // Ekstre BA/BS dönemini (2025) kapsar, bugünün yılını değil.
+                var ekstre = Encoding.ASCII.GetString(parcalar.Single(p => p.Item2 != null && p.Item2.EndsWith(".xls")).Item3);
+                Assert.Contains("SF2025000014", ekstre);
+                Assert.DoesNotContain("SF2026000002", ekstre);
             }
             finally { KayitSil((Guid)log["Guid"]); }
         }

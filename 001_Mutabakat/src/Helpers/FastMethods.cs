@@ -443,7 +443,7 @@ namespace Mutabakat.Helpers
             }
         }
 
-        public static string GenerateEkstreBabs(string vergino, string savePath = "")
+        public static string GenerateEkstreBabs(string vergino, DateTime ilkTarih, DateTime sonTarih, string savePath = "")
         {
             SqlDataReader rw = null;
             SqlCommand cmd = null;
@@ -461,10 +461,9 @@ namespace Mutabakat.Helpers
                 // SqlClient matches these names to the @-prefixed ones in the query text, so the
                 // '@' may be left off when adding them.
                 cmd.Parameters.AddWithValue("VERGINO", vergino);
-                // The range is always the calendar year of today's date on this machine,
-                // independent of any base date chosen elsewhere.
-                cmd.Parameters.AddWithValue("ilkTarih", new DateTime(DateTime.Today.Year, 1, 1));
-                cmd.Parameters.AddWithValue("sonTarih", new DateTime(DateTime.Today.Year, 12, 31));
+                // The range is the BA/BS period the caller passes, both ends included.
+                cmd.Parameters.AddWithValue("ilkTarih", ilkTarih);
+                cmd.Parameters.AddWithValue("sonTarih", sonTarih);
                 cmd.Parameters.AddWithValue("SUBEKODU", _eSessions.SubeKodu);
                 rw = cmd.ExecuteReader(); // Sql DataReader çekiliyor.
             }
