@@ -118,6 +118,7 @@ namespace Mutabakat
                 // cid:image1 and cid:image2 must match the ContentIds of the logo and signature
                 // resources added below.
                 var topla = mailContent.Replace("${FirmaLogosu}", "<img src='cid:image1' />").Replace("${FirmaImzasi}", "<img src='cid:image2' />");
+                var gosterim = topla;
                 var henuzMailIcinImgGomulmeyenler = new List<LinkedResource>();
 
                 // Moves inline data:image sources into linked resources with fresh GUID content
@@ -169,9 +170,10 @@ namespace Mutabakat
                 }
                 
                 // Stored/returned copy with the logo and signature inlined as base64, so it
-                // displays without the mail's MIME parts. It is taken before the footer and reply
-                // link are added, so it contains neither.
-                htmlChange = topla.Replace("cid:image1", MutabakatDAL.Helpers.Extensions.PathImageToBase64Html(firmalogosu));
+                // displays without the mail's MIME parts. It is taken from the HTML before its
+                // data:image sources became cid: references, and before the footer and reply link
+                // are added, so it contains neither.
+                htmlChange = gosterim.Replace("cid:image1", MutabakatDAL.Helpers.Extensions.PathImageToBase64Html(firmalogosu));
                 htmlChange = htmlChange.Replace("cid:image2", MutabakatDAL.Helpers.Extensions.PathImageToBase64Html(imza));
 
                 topla += Methods.GetMailFooterContent();
