@@ -33,9 +33,9 @@ namespace Mutabakat
         {
             // Replace is exact text matching, so only the literal "Initial Catalog=NETSIS" is
             // swapped; any other spelling or spacing leaves the catalog unchanged.
-            SqlConnection cnn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection cnn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             cnn.Open();
-            SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid AND Durumu = @Durumu", cnn);
+            using SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid AND Durumu = @Durumu", cnn);
             cmd.Parameters.AddWithValue("@Guid", lookup_oku_guid.ToString());
             cmd.Parameters.AddWithValue("@Durumu", MutabakatGonderimTipi.MailGonderilecek.GetEnumDescription());
             cmd.ExecuteNonQuery();

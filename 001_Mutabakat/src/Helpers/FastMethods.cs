@@ -134,6 +134,7 @@ namespace Mutabakat.Helpers
             {
                 // Any exception, including a failed connection, returns 0, which callers read as
                 // "object missing".
+                con?.Dispose();
                 return 0;
             }
         }
@@ -223,6 +224,7 @@ namespace Mutabakat.Helpers
             }
             catch (Exception)
             {
+                con?.Dispose();
                 return 0;
             }
         }
@@ -590,7 +592,7 @@ namespace Mutabakat.Helpers
             {
                 var _ConnectionStringDatabase =
                     _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket);
-                var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
+                using var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
                 con.Open(); //NETSIS Db açılıyor
                 // Default mode takes each account's main address, CARI_EMAIL. The view joins
                 // contacts with LEFT OUTER JOIN, so an account appears once per contact row, and
@@ -646,7 +648,7 @@ namespace Mutabakat.Helpers
                 // KayitVarmiBySube build their connection from cmbSirket. cmbSirket must name the
                 // same database, or the row checks look at one database while the writes land in
                 // another.
-                var con = new SqlConnection(_eSessions.ActiveSirketConnectionString);
+                using var con = new SqlConnection(_eSessions.ActiveSirketConnectionString);
                 con.Open();
                 // The extra table has to exist before the view below, because the view's second
                 // SELECT reads from it and CREATE VIEW fails on a missing table. An existing table
@@ -2176,6 +2178,7 @@ namespace Mutabakat.Helpers
             {
                 // Returns 0 on any error, including a missing table, the same as for an empty
                 // table.
+                con?.Dispose();
                 return 0;
             }
         }
@@ -2186,7 +2189,7 @@ namespace Mutabakat.Helpers
             {
                 var _ConnectionStringDatabase =
                     _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + cmbSirket);
-                var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
+                using var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
                 con.Open(); //NETSIS Db açılıyor
 
                 // Same bracket quoting as KayitVarmi. The table must have a SubeKodu column, or
