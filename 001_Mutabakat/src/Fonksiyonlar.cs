@@ -25,30 +25,33 @@ namespace Mutabakat
     {
 
         /// <summary>
-        /// Deletes the log row for one send. The company database is reached by swapping the
-        /// catalog name inside the shared connection string.
+        /// Deletes the log row for one send while it is still "Mail Gönderilecek", so a failed
+        /// resend leaves the row of a mail that went out earlier. The company database is reached
+        /// by swapping the catalog name inside the shared connection string.
         /// </summary>
         public static void LogSil(Guid lookup_oku_guid)
         {
             // Replace is exact text matching, so only the literal "Initial Catalog=NETSIS" is
             // swapped; any other spelling or spacing leaves the catalog unchanged.
-            SqlConnection cnn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection cnn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             cnn.Open();
-            SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid", cnn);
+            using SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid AND Durumu = @Durumu", cnn);
             cmd.Parameters.AddWithValue("@Guid", lookup_oku_guid.ToString());
+            cmd.Parameters.AddWithValue("@Durumu", MutabakatGonderimTipi.MailGonderilecek.GetEnumDescription());
             cmd.ExecuteNonQuery();
             cmd.Dispose();
             cnn.Dispose();
         }
 
         /// <summary>
-        /// The log row for _Guid is updated to sent on success and deleted on every other path
-        /// (send failure, mail not live, exception), except when the send succeeds but the UPDATE
-        /// matches no row. Returns Basarili with the stored HTML as ExtraData, Hatali, or Onaysiz.
+        /// The log row for _Guid is updated to sent on success; on every other path (send failure,
+        /// mail not live, exception before the mail went out) LogSil deletes it if it is still
+        /// unsent. Returns Basarili with the stored HTML as ExtraData, Hatali, or Onaysiz.
         /// </summary>
         public static ctReturn MailIcerikAyarlaAt(MutabakatDAL.Helpers.MutabakatTipi mutabakatTipi, System.Guid _Guid, GonderimBilgisi gonderimBilgisi, bool chkEvrakGerekli, System.DateTime txtBazTarihi, bool extreGonder)
         {
             var htmlChange = string.Empty;
+            var gonderildi = false;
             try
             {
                 var cariKodu = gonderimBilgisi.CariKodu;
@@ -115,6 +118,7 @@ namespace Mutabakat
                 // cid:image1 and cid:image2 must match the ContentIds of the logo and signature
                 // resources added below.
                 var topla = mailContent.Replace("${FirmaLogosu}", "<img src='cid:image1' />").Replace("${FirmaImzasi}", "<img src='cid:image2' />");
+                var gosterim = topla;
                 var henuzMailIcinImgGomulmeyenler = new List<LinkedResource>();
 
                 // Moves inline data:image sources into linked resources with fresh GUID content
@@ -166,9 +170,10 @@ namespace Mutabakat
                 }
                 
                 // Stored/returned copy with the logo and signature inlined as base64, so it
-                // displays without the mail's MIME parts. It is taken before the footer and reply
-                // link are added, so it contains neither.
-                htmlChange = topla.Replace("cid:image1", MutabakatDAL.Helpers.Extensions.PathImageToBase64Html(firmalogosu));
+                // displays without the mail's MIME parts. It is taken from the HTML before its
+                // data:image sources became cid: references, and before the footer and reply link
+                // are added, so it contains neither.
+                htmlChange = gosterim.Replace("cid:image1", MutabakatDAL.Helpers.Extensions.PathImageToBase64Html(firmalogosu));
                 htmlChange = htmlChange.Replace("cid:image2", MutabakatDAL.Helpers.Extensions.PathImageToBase64Html(imza));
 
                 topla += Methods.GetMailFooterContent();
@@ -210,7 +215,7 @@ namespace Mutabakat
                     if (mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap)
                         str = Helpers.FastMethods.GenerateEkstreCari(cariKodu, txtBazTarihi, "");
                     else
-                        str = Helpers.FastMethods.GenerateEkstreBabs(vn, "");
+                        str = Helpers.FastMethods.GenerateEkstreBabs(vn, gonderimBilgisi.BaBsBaslangic ?? new DateTime(txtBazTarihi.Year, 1, 1), gonderimBilgisi.BaBsBitis ?? txtBazTarihi, "");
 
                     // An empty path from the statement generator means nothing is attached.
                     if (!string.IsNullOrWhiteSpace(str))
@@ -224,6 +229,7 @@ namespace Mutabakat
                     // The user name falls back to the account name when blank. A non-numeric port
                     // makes int.Parse throw into the outer catch.
                     var statusReturn = Methods.MailGonder($"{_eSessions.txtFirmaUnvani} - {( mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap ? "Cari Hesap" : "Ba Bs")} Mutabakatı - {DateTime.Now}", htmlChange, kime, _eSessions.txtFirmaSMTP, int.Parse(_eSessions.txtFirmaSMTPPort), _eSessions.txtSSL, string.IsNullOrWhiteSpace(_eSessions.txtFirmaMailKullaniciAdi) ? _eSessions.txtFirmaMailHesapAdi : _eSessions.txtFirmaMailKullaniciAdi, _eSessions.txtFirmaMailHesapSifresi, _eSessions.txtFirmaMailHesapAdi, _eSessions.txtFirmaUnvani, attachList, !chkEvrakGerekli ? mailDesign : null, _eSessions.txtIkinciMailHesapAdi, _eSessions.txtCevapMailHesapAdi);
+                    gonderildi = statusReturn.Durum;
                     using (var repo = new SqlRepository(_eSessions.ActiveSirketConnectionString))
                     {
                         if (statusReturn.Durum)
@@ -300,7 +306,8 @@ namespace Mutabakat
                 // stack traces.
                 File.WriteAllText(FileHelper.GetRoamingAddress("ErrorCari2.txt"), "Hata: " + ex.StackTrace + "\nInner: " + (ex.InnerException == null ? "" : ex.InnerException.StackTrace));
                 Log.Instance.Yaz("MailIcerikAyarlaAt", ex);
-                LogSil(_Guid);
+                // A mail that already went out keeps its row, even if marking it sent failed.
+                if (!gonderildi) LogSil(_Guid);
                 return new ctReturn()
                 {
                     SonucTuru = SonucTuru.Hata,

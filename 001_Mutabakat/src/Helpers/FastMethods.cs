@@ -134,6 +134,7 @@ namespace Mutabakat.Helpers
             {
                 // Any exception, including a failed connection, returns 0, which callers read as
                 // "object missing".
+                con?.Dispose();
                 return 0;
             }
         }
@@ -223,6 +224,7 @@ namespace Mutabakat.Helpers
             }
             catch (Exception)
             {
+                con?.Dispose();
                 return 0;
             }
         }
@@ -443,7 +445,7 @@ namespace Mutabakat.Helpers
             }
         }
 
-        public static string GenerateEkstreBabs(string vergino, string savePath = "")
+        public static string GenerateEkstreBabs(string vergino, DateTime ilkTarih, DateTime sonTarih, string savePath = "")
         {
             SqlDataReader rw = null;
             SqlCommand cmd = null;
@@ -461,10 +463,9 @@ namespace Mutabakat.Helpers
                 // SqlClient matches these names to the @-prefixed ones in the query text, so the
                 // '@' may be left off when adding them.
                 cmd.Parameters.AddWithValue("VERGINO", vergino);
-                // The range is always the calendar year of today's date on this machine,
-                // independent of any base date chosen elsewhere.
-                cmd.Parameters.AddWithValue("ilkTarih", new DateTime(DateTime.Today.Year, 1, 1));
-                cmd.Parameters.AddWithValue("sonTarih", new DateTime(DateTime.Today.Year, 12, 31));
+                // The range is the BA/BS period the caller passes, both ends included.
+                cmd.Parameters.AddWithValue("ilkTarih", ilkTarih);
+                cmd.Parameters.AddWithValue("sonTarih", sonTarih);
                 cmd.Parameters.AddWithValue("SUBEKODU", _eSessions.SubeKodu);
                 rw = cmd.ExecuteReader(); // Sql DataReader çekiliyor.
             }
@@ -591,7 +592,7 @@ namespace Mutabakat.Helpers
             {
                 var _ConnectionStringDatabase =
                     _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket);
-                var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
+                using var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
                 con.Open(); //NETSIS Db açılıyor
                 // Default mode takes each account's main address, CARI_EMAIL. The view joins
                 // contacts with LEFT OUTER JOIN, so an account appears once per contact row, and
@@ -647,7 +648,7 @@ namespace Mutabakat.Helpers
                 // KayitVarmiBySube build their connection from cmbSirket. cmbSirket must name the
                 // same database, or the row checks look at one database while the writes land in
                 // another.
-                var con = new SqlConnection(_eSessions.ActiveSirketConnectionString);
+                using var con = new SqlConnection(_eSessions.ActiveSirketConnectionString);
                 con.Open();
                 // The extra table has to exist before the view below, because the view's second
                 // SELECT reads from it and CREATE VIEW fails on a missing table. An existing table
@@ -2177,6 +2178,7 @@ namespace Mutabakat.Helpers
             {
                 // Returns 0 on any error, including a missing table, the same as for an empty
                 // table.
+                con?.Dispose();
                 return 0;
             }
         }
@@ -2187,7 +2189,7 @@ namespace Mutabakat.Helpers
             {
                 var _ConnectionStringDatabase =
                     _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + cmbSirket);
-                var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
+                using var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
                 con.Open(); //NETSIS Db açılıyor
 
                 // Same bracket quoting as KayitVarmi. The table must have a SubeKodu column, or
