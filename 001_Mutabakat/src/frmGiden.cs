@@ -492,14 +492,13 @@ namespace Mutabakat
                             command.Parameters.AddWithValue("@TekrarGondermeTarihi", DateTime.Now);
                             command.ExecuteNonQuery();
 
-                            // The branch follows rgTur's item order in the designer: index 0 is
-                            // CariHesap and 1 is BaBs. Rows are read as the type selected at send
-                            // time.
-                            if (rgTur.SelectedIndex == 0)
+                            // The branch follows the type of the list in the grid, not rgTur,
+                            // which the user may have changed since the last query.
+                            if (!isLastQueryBaBs)
                             {
                                 MailAt(i, dr["CariKodu"].ToString(), dr["CariAdi"].ToString(), date, guid);
                             }
-                            if (rgTur.SelectedIndex == 1)
+                            if (isLastQueryBaBs)
                             {
                                 // The cell text is parsed with the current culture. The result is
                                 // the reference date for the BaBs period heading.

@@ -70,6 +70,13 @@ namespace Mutabakat.Tests
             isaretli.UnionWith(Gonderilenler(frm).Where(s => idler.Contains(s.id)));
         }
 
+        /// <summary>DataTable'a bağlı gridde id'si verilen satırın kutucuğunu işaretler.</summary>
+        static void Sec(GridView gw, int id)
+        {
+            var isaretli = (HashSet<object>)typeof(GridView).GetField("checkedRows", Gizli).GetValue(gw);
+            isaretli.UnionWith(((List<object>)typeof(GridView).GetField("rows", Gizli).GetValue(gw)).Where(r => Convert.ToInt32(((DataRowView)r)["id"]) == id));
+        }
+
         /// <summary>
         /// İşlem sırasında açılan modal pencereleri kullanıcı gibi yanıtlar: önce yanit'a sorar, yanıtlamazsa
         /// "Hayır"/kapat. Pencerelerin başlık ve metinlerini döner.
@@ -196,6 +203,15 @@ namespace Mutabakat.Tests
                     Sec(frm, id);
                     Assert.Contains(Diyaloglar(() => Tikla(frm, "btnMail_Click")), m => m.Contains("Tekrar gönderme işlemi başarılı"));
                     Assert.True(Alan<SimpleButton>(frm, "btnTekrarMailGonder").Enabled);
+                }
+                // Cari hesap satırları listelendikten sonra tür BA-BS'ye çevrilse de satırlar cari hesap mektubuyla gider.
+                using (var frm = Ac(new frmGiden()))
+                {
+                    Tikla(frm, "btnGetir_Click");
+                    Sec(Alan<GridView>(frm, "gwGiden"), id);
+                    Alan<RadioGroup>(frm, "rgTur").EditValue = "BaBs";
+                    Diyaloglar(() => Tikla(frm, "btnMail_Click"));
+                    Assert.Empty(Alan<DataTable>(frm, "dt").Rows.Cast<DataRow>().Select(r => r["Hata"]));
                 }
             }
             finally
