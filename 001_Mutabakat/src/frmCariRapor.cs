@@ -34,12 +34,12 @@ namespace Mutabakat
         {
             // Only the text "Initial Catalog=NETSIS" is swapped for the company database name; any
             // other form of the connection string is used as it is.
-            var cn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using var cn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             cn.Open();
             // Lists each partner code found in the log once. The LEFT JOIN keeps codes that have
             // no TBLCASABIT row; their name comes back null.
             var sqlBakiye = @"SELECT DISTINCT l.CariKodu, dbo.TRK(c.CARI_ISIM) AS CARI_ISIM FROM _Lannezo_Mutabakat_Log l LEFT JOIN TBLCASABIT c ON c.CARI_KOD = l.CariKodu";
-            var cmd = new SqlCommand(sqlBakiye, cn);
+            using var cmd = new SqlCommand(sqlBakiye, cn);
             var da = new SqlDataAdapter(cmd);
             var dtbakiye = new DataTable();
             da.Fill(dtbakiye);
@@ -60,7 +60,7 @@ namespace Mutabakat
                 return;
             }
 
-            var cn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using var cn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             cn.Open();
 
             // For BaBs rows, Donem shows the start and end dates, e.g. "01.01.2024 - 31.03.2024
@@ -69,7 +69,7 @@ namespace Mutabakat
             var query = "SELECT Id ,Guid ,IncKeyNo ,OlusturmaTarihi ,Aciklama ,Tarih ,Tur ,CariKodu ,CariAdi ,VergiDairesi ,VergiNo ,ChBorc ,ChAlacak ,ChTutar ,BaBelgeAdet ,BaTutar ,BsBelgeAdet ,BsTutar ,Durumu ,TekrarGondermeTarihi ,Cevaplayan ,CevapAciklama ,CevaplananTarih ,KapatmaTarihi ,CevaplayanIP ,(CASE WHEN Tur <> 'BaBs' THEN CONVERT(VARCHAR, OlusturmaTarihi, 104) ELSE (CONVERT(VARCHAR, BaBsBaslangicTarihi, 104) + ' - ' + CONVERT(VARCHAR, BaBsBitisTarihi, 104) + ' arası') END) Donem FROM _Lannezo_Mutabakat_Log WHERE SubeKodu = @SubeKodu AND CariKodu = @CariKodu AND (@Tur IS NULL OR @Tur = 'Tümü' OR Tur = @Tur) AND (@Durumu IS NULL OR @Durumu = 'Tümü' OR Durumu = @Durumu) AND (@DonemBaslangic IS NULL OR (OlusturmaTarihi IS NOT NULL AND (Tur = 'CariHesap' AND @DonemBaslangic <= DATEADD(MONTH, DATEDIFF(MONTH, 0, OlusturmaTarihi), 0))) OR (BaBsBaslangicTarihi IS NOT NULL AND (Tur = 'BaBs' AND @DonemBaslangic <= BaBsBaslangicTarihi))) AND (@DonemBitis IS NULL OR @DonemBitis = '1900-01-01' OR (OlusturmaTarihi IS NOT NULL AND (Tur = 'CariHesap' AND @DonemBitis >= DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(MONTH, DATEDIFF(MONTH, 0, OlusturmaTarihi), 0))))) OR (BaBsBitisTarihi IS NOT NULL AND (Tur = 'BaBs' AND @DonemBitis >= BaBsBitisTarihi))) AND (@GonderimBaslangic IS NULL OR Tarih >= @GonderimBaslangic) AND (@GonderimBitis IS NULL OR @GonderimBitis = '1900-01-01' OR Tarih < DATEADD(DAY, 1, @GonderimBitis))";
             DateTime date1900 = new DateTime(1900, 01, 01);
 
-            SqlCommand cmd = new SqlCommand(query, cn);
+            using SqlCommand cmd = new SqlCommand(query, cn);
             cmd.Parameters.Add("@SubeKodu", SqlDbType.Int);
             cmd.Parameters["@SubeKodu"].Value = _eSessions.SubeKodu;
 
@@ -128,6 +128,7 @@ namespace Mutabakat
                 gwListe.Columns["Tarih"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
                 gwListe.Columns["Tarih"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
                 gwListe.Columns["Tarih"].SummaryItem.DisplayFormat = "{0:n0} kayıt listelendi";
+                gwListe.Columns["CevaplananTarih"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 gwListe.Columns["CevaplananTarih"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
                 gwListe.Columns["Id"].Visible = false;
                 gwListe.Columns["Guid"].Visible = false;

@@ -49,11 +49,10 @@ namespace Mutabakat
         #region  Lookup Items
         public void GrupKoduYukle()
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCAGRUP]", gCon);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCAGRUP]", gCon);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dt);
             lookGrupKod.Properties.DataSource = dt;
@@ -64,11 +63,10 @@ namespace Mutabakat
         }
         public void Kod1Yukle()
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD1]", gCon);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD1]", gCon);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dt);
             lookKod1.Properties.DataSource = dt;
@@ -79,12 +77,11 @@ namespace Mutabakat
         }
         public void Kod2Yukle()
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
 
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD2]", gCon);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD2]", gCon);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dt);
 
@@ -96,12 +93,11 @@ namespace Mutabakat
         }
         public void Kod3Yukle()
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
 
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD3]", gCon);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD3]", gCon);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dt);
 
@@ -113,11 +109,10 @@ namespace Mutabakat
         }
         public void Kod4Yukle()
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD4]", gCon);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD4]", gCon);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dt);
 
@@ -129,12 +124,11 @@ namespace Mutabakat
         }
         public void Kod5Yukle()
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
 
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD5]", gCon);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD5]", gCon);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dt);
 
@@ -186,11 +180,9 @@ namespace Mutabakat
         }
         public void ListeyiGetir(string parametre)
         {
-            SqlConnection gCon;
             DataTable dt = new DataTable();
-            gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             gCon.Open();
-            SqlCommand cmd;
             string Komut = "SELECT " +
                            "[id] " +
                            ",[Guid] " +
@@ -228,7 +220,7 @@ namespace Mutabakat
                            "select dbo.TRK(CARI_KOD) from TBLCASABIT " + parametre +
                            ") AND SubeKodu = @SubeKodu";
 
-            cmd = new SqlCommand(Komut, gCon);
+            using SqlCommand cmd = new SqlCommand(Komut, gCon);
             cmd.Parameters.Add("@deBasTar", SqlDbType.DateTime);
             cmd.Parameters["@deBasTar"].Value = deBasTar.DateTime.Date;
             cmd.Parameters.Add("@deBitTar", SqlDbType.DateTime);
@@ -274,6 +266,7 @@ namespace Mutabakat
                 gwGelen.Columns["Tarih"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 gwGelen.Columns["Tarih"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
                 gwGelen.Columns["Tarih"].SummaryItem.SetSummary(SummaryItemType.Count, "{0:n0} kayıt listelendi");
+                gwGelen.Columns["CevaplananTarih"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 gwGelen.Columns["CevaplananTarih"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
 
                 gwGelen.Columns["id"].Visible = false;

@@ -243,11 +243,10 @@ namespace Mutabakat
         /// </summary>
         public void GrupKoduYukle()
         {
-            SqlConnection conn;
             DataTable dtSource = new DataTable();
-            conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCAGRUP]", conn);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCAGRUP]", conn);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dtSource);
             lookGrupKod.Properties.DataSource = dtSource;
@@ -260,11 +259,10 @@ namespace Mutabakat
 
         public void Kod1Yukle()
         {
-            SqlConnection conn;
             DataTable dtSource = new DataTable();
-            conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD1]", conn);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD1]", conn);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dtSource);
             lookKod1.Properties.DataSource = dtSource;
@@ -277,11 +275,10 @@ namespace Mutabakat
 
         public void Kod2Yukle()
         {
-            SqlConnection conn;
             DataTable dtSource = new DataTable();
-            conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD2]", conn);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD2]", conn);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dtSource);
             lookKod2.Properties.DataSource = dtSource;
@@ -294,11 +291,10 @@ namespace Mutabakat
 
         public void Kod3Yukle()
         {
-            SqlConnection conn;
             DataTable dtSource = new DataTable();
-            conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD3]", conn);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD3]", conn);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dtSource);
             lookKod3.Properties.DataSource = dtSource;
@@ -311,11 +307,10 @@ namespace Mutabakat
 
         public void Kod4Yukle()
         {
-            SqlConnection conn;
             DataTable dtSource = new DataTable();
-            conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD4]", conn);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD4]", conn);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dtSource);
             lookKod4.Properties.DataSource = dtSource;
@@ -328,11 +323,10 @@ namespace Mutabakat
 
         public void Kod5Yukle()
         {
-            SqlConnection conn;
             DataTable dtSource = new DataTable();
-            conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection conn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             conn.Open();
-            SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD5]", conn);
+            using SqlCommand cmd = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD5]", conn);
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(dtSource);
             lookKod5.Properties.DataSource = dtSource;
@@ -492,6 +486,7 @@ namespace Mutabakat
             {
                 // An exception stops the remaining rows. Rows already sent keep their updated
                 // resend time.
+                UIClass.LoadingPanel(false);
                 UIClass.MesajGoster($"Mutabakat maili gönderilirken bir hata oluştu.\nHata Detayı:\n{ex.Message}\nDetaylar için log kayıtlarına bakınız.", "Hata", SystemIcons.Error);
                 Log.Instance.Yaz("btnMail_Click", ex);
             }
