@@ -99,14 +99,12 @@ namespace Mutabakat
             // This local table shadows the form's dt field, which holds the send error list.
             DataTable dt = new DataTable();
 
-            SqlConnection baglanti;
-
             // The session connection string is pointed at the company database by swapping the
             // catalog name. If the string does not contain "Initial Catalog=NETSIS" exactly,
             // Replace changes nothing and the query runs against the original catalog.
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-            SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCAGRUP]", baglanti);
+            using SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCAGRUP]", baglanti);
 
             SqlDataAdapter adap = new SqlDataAdapter(command);
             adap.Fill(dt);
@@ -122,11 +120,9 @@ namespace Mutabakat
         {
             DataTable dt = new DataTable();
 
-            SqlConnection baglanti;
-
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-            SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD1]", baglanti);
+            using SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD1]", baglanti);
 
             SqlDataAdapter adap = new SqlDataAdapter(command);
             adap.Fill(dt);
@@ -143,11 +139,9 @@ namespace Mutabakat
         {
             DataTable dt = new DataTable();
 
-            SqlConnection baglanti;
-
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-            SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD2]", baglanti);
+            using SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD2]", baglanti);
 
             SqlDataAdapter adap = new SqlDataAdapter(command);
             adap.Fill(dt);
@@ -164,11 +158,9 @@ namespace Mutabakat
         {
             DataTable dt = new DataTable();
 
-            SqlConnection baglanti;
-
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-            SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD3]", baglanti);
+            using SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD3]", baglanti);
 
             SqlDataAdapter adap = new SqlDataAdapter(command);
             adap.Fill(dt);
@@ -184,11 +176,9 @@ namespace Mutabakat
         {
             DataTable dt = new DataTable();
 
-            SqlConnection baglanti;
-
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-            SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD4]", baglanti);
+            using SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD4]", baglanti);
 
             SqlDataAdapter adap = new SqlDataAdapter(command);
             adap.Fill(dt);
@@ -204,11 +194,9 @@ namespace Mutabakat
         {
             DataTable dt = new DataTable();
 
-            SqlConnection baglanti;
-
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-            SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD5]", baglanti);
+            using SqlCommand command = new SqlCommand("Select dbo.trk(GRUP_KOD) as GrupKod, dbo.TRK(GRUP_ISIM) as GrupIsim from [TBLCARIKOD5]", baglanti);
 
             SqlDataAdapter adap = new SqlDataAdapter(command);
             adap.Fill(dt);
@@ -270,13 +258,10 @@ namespace Mutabakat
 
         public void ListeyiGetir(string parametre)
         {
-            SqlConnection baglanti;
             DataTable dt = new DataTable();
 
-            baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
+            using SqlConnection baglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             baglanti.Open();
-
-            SqlCommand command;
 
             // Rows are limited to the selected type, to status 'Mail Gonderildi', to the session's
             // branch and to partners that pass the filter built in btnGetir_Click. Tarih is cut to
@@ -319,7 +304,7 @@ namespace Mutabakat
   WHERE [Tur] = @Tur AND [Durumu] = 'Mail Gonderildi' AND convert(datetime,convert(varchar,[Tarih],104),104) BETWEEN @deBasTar AND @deBitTar
   AND CariKodu in ( select dbo.TRK(CARI_KOD) from TBLCASABIT {parametre}) AND SubeKodu = @SubeKodu";
 
-            command = new SqlCommand(QUERY, baglanti);
+            using SqlCommand command = new SqlCommand(QUERY, baglanti);
             command.Parameters.Add("@Tur", SqlDbType.VarChar, 50);
             command.Parameters["@Tur"].Value = Convert.ToString(rgTur.EditValue);
             command.Parameters.Add("@deBasTar", SqlDbType.DateTime);
@@ -381,6 +366,7 @@ namespace Mutabakat
                 gwGiden.Columns["Tarih"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 gwGiden.Columns["Tarih"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
                 gwGiden.Columns["Tarih"].SummaryItem.SetSummary(DevExpress.Data.SummaryItemType.Count, "{0:n0} kayıt listelendi");
+                gwGiden.Columns["CevaplananTarih"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 gwGiden.Columns["CevaplananTarih"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
                 gwGiden.Columns["id"].Visible = false;
                 gwGiden.Columns["Guid"].Visible = false;
@@ -564,7 +550,7 @@ namespace Mutabakat
                 }
 
                 //---------------------------------------- SMTP Kontrolü
-                SmtpClient SmtpServer = new SmtpClient();
+                using SmtpClient SmtpServer = new SmtpClient();
                 {
                     SmtpServer.Host = _eSessions.txtFirmaSMTP;
                     // A non-numeric port throws here. The partner is then logged with the error
@@ -580,7 +566,7 @@ namespace Mutabakat
                     SmtpServer.Credentials = new NetworkCredential(txtFirmaMailKullaniciAdi, _eSessions.txtFirmaMailHesapSifresi);
                 }
 
-                MailMessage mail = new MailMessage();
+                using MailMessage mail = new MailMessage();
                 //---------------------------------------- Mail Gönderen
                 mail.From = new MailAddress(_eSessions.txtFirmaMailHesapAdi, _eSessions.txtFirmaUnvani);
 
@@ -622,6 +608,8 @@ namespace Mutabakat
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    oBaglanti?.Dispose();
+                    throw;
                 }
 
                 int rowCount = 0;
@@ -781,6 +769,8 @@ namespace Mutabakat
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                oBaglanti?.Dispose();
+                throw;
             }
 
             while (oReader.Read())
@@ -862,7 +852,7 @@ namespace Mutabakat
                 }
 
                 //---------------------------------------- SMTP Kontrolü
-                SmtpClient SmtpServer = new SmtpClient();
+                using SmtpClient SmtpServer = new SmtpClient();
                 {
                     SmtpServer.Host = _eSessions.txtFirmaSMTP;
                     SmtpServer.Port = int.Parse(_eSessions.txtFirmaSMTPPort);
@@ -874,7 +864,7 @@ namespace Mutabakat
                     SmtpServer.Credentials = new NetworkCredential(txtFirmaMailKullaniciAdi, _eSessions.txtFirmaMailHesapSifresi);
                 }
 
-                MailMessage mail = new MailMessage();
+                using MailMessage mail = new MailMessage();
                 //---------------------------------------- Mail Gönderen
                 mail.From = new MailAddress(_eSessions.txtFirmaMailHesapAdi, _eSessions.txtFirmaUnvani);
 
@@ -912,6 +902,8 @@ namespace Mutabakat
                 catch (Exception Hata)
                 {
                     MessageBox.Show(Hata.Message);
+                    oBaglanti?.Dispose();
+                    throw;
                 }
 
                 int rowCount = 0;
@@ -1263,9 +1255,9 @@ namespace Mutabakat
                                                     </tr>
                                                     <tr >
                                                       <td style='border: 1px solid black;text-align:center;'>" + baadet + @"</td>
-                                                      <td style='border: 1px solid black;text-align:center;'>" + babakiye + " " + babakiyekur + " " + babakiyeYaziyla + @"</td>
+                                                      <td style='border: 1px solid black;text-align:center;'>" + babakiye + @"</td>
                                                       <td style='border: 1px solid black;text-align:center;'>" + bsadet + @"</td>
-                                                      <td style='border: 1px solid black;text-align:center;'>" + bsbakiye + " " + bsbakiyekur + " " + bsbakiyeYaziyla + @"</td>
+                                                      <td style='border: 1px solid black;text-align:center;'>" + bsbakiye + @"</td>
                                                     </tr>
                                                   </table>
  </td>
