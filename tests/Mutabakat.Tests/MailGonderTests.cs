@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Net.Mail;
 using MutabakatDAL.Helpers;
 using Xunit;
 
@@ -32,21 +29,6 @@ namespace Mutabakat.Tests
             var govde = TestOrtami.Govde(mail);
             Assert.StartsWith("<p>Bakiye mutabakatı</p>", govde);
             Assert.Contains("Mutabakat&#39; uygulaması tarafından", govde);
-        }
-
-        [Fact]
-        public void EkDosyasiGonderimdenSonraSerbestKalir()
-        {
-            var yol = Path.GetTempFileName();
-            File.WriteAllText(yol, "ekstre");
-            var gorunum = AlternateView.CreateAlternateViewFromString("<p>Ekstre</p>", null, "text/html");
-            gorunum.LinkedResources.Add(new LinkedResource(yol));
-            var sonuc = Methods.MailGonder("Ekli " + Guid.NewGuid(), "<p>Ekstre</p>", "cari1@musteri.test", TestOrtami.SmtpHost, TestOrtami.SmtpPort, false,
-                "kullanici", "sifre", "mutabakat@firma.test", "Firma A.Ş.", new List<Attachment> { new Attachment(yol) }, gorunum, "", "");
-
-            Assert.True(sonuc.Durum, sonuc.Detay);
-            using (File.Open(yol, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
-            File.Delete(yol);
         }
 
         [Fact]

@@ -367,6 +367,5 @@ namespace Mutabakat.Tests
                 }
             }
         }
-
     }
 }
