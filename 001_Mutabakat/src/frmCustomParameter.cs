@@ -116,7 +116,7 @@ namespace Mutabakat
                 // connection string. Replace is case-sensitive. If the string does not contain
                 // exactly "Initial Catalog=NETSIS", it connects to the unchanged catalog.
                 string connectionString = _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket);
-                SqlConnection sqlConnection = new SqlConnection(connectionString);
+                using SqlConnection sqlConnection = new SqlConnection(connectionString);
                 sqlConnection.Open();
                 string cmdText = "SELECT TOP 1 txtDesignParam1Desc, txtDesignParam1Query, txtDesignParam2Desc, " +
                     "txtDesignParam2Query, txtDesignParam3Desc, txtDesignParam3Query, " +

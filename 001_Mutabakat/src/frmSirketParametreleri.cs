@@ -448,6 +448,7 @@ namespace Mutabakat
             }
             catch (Exception)
             {
+                mySqlCommand?.Dispose();
                 mySqlConnection?.Dispose();
                 return 0;
             }
