@@ -13,11 +13,11 @@ namespace MutabakatDAL.Helpers.Repository
    /// </summary>
    public class CariHesapRepository
    {
-        string _connecitonString = "";
+        string _connectionString = "";
 
-        public CariHesapRepository(string connecitonString)
+        public CariHesapRepository(string connectionString)
         {
-            _connecitonString = connecitonString;
+            _connectionString = connectionString;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace MutabakatDAL.Helpers.Repository
         {
             try
             {
-                using (var repository = new SqlNative.Repositories.SqlRepository(_connecitonString))
+                using (var repository = new SqlNative.Repositories.SqlRepository(_connectionString))
                 {
                     // Moves the date to one second before the next day. For example, if
                     // AyinSonGunu yields 31.01 00:00, the parameter becomes 31.01 23:59:59, so
@@ -42,7 +42,7 @@ namespace MutabakatDAL.Helpers.Repository
 
                     // "set dateformat dmy" makes any date text in this batch parse as
                     // day-month-year. The parameter order must match the procedure signature.
-                    return repository.ExecuteQueryToList<f_Lannezo_Mutabakat_CariHareket>($"set dateformat dmy EXEC dbo._Lannezo_Mutabakat_CariHareket @BazTarihi, @sifirlar, @kacay , @SUBEKODU, @MERKEZSUBEOLARAKCALIS, @AltCarileriGrupla");
+                    return repository.ExecuteQueryToList<f_Lannezo_Mutabakat_CariHareket>("set dateformat dmy EXEC dbo._Lannezo_Mutabakat_CariHareket @BazTarihi, @sifirlar, @kacay , @SUBEKODU, @MERKEZSUBEOLARAKCALIS, @AltCarileriGrupla");
                 }
             }
             catch (Exception)
@@ -50,7 +50,7 @@ namespace MutabakatDAL.Helpers.Repository
 
                 // A new exception is thrown, so the caller gets this fixed message and not the
                 // original error.
-                throw new Exception($"Veriler getirilirken bir hata oluştu.");
+                throw new Exception("Veriler getirilirken bir hata oluştu.");
             }
         }
     }
