@@ -90,8 +90,6 @@ namespace DevExpress.Skins { public class SkinsPlaceholder { } }
 namespace DevExpress.XtraBars.Ribbon.Gallery { public class GalleryPlaceholder { } }
 namespace DevExpress.XtraEditors.DXErrorProvider { public class ErrorProviderPlaceholder { } }
 namespace DevExpress.XtraGrid.Views.Layout { public class LayoutViewPlaceholder { } }
-namespace DevExpress.XtraRichEdit.Fields { public class FieldsPlaceholder { } }
-namespace DevExpress.XtraRichEdit.Model { public class ModelPlaceholder { } }
 
 namespace DevExpress.LookAndFeel
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using DevExpress.XtraRichEdit.Fields;
-using DevExpress.XtraRichEdit.Model;
 using MutabakatDAL.Helpers.SqlNative.Connection;
 
 namespace MutabakatDAL.Helpers.SqlNative.Repositories
