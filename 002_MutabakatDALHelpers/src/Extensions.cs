@@ -32,9 +32,8 @@ namespace MutabakatDAL.Helpers
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Exception e = ex;
             }
             return val;
         }
@@ -110,8 +109,7 @@ namespace MutabakatDAL.Helpers
 
         public static decimal ToDecimal(this string value)
         {
-            decimal decimalVal;
-            decimalVal = 0;
+            decimal decimalVal = 0;
             try
             {
                 decimal.TryParse(value, out decimalVal);
@@ -125,8 +123,7 @@ namespace MutabakatDAL.Helpers
 
         public static decimal ToDecimal(this object value)
         {
-            decimal decimalVal;
-            decimalVal = 0;
+            decimal decimalVal = 0;
             try
             {
                 decimal.TryParse(value?.ToString(), out decimalVal);
@@ -143,8 +140,7 @@ namespace MutabakatDAL.Helpers
         public static string PathImageToBase64(this string path)
         {
             byte[] imageBytes = File.ReadAllBytes(path);
-            string base64String = Convert.ToBase64String(imageBytes);
-            return base64String;
+            return Convert.ToBase64String(imageBytes);
         }
 
         public static bool IsMail(this string value, char prefix = ',')
@@ -155,7 +151,7 @@ namespace MutabakatDAL.Helpers
                 string[] mails = value.Split(prefix);
                 foreach (string mail in mails)
                 {
-                    if (!Regex.IsMatch(mail.Trim(), "^[a-zA-Z0-9.!#$%&’*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\\.[a-zA-Z0-9-]+)*$"))
+                    if (!Regex.IsMatch(mail.Trim(), Methods.mailRegex))
                     {
                         isValid = false;
                         break;
@@ -237,7 +233,7 @@ namespace MutabakatDAL.Helpers
             {
                 return 0;
             }
-            return Convert.ToInt32(value);
+            return value.Value;
         }
 
         public static byte ToByte(this string value)
@@ -414,8 +410,7 @@ namespace MutabakatDAL.Helpers
                 }
             }
 
-            Code = Encoding.UTF8.GetString(bytes);
-            return Code;
+            return Encoding.UTF8.GetString(bytes);
         }
 
         public static string BytesToSize(this object value)

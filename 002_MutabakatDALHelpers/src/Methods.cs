@@ -125,13 +125,11 @@ namespace MutabakatDAL.Helpers
             }
             catch (Exception ex)
             {
-                var detay = ex.Message;
-
                 return new MailSendStatus()
                 {
                     Durum = false,
                     Mesaj = "Mail gönderilirken hata oluştu.",
-                    Detay = "Hata:" + detay
+                    Detay = "Hata:" + ex.Message
                 };
             }
 
@@ -178,8 +176,7 @@ namespace MutabakatDAL.Helpers
             {
                 Guid logFileGuid = Guid.NewGuid();
 
-                string fileDir = Path.Combine(Path.GetTempPath(), Assembly.GetExecutingAssembly().GetName().Name);
-                fileDir = Path.Combine(FileOperation.GetExePath(), "GonderilecekMailer");
+                string fileDir = Path.Combine(FileOperation.GetExePath(), "GonderilecekMailer");
                 fileDir = Path.Combine(fileDir, logFileGuid.ToString());
 
                 if (!Directory.Exists(fileDir))
@@ -197,7 +194,7 @@ namespace MutabakatDAL.Helpers
                 var lastPath = Path.Combine(FileOperation.GetExePath(), "GonderilecekMailer");
                 // File.Move throws if "<logid>.eml" already exists, and the GUID folder is then
                 // left in place.
-                File.Move(logFilePath, Path.Combine(lastPath, logid.ToString() + ".eml"));
+                File.Move(logFilePath, Path.Combine(lastPath, logid + ".eml"));
 
 
                 if (Directory.Exists(fileDir))
@@ -227,9 +224,8 @@ namespace MutabakatDAL.Helpers
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
                     string text = dt.Rows[i][j].ToString();
-                    string htmlText = text;
 
-                    html = html + "<td  style='width:164.85pt;padding:0pt 5.4pt 0pt 5.4pt;border-top:1pt #000000 solid;border-right:1pt #000000 solid;border-bottom:1pt #000000 solid;border-left:1pt #000000 solid' valign='top' width='220'>" + htmlText + "</td>";
+                    html = html + "<td  style='width:164.85pt;padding:0pt 5.4pt 0pt 5.4pt;border-top:1pt #000000 solid;border-right:1pt #000000 solid;border-bottom:1pt #000000 solid;border-left:1pt #000000 solid' valign='top' width='220'>" + text + "</td>";
                 }
                 html = html + "</tr>";
             }
@@ -257,8 +253,6 @@ namespace MutabakatDAL.Helpers
             cmd.Parameters.AddWithValue("@subeKodu", subeKodu.ToString());
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             adapter.Fill(dt);
-            cmd.Dispose();
-            conn.Dispose();
             return dt.Rows.Count > 0;
         }
         #endregion
@@ -571,7 +565,7 @@ namespace MutabakatDAL.Helpers
                 case SqlDbType.Date:
                 case SqlDbType.DateTime2:
                 case SqlDbType.DateTimeOffset:
-                    retval = retval = "'" + sp.Value.ToString().Replace("'", "''") + "'";
+                    retval = "'" + sp.Value.ToString().Replace("'", "''") + "'";
                     break;
                 case SqlDbType.Bit:
                     // Value must be a bool or null; null prints as 0.

@@ -129,7 +129,7 @@ namespace MutabakatDAL.Helpers.SqlNative.Repositories
 
             // Returns an empty list, never null, when there are no rows. A failed query or mapping
             // is logged and thrown on to the caller.
-            List<T> ilkLISTE = new List<T>();
+            List<T> liste = new List<T>();
 
             try
             {
@@ -138,7 +138,7 @@ namespace MutabakatDAL.Helpers.SqlNative.Repositories
             if (dt.Rows.Count>0)
             {
 
-                    ilkLISTE = Extensions.ToList<T>(dt);
+                    liste = Extensions.ToList<T>(dt);
 
                 }
 
@@ -149,14 +149,13 @@ namespace MutabakatDAL.Helpers.SqlNative.Repositories
                 throw;
             }
 
-            return ilkLISTE;
+            return liste;
         }
 
         public object ExecuteScalar(string query)
         {
             SetSqlCommand(query);
-            object obj = _sqlCommand.ExecuteScalar();
-            return obj;
+            return _sqlCommand.ExecuteScalar();
         }
 
         public void OpenConnection()
