@@ -381,7 +381,7 @@ namespace Mutabakat
             this.Name = "frmGelen";
             this.Text = "Cevaplanan Mutabakatlar";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGelen_FormClosing);
-            this.Load += new System.EventHandler(this.frmCariHesap_Load);
+            this.Load += new System.EventHandler(this.frmGelen_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

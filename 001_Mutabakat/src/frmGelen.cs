@@ -34,7 +34,7 @@ namespace Mutabakat
             InitializeComponent();
         }
 
-        private void frmCariHesap_Load(object sender, EventArgs e)
+        private void frmGelen_Load(object sender, EventArgs e)
         {
             GrupKoduYukle();
             Kod1Yukle();

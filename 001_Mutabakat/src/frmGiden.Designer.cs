@@ -475,7 +475,7 @@ namespace Mutabakat
             this.Name = "frmGiden";
             this.Text = "Cevaplanmamış ve Gönderilen Mutabakatlar";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGiden_FormClosing);
-            this.Load += new System.EventHandler(this.frmCariHesap_Load);
+            this.Load += new System.EventHandler(this.frmGiden_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

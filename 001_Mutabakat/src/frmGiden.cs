@@ -53,7 +53,7 @@ namespace Mutabakat
             InitializeComponent();
         }
 
-        private void frmCariHesap_Load(object sender, EventArgs e)
+        private void frmGiden_Load(object sender, EventArgs e)
         {
             GrupKoduYukle();
             Kod1Yukle();

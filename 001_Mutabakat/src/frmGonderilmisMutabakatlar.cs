@@ -76,7 +76,7 @@ namespace Mutabakat
             _eSessions.ActiveSirketConnectionString = _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket);
         }
 
-        private void frmCariHesap_Load(object sender, EventArgs e)
+        private void frmGonderilmisMutabakatlar_Load(object sender, EventArgs e)
         {
             GrupKoduYukle();
             Kod1Yukle();
@@ -549,7 +549,7 @@ namespace Mutabakat
                 btnGetir_Click(null, null);
             }
         }
-        private void frmGiden_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmGonderilmisMutabakatlar_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Any column changes the user made are saved on close and restored by the next query.
             gcGiden.MainView.SaveLayoutToXml(gridtasarimyolu, OptionsLayoutBase.FullLayout);
@@ -954,8 +954,8 @@ namespace Mutabakat
             this.Controls.Add(this.groupControl1);
             this.Name = "frmGonderilmisMutabakatlar";
             this.Text = "Cevaplanmamış ve Gönderilen Mutabakatlar";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGiden_FormClosing);
-            this.Load += new System.EventHandler(this.frmCariHesap_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGonderilmisMutabakatlar_FormClosing);
+            this.Load += new System.EventHandler(this.frmGonderilmisMutabakatlar_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

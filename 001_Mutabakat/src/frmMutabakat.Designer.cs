@@ -194,7 +194,7 @@ namespace Mutabakat
             this.iBaFormu.ImageOptions.LargeImageIndex = 3;
             this.iBaFormu.Name = "iBaFormu";
             this.iBaFormu.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
-            this.iBaFormu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iBaForm_ItemClick);
+            this.iBaFormu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iBaFormu_ItemClick);
             // 
             // iCikis
             // 
@@ -584,7 +584,7 @@ namespace Mutabakat
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
             this.ItemCariHesap.SuperTip = superToolTip1;
-            this.ItemCariHesap.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.iCariHesap_ItemClick);
+            this.ItemCariHesap.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.ItemCariHesap_LinkClicked);
             // 
             // ItemBaBsFormu
             // 
@@ -600,7 +600,7 @@ namespace Mutabakat
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
             this.ItemBaBsFormu.SuperTip = superToolTip2;
-            this.ItemBaBsFormu.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.ItemBaFormu_LinkClicked);
+            this.ItemBaBsFormu.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.ItemBaBsFormu_LinkClicked);
             // 
             // GroupGidenKutusu
             // 
@@ -684,7 +684,7 @@ namespace Mutabakat
             this.ItemKullaniciYonetimi.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("ItemKullaniciYonetimi.ImageOptions.LargeImage")));
             this.ItemKullaniciYonetimi.ImageOptions.SmallImage = ((System.Drawing.Image)(resources.GetObject("ItemKullaniciYonetimi.ImageOptions.SmallImage")));
             this.ItemKullaniciYonetimi.Name = "ItemKullaniciYonetimi";
-            this.ItemKullaniciYonetimi.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.iKullaniciYonetimi_ItemClick);
+            this.ItemKullaniciYonetimi.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.ItemKullaniciYonetimi_LinkClicked);
             // 
             // ItemArsivGiden
             // 

@@ -757,7 +757,7 @@ namespace Mutabakat
             CariHesapClick();
         }
 
-        private void iCariHesap_ItemClick(object sender, NavBarLinkEventArgs e)
+        private void ItemCariHesap_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             CariHesapClick();
         }
@@ -788,12 +788,12 @@ namespace Mutabakat
         }
 
 
-        private void iBaForm_ItemClick(object sender, ItemClickEventArgs e)
+        private void iBaFormu_ItemClick(object sender, ItemClickEventArgs e)
         {
             BaBsFormClick();
         }
 
-        private void ItemBaFormu_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void ItemBaBsFormu_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             BaBsFormClick();
         }
@@ -886,7 +886,7 @@ namespace Mutabakat
             }
         }
 
-        private void iKullaniciYonetimi_ItemClick(object sender, NavBarLinkEventArgs e)
+        private void ItemKullaniciYonetimi_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             KullaniciYonetimiClick();
         }
