@@ -29,14 +29,14 @@ namespace Mutabakat
         /// resend leaves the row of a mail that went out earlier. The company database is reached
         /// by swapping the catalog name inside the shared connection string.
         /// </summary>
-        public static void LogSil(Guid lookup_oku_guid)
+        public static void LogSil(Guid logGuid)
         {
             // Replace is exact text matching, so only the literal "Initial Catalog=NETSIS" is
             // swapped; any other spelling or spacing leaves the catalog unchanged.
             using SqlConnection cnn = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
             cnn.Open();
             using SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[_Lannezo_Mutabakat_Log] WHERE Guid = @Guid AND Durumu = @Durumu", cnn);
-            cmd.Parameters.AddWithValue("@Guid", lookup_oku_guid.ToString());
+            cmd.Parameters.AddWithValue("@Guid", logGuid.ToString());
             cmd.Parameters.AddWithValue("@Durumu", MutabakatGonderimTipi.MailGonderilecek.GetEnumDescription());
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -44,11 +44,11 @@ namespace Mutabakat
         }
 
         /// <summary>
-        /// The log row for _Guid is updated to sent on success; on every other path (send failure,
+        /// The log row for logGuid is updated to sent on success; on every other path (send failure,
         /// mail not live, exception before the mail went out) LogSil deletes it if it is still
         /// unsent. Returns Basarili with the stored HTML as ExtraData, Hatali, or Onaysiz.
         /// </summary>
-        public static ctReturn MailIcerikAyarlaAt(MutabakatDAL.Helpers.MutabakatTipi mutabakatTipi, System.Guid _Guid, GonderimBilgisi gonderimBilgisi, bool chkEvrakGerekli, System.DateTime txtBazTarihi, bool extreGonder)
+        public static ctReturn MailIcerikAyarlaAt(MutabakatDAL.Helpers.MutabakatTipi mutabakatTipi, System.Guid logGuid, GonderimBilgisi gonderimBilgisi, bool evrakGerekli, System.DateTime bazTarihi, bool extreGonder)
         {
             var htmlChange = string.Empty;
             var gonderildi = false;
@@ -91,30 +91,30 @@ namespace Mutabakat
                 var imza = _eSessions.txtFirmaImzasi;
                 var mailContent = "";
                 // Only CariHesap and BaBs produce content; any other type leaves mailContent
-                // empty. The independent-board variant needs both the setting and chkEvrakGerekli.
+                // empty. The independent-board variant needs both the setting and evrakGerekli.
                 if (mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap)
                 {
-                    if (_eSessions.txtBagimsizKurulBelgesiGonder && chkEvrakGerekli)
-                        mailContent = DesignHelper.GetMailContentWithIndependent(gonderimBilgisi, txtBazTarihi, false);
-                    else mailContent = DesignHelper.GetMailContent(MutabakatDAL.Helpers.MutabakatTipi.CariHesap, gonderimBilgisi, txtBazTarihi, chkEvrakGerekli, false);
+                    if (_eSessions.txtBagimsizKurulBelgesiGonder && evrakGerekli)
+                        mailContent = DesignHelper.GetMailContentWithIndependent(gonderimBilgisi, bazTarihi, false);
+                    else mailContent = DesignHelper.GetMailContent(MutabakatDAL.Helpers.MutabakatTipi.CariHesap, gonderimBilgisi, bazTarihi, evrakGerekli, false);
                 }
                 else if (mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.BaBs)
                 {
-                    mailContent = DesignHelper.GetMailContent(mutabakatTipi, gonderimBilgisi, txtBazTarihi, chkEvrakGerekli, false);
+                    mailContent = DesignHelper.GetMailContent(mutabakatTipi, gonderimBilgisi, bazTarihi, evrakGerekli, false);
                 }
                 var attachList = new List<Attachment>();
-                if (chkEvrakGerekli)
+                if (evrakGerekli)
                 {
                     // cid: references resolve only inside the mail's MIME parts, so the PDF copy
                     // gets full file paths for the logo and signature instead.
-                    var topla2 = mailContent.Replace("${FirmaLogosu}", $"<img src='{Methods.GetFullPath(firmalogosu)}' />").Replace("${FirmaImzasi}", $"<img src='{Methods.GetFullPath(imza)}' />");
-                    attachList.Add(new Attachment(Methods.HtmlToPdf(topla2, 150, 150, 50, 50)));
+                    var pdfIcerigi = mailContent.Replace("${FirmaLogosu}", $"<img src='{Methods.GetFullPath(firmalogosu)}' />").Replace("${FirmaImzasi}", $"<img src='{Methods.GetFullPath(imza)}' />");
+                    attachList.Add(new Attachment(Methods.HtmlToPdf(pdfIcerigi, 150, 150, 50, 50)));
                 }
                 // Id is the log row Guid; Id2 and Id3 are server and company names hex-encoded by
                 // Sifrele. The font size is formatted with "#.#" and the comma swapped for a dot
                 // so CSS reads it under a Turkish culture, e.g. 12.5 → "12,5" → "12.5"; 12 gives
                 // "12".
-                var link = $"<div align='center' style='padding-top:10px;padding-bottom:10px;'><a style='padding: 5px; border: 1px solid black; border-radius: 6px; color: #5a5a5a; font-size:{_eSessions.txtCevaplamaLinkiBoyutu.ToString("#.#").Replace(",", ".")}px; text-decoration: none; background:azure;'href='{_eSessions.txtCevaplamaUygulamasi}/frmMutabakatCevap.aspx?Id={_Guid}&Id2={Sifrele(_eSessions.ServerName, Encoding.Unicode)}&Id3={Sifrele(_eSessions.Sirket, Encoding.Unicode)}'><b>Cevaplamak için tıklayınız</b></a></div>";
+                var link = $"<div align='center' style='padding-top:10px;padding-bottom:10px;'><a style='padding: 5px; border: 1px solid black; border-radius: 6px; color: #5a5a5a; font-size:{_eSessions.txtCevaplamaLinkiBoyutu.ToString("#.#").Replace(",", ".")}px; text-decoration: none; background:azure;'href='{_eSessions.txtCevaplamaUygulamasi}/frmMutabakatCevap.aspx?Id={logGuid}&Id2={Sifrele(_eSessions.ServerName, Encoding.Unicode)}&Id3={Sifrele(_eSessions.Sirket, Encoding.Unicode)}'><b>Cevaplamak için tıklayınız</b></a></div>";
                 // cid:image1 and cid:image2 must match the ContentIds of the logo and signature
                 // resources added below.
                 var topla = mailContent.Replace("${FirmaLogosu}", "<img src='cid:image1' />").Replace("${FirmaImzasi}", "<img src='cid:image2' />");
@@ -205,21 +205,21 @@ namespace Mutabakat
                 }
                 // With a document required, the letter travels only as the PDF (mailDesign is not
                 // passed), and this sentence becomes both the body and the stored HTML.
-                if (chkEvrakGerekli)
+                if (evrakGerekli)
                 {
                     htmlChange = string.Format("Şirketimiz ile {0} mutabakatı ile ilgili dosya ektedir.", mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap ? "Cari Hesap" : "Ba Bs");
                 }
                 if (extreGonder)
                 {
-                    var str = string.Empty;
+                    string ekstreYolu;
                     if (mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap)
-                        str = Helpers.FastMethods.GenerateEkstreCari(cariKodu, txtBazTarihi, "");
+                        ekstreYolu = Helpers.FastMethods.GenerateEkstreCari(cariKodu, bazTarihi, "");
                     else
-                        str = Helpers.FastMethods.GenerateEkstreBabs(vn, gonderimBilgisi.BaBsBaslangic ?? new DateTime(txtBazTarihi.Year, 1, 1), gonderimBilgisi.BaBsBitis ?? txtBazTarihi, "");
+                        ekstreYolu = Helpers.FastMethods.GenerateEkstreBabs(vn, gonderimBilgisi.BaBsBaslangic ?? new DateTime(bazTarihi.Year, 1, 1), gonderimBilgisi.BaBsBitis ?? bazTarihi, "");
 
                     // An empty path from the statement generator means nothing is attached.
-                    if (!string.IsNullOrWhiteSpace(str))
-                        attachList.Add(new Attachment(str));
+                    if (!string.IsNullOrWhiteSpace(ekstreYolu))
+                        attachList.Add(new Attachment(ekstreYolu));
                 }
                 // Sending happens only in live mode; otherwise the log row is deleted and Onaysiz
                 // returned.
@@ -228,25 +228,25 @@ namespace Mutabakat
                     var kime = gonderimBilgisi.Mail;
                     // The user name falls back to the account name when blank. A non-numeric port
                     // makes int.Parse throw into the outer catch.
-                    var statusReturn = Methods.MailGonder($"{_eSessions.txtFirmaUnvani} - {( mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap ? "Cari Hesap" : "Ba Bs")} Mutabakatı - {DateTime.Now}", htmlChange, kime, _eSessions.txtFirmaSMTP, int.Parse(_eSessions.txtFirmaSMTPPort), _eSessions.txtSSL, string.IsNullOrWhiteSpace(_eSessions.txtFirmaMailKullaniciAdi) ? _eSessions.txtFirmaMailHesapAdi : _eSessions.txtFirmaMailKullaniciAdi, _eSessions.txtFirmaMailHesapSifresi, _eSessions.txtFirmaMailHesapAdi, _eSessions.txtFirmaUnvani, attachList, !chkEvrakGerekli ? mailDesign : null, _eSessions.txtIkinciMailHesapAdi, _eSessions.txtCevapMailHesapAdi);
+                    var statusReturn = Methods.MailGonder($"{_eSessions.txtFirmaUnvani} - {( mutabakatTipi == MutabakatDAL.Helpers.MutabakatTipi.CariHesap ? "Cari Hesap" : "Ba Bs")} Mutabakatı - {DateTime.Now}", htmlChange, kime, _eSessions.txtFirmaSMTP, int.Parse(_eSessions.txtFirmaSMTPPort), _eSessions.txtSSL, string.IsNullOrWhiteSpace(_eSessions.txtFirmaMailKullaniciAdi) ? _eSessions.txtFirmaMailHesapAdi : _eSessions.txtFirmaMailKullaniciAdi, _eSessions.txtFirmaMailHesapSifresi, _eSessions.txtFirmaMailHesapAdi, _eSessions.txtFirmaUnvani, attachList, !evrakGerekli ? mailDesign : null, _eSessions.txtIkinciMailHesapAdi, _eSessions.txtCevapMailHesapAdi);
                     gonderildi = statusReturn.Durum;
                     using (var repo = new SqlRepository(_eSessions.ActiveSirketConnectionString))
                     {
                         if (statusReturn.Durum)
                         {
-                            repo.AddParameter(new SqlParameter("@Guid", _Guid));
-                            var objScalar = string.Format(" SET {0} = @{1}", "Durumu", "Durumu");
+                            repo.AddParameter(new SqlParameter("@Guid", logGuid));
+                            var setIfadesi = string.Format(" SET {0} = @{1}", "Durumu", "Durumu");
                             repo.AddParameter(new SqlParameter("@Durumu", MutabakatGonderimTipi.MailGonderildi.GetEnumDescription()));
                             // The HTML is stored only when it is non-empty and the
                             // attachment-approval setting is on.
                             if (!string.IsNullOrEmpty(htmlChange) && _eSessions.ce_BildirimMailEkineOnay)
                             {
                                 repo.AddParameter(new SqlParameter("@dizaynHtmlKodu", htmlChange));
-                                objScalar += ", dizaynHtmlKodu = @dizaynHtmlKodu";
+                                setIfadesi += ", dizaynHtmlKodu = @dizaynHtmlKodu";
                             }
                             // OUTPUT INSERTED.id yields the updated row's id, or null when no row
                             // has this Guid. The (int) cast requires the id column to be int.
-                            var objReturn = repo.ExecuteScalar(string.Format("UPDATE [dbo].[{0}]  {1} OUTPUT INSERTED.id WHERE {2} = @{3}", "_Lannezo_Mutabakat_Log", objScalar, "Guid", "Guid"));
+                            var objReturn = repo.ExecuteScalar(string.Format("UPDATE [dbo].[{0}]  {1} OUTPUT INSERTED.id WHERE {2} = @{3}", "_Lannezo_Mutabakat_Log", setIfadesi, "Guid", "Guid"));
                             if (objReturn == null || (int)objReturn <= 0)
                                 return new ctReturn()
                                 {
@@ -268,7 +268,7 @@ namespace Mutabakat
                                 // A failed send removes its log row so it is not left looking
                                 // pending.
                                 Log.Instance.Yaz(statusReturn.Detay);
-                                LogSil(_Guid);
+                                LogSil(logGuid);
                                 return new ctReturn()
                                 {
                                     SonucTuru = SonucTuru.Hata,
@@ -278,7 +278,7 @@ namespace Mutabakat
                             }
                         }
                     }
-                    LogSil(_Guid);
+                    LogSil(logGuid);
 
                     return new ctReturn()
                     {
@@ -289,7 +289,7 @@ namespace Mutabakat
                 }
                 else
                 {
-                    LogSil(_Guid);
+                    LogSil(logGuid);
 
                     return new ctReturn()
                     {
@@ -307,7 +307,7 @@ namespace Mutabakat
                 File.WriteAllText(FileHelper.GetRoamingAddress("ErrorCari2.txt"), "Hata: " + ex.StackTrace + "\nInner: " + (ex.InnerException == null ? "" : ex.InnerException.StackTrace));
                 Log.Instance.Yaz("MailIcerikAyarlaAt", ex);
                 // A mail that already went out keeps its row, even if marking it sent failed.
-                if (!gonderildi) LogSil(_Guid);
+                if (!gonderildi) LogSil(logGuid);
                 return new ctReturn()
                 {
                     SonucTuru = SonucTuru.Hata,

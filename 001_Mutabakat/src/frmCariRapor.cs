@@ -38,12 +38,12 @@ namespace Mutabakat
             cn.Open();
             // Lists each partner code found in the log once. The LEFT JOIN keeps codes that have
             // no TBLCASABIT row; their name comes back null.
-            var sqlBakiye = @"SELECT DISTINCT l.CariKodu, dbo.TRK(c.CARI_ISIM) AS CARI_ISIM FROM _Lannezo_Mutabakat_Log l LEFT JOIN TBLCASABIT c ON c.CARI_KOD = l.CariKodu";
-            using var cmd = new SqlCommand(sqlBakiye, cn);
+            var sqlCariler = @"SELECT DISTINCT l.CariKodu, dbo.TRK(c.CARI_ISIM) AS CARI_ISIM FROM _Lannezo_Mutabakat_Log l LEFT JOIN TBLCASABIT c ON c.CARI_KOD = l.CariKodu";
+            using var cmd = new SqlCommand(sqlCariler, cn);
             var da = new SqlDataAdapter(cmd);
-            var dtbakiye = new DataTable();
-            da.Fill(dtbakiye);
-            cmbCari.Properties.DataSource = dtbakiye;
+            var dtCariler = new DataTable();
+            da.Fill(dtCariler);
+            cmbCari.Properties.DataSource = dtCariler;
             cmbCari.Properties.ValueMember = "CariKodu";
             cmbCari.Properties.DisplayMember = "CARI_ISIM";
             cmd.Dispose();

@@ -207,11 +207,11 @@ namespace Mutabakat
                 ++index;
                 var queryTextBox = paramControl.QueryTextBox;
                 var paramTextBox = paramControl.ParamTextBox;
-                string text1 = queryTextBox.Text;
+                string sorgu = queryTextBox.Text;
                 bool tarihGerekli = paramControl.TarihGerekli;
                 // A slot with both query and description blank is an unused slot and is allowed. A
                 // description with no query is rejected.
-                if (string.IsNullOrWhiteSpace(text1))
+                if (string.IsNullOrWhiteSpace(sorgu))
                 {
                     if (!string.IsNullOrWhiteSpace(paramTextBox.Text))
                     {
@@ -223,7 +223,7 @@ namespace Mutabakat
                 }
                 else
                 {
-                    SqlParseHelper.SqlParseResult sqlParseResult = SqlParseHelper.SqlParseSelectControl(text1);
+                    SqlParseHelper.SqlParseResult sqlParseResult = SqlParseHelper.SqlParseSelectControl(sorgu);
                     if (!sqlParseResult.Success)
                     {
                         // Unlike the other checks, a parse failure shows the message without
@@ -240,7 +240,7 @@ namespace Mutabakat
                     }
                     // Every query must reference @CariKod or @VergiNo, so the result depends on
                     // the account being mailed.
-                    if (!SqlParseHelper.IsQueryHaveThisParameter(text1, "CariKod") && !SqlParseHelper.IsQueryHaveThisParameter(text1, "VergiNo"))
+                    if (!SqlParseHelper.IsQueryHaveThisParameter(sorgu, "CariKod") && !SqlParseHelper.IsQueryHaveThisParameter(sorgu, "VergiNo"))
                     {
                         MessageBox.Show(string.Format("Param{0} parametresinde CariKod veya VergiNo parametrelerinden en az birini kullanmalısınız!", (object)index));
                         this.mainTabControl.SelectedTabPageIndex = index - 1;
@@ -249,7 +249,7 @@ namespace Mutabakat
                     }
                     // When "Tarih Gerekli" is ticked, at least one of @DonemBaslangic or
                     // @DonemBitis must appear. One is enough; both are not required.
-                    if (tarihGerekli && !SqlParseHelper.IsQueryHaveThisParameter(text1, "DonemBaslangic") && !SqlParseHelper.IsQueryHaveThisParameter(text1, "DonemBitis"))
+                    if (tarihGerekli && !SqlParseHelper.IsQueryHaveThisParameter(sorgu, "DonemBaslangic") && !SqlParseHelper.IsQueryHaveThisParameter(sorgu, "DonemBitis"))
                     {
                         MessageBox.Show(string.Format("Param{0} parametresinde tarih gerekli alanı açık olduğundan dolayı DonemBaslangic veya DonemBitis parametrelerinden en az birini kullanmalısınız!", (object)index));
                         this.mainTabControl.SelectedTabPageIndex = index - 1;
@@ -352,7 +352,6 @@ namespace Mutabakat
             {
                 try
                 {
-                    string str = "";
                     string connectionString = _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket);
                     using SqlConnection sqlConnection = new SqlConnection(connectionString);
                     sqlConnection.Open();
@@ -367,9 +366,9 @@ namespace Mutabakat
                     sqlCommand.Parameters.AddWithValue("@DonemBitis", donemBitis);
                     // ExecuteScalar returns the first column of the first row, of any type. A NULL
                     // value or no rows at all prints an empty result.
-                    str = Convert.ToString(sqlCommand.ExecuteScalar());
+                    string sonuc = Convert.ToString(sqlCommand.ExecuteScalar());
                     sqlCommand.Dispose();
-                    MessageBox.Show(string.Format("Sonuç : {0}", (object)str));
+                    MessageBox.Show(string.Format("Sonuç : {0}", sonuc));
                 }
                 catch (Exception ex)
                 {

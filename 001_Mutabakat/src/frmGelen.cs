@@ -142,43 +142,43 @@ namespace Mutabakat
         #endregion
         private void btnGetir_Click(object sender, EventArgs e)
         {
-            var param = "";
+            var kosul = "";
             filtreParametreleri.Clear();
             if (this.lookGrupKod.Text != "")
             {
-                param += " and TBLCASABIT.GRUP_KODU=@GrupKodu";
+                kosul += " and TBLCASABIT.GRUP_KODU=@GrupKodu";
                 filtreParametreleri["@GrupKodu"] = Convert.ToString(this.lookGrupKod.EditValue);
             }
             if (this.lookKod1.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU1=@RaporKodu1";
+                kosul += " and TBLCASABIT.RAPOR_KODU1=@RaporKodu1";
                 filtreParametreleri["@RaporKodu1"] = Convert.ToString(this.lookKod1.EditValue);
             }
             if (this.lookKod2.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU2=@RaporKodu2";
+                kosul += " and TBLCASABIT.RAPOR_KODU2=@RaporKodu2";
                 filtreParametreleri["@RaporKodu2"] = Convert.ToString(this.lookKod2.EditValue);
             }
             if (this.lookKod3.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU3=@RaporKodu3";
+                kosul += " and TBLCASABIT.RAPOR_KODU3=@RaporKodu3";
                 filtreParametreleri["@RaporKodu3"] = Convert.ToString(this.lookKod3.EditValue);
             }
             if (this.lookKod4.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU4=@RaporKodu4";
+                kosul += " and TBLCASABIT.RAPOR_KODU4=@RaporKodu4";
                 filtreParametreleri["@RaporKodu4"] = Convert.ToString(this.lookKod4.EditValue);
             }
             if (this.lookKod5.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU5=@RaporKodu5";
+                kosul += " and TBLCASABIT.RAPOR_KODU5=@RaporKodu5";
                 filtreParametreleri["@RaporKodu5"] = Convert.ToString(this.lookKod5.EditValue);
             }
-            if (param != "")
-                param = " where 1=1 " + param;
-            ListeyiGetir(param);
+            if (kosul != "")
+                kosul = " where 1=1 " + kosul;
+            ListeyiGetir(kosul);
         }
-        public void ListeyiGetir(string parametre)
+        public void ListeyiGetir(string kosul)
         {
             DataTable dt = new DataTable();
             using SqlConnection gCon = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
@@ -217,7 +217,7 @@ namespace Mutabakat
                            "AND [Durumu] <> 'Mail Gonderildi' " +
                            "AND convert(datetime,convert(varchar,[Tarih],104),104) BETWEEN @deBasTar AND @deBitTar " +
                            "AND CariKodu in ( " +
-                           "select dbo.TRK(CARI_KOD) from TBLCASABIT " + parametre +
+                           "select dbo.TRK(CARI_KOD) from TBLCASABIT " + kosul +
                            ") AND SubeKodu = @SubeKodu";
 
             using SqlCommand cmd = new SqlCommand(Komut, gCon);

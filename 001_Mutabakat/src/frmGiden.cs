@@ -32,7 +32,7 @@ namespace Mutabakat
         #region Public Variables
         /// <summary>
         /// The error list shown in gridControl1 has one row per partner whose mail could not be
-        /// prepared or sent. MailAdresiYok adds the rows and this form never removes them, so each
+        /// prepared or sent. HataListesineEkle adds the rows and this form never removes them, so each
         /// send adds to the errors of earlier ones.
         /// </summary>
         DataTable dt;
@@ -74,7 +74,7 @@ namespace Mutabakat
             }
             try
             {
-                // Schema of the error list. The column names must match the ones MailAdresiYok
+                // Schema of the error list. The column names must match the ones HataListesineEkle
                 // sets.
                 dt = new DataTable();
                 dt.Columns.Add(new DataColumn("CariKodu", typeof(string)));
@@ -220,43 +220,43 @@ namespace Mutabakat
 
         private void btnGetir_Click(object sender, EventArgs e)
         {
-            string param = "";
+            string kosul = "";
 
             // The check uses the shown Text. Because NullText is "" in the designer, an editor
             // with no selection reads as empty and adds no condition.
             if (lookGrupKod.Text != "")
             {
-                param += " and TBLCASABIT.GRUP_KODU='" + SqlMetni(lookGrupKod.EditValue) + "'";
+                kosul += " and TBLCASABIT.GRUP_KODU='" + SqlMetni(lookGrupKod.EditValue) + "'";
             }
 
             if (lookKod1.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU1='" + SqlMetni(lookKod1.EditValue) + "'";
+                kosul += " and TBLCASABIT.RAPOR_KODU1='" + SqlMetni(lookKod1.EditValue) + "'";
             }
             if (lookKod2.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU2='" + SqlMetni(lookKod2.EditValue) + "'";
+                kosul += " and TBLCASABIT.RAPOR_KODU2='" + SqlMetni(lookKod2.EditValue) + "'";
             }
             if (lookKod3.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU3='" + SqlMetni(lookKod3.EditValue) + "'";
+                kosul += " and TBLCASABIT.RAPOR_KODU3='" + SqlMetni(lookKod3.EditValue) + "'";
             }
             if (lookKod4.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU4='" + SqlMetni(lookKod4.EditValue) + "'";
+                kosul += " and TBLCASABIT.RAPOR_KODU4='" + SqlMetni(lookKod4.EditValue) + "'";
             }
             if (lookKod5.Text != "")
             {
-                param += " and TBLCASABIT.RAPOR_KODU5='" + SqlMetni(lookKod5.EditValue) + "'";
+                kosul += " and TBLCASABIT.RAPOR_KODU5='" + SqlMetni(lookKod5.EditValue) + "'";
             }
             // The prefix is added only when at least one filter is set, so every filter above can
             // start with " and". With no filter, the subquery covers every partner in TBLCASABIT.
-            if (param != "")
-                param = " where 1=1 " + param;
-            ListeyiGetir(param);
+            if (kosul != "")
+                kosul = " where 1=1 " + kosul;
+            ListeyiGetir(kosul);
         }
 
-        public void ListeyiGetir(string parametre)
+        public void ListeyiGetir(string kosul)
         {
             DataTable dt = new DataTable();
 
@@ -267,7 +267,7 @@ namespace Mutabakat
             // branch and to partners that pass the filter built in btnGetir_Click. Tarih is cut to
             // its date through style 104 (dd.mm.yyyy), so the date-only bounds cover the whole end
             // day: a row sent at 15:30 on the end date becomes midnight of that date and still
-            // falls BETWEEN them. parametre is placed into the SQL as it is, so it must be empty
+            // falls BETWEEN them. kosul is placed into the SQL as it is, so it must be empty
             // or begin with a WHERE clause. Donem shows the creation date for balance rows and the
             // start-end range for BaBs rows.
             string QUERY = $@"SELECT [id]
@@ -302,7 +302,7 @@ namespace Mutabakat
       ,(CASE WHEN Tur <> 'BaBs' THEN CONVERT(VARCHAR, OlusturmaTarihi, 104) ELSE (CONVERT(VARCHAR, BaBsBaslangicTarihi, 104) + ' - ' + CONVERT(VARCHAR, BaBsBitisTarihi, 104) + ' arası') END) Donem
   FROM [dbo].[_Lannezo_Mutabakat_Log]
   WHERE [Tur] = @Tur AND [Durumu] = 'Mail Gonderildi' AND convert(datetime,convert(varchar,[Tarih],104),104) BETWEEN @deBasTar AND @deBitTar
-  AND CariKodu in ( select dbo.TRK(CARI_KOD) from TBLCASABIT {parametre}) AND SubeKodu = @SubeKodu";
+  AND CariKodu in ( select dbo.TRK(CARI_KOD) from TBLCASABIT {kosul}) AND SubeKodu = @SubeKodu";
 
             using SqlCommand command = new SqlCommand(QUERY, baglanti);
             command.Parameters.Add("@Tur", SqlDbType.VarChar, 50);
@@ -519,14 +519,14 @@ namespace Mutabakat
         /// partner only for failures caught by the outer handler; the inner handlers use the row's
         /// own values. Every failure ends as a row in the error list.
         /// </summary>
-        public void MailAt(int i, string Cari, string Unvan, DateTime date, Guid _Guid)
+        public void MailAt(int i, string Cari, string Unvan, DateTime date, Guid logGuid)
         {
             try
             {
                 DataRow row = (DataRow)gwGiden.GetDataRow(i);
 
                 string CariKodu = row["CariKodu"].ToString();
-                string CarUnvani = row["CariAdi"].ToString();
+                string CariUnvani = row["CariAdi"].ToString();
                 string CariAdres = row["CariAdres"].ToString();
                 // The amounts are parsed through ToString. A NULL amount gives empty text, which
                 // throws, and the outer handler logs the partner.
@@ -535,8 +535,6 @@ namespace Mutabakat
                 DateTime OlusturmaTarihi = Convert.ToDateTime(row["OlusturmaTarihi"]);
                 bool isEvrakGerekli = bool.Parse(row["EvrakGerekliMi"].ToString());
                 string CariBakiye = "";
-                Guid lookup_oku_guid = _Guid;
-
                 // When both amounts are positive, the Alacak text wins because it is assigned
                 // second. When neither is positive, the balance reads as zero. n2 follows the
                 // current culture: 1234.5 gives "1,234.50" under en-US and "1.234,50" under tr-TR.
@@ -633,7 +631,7 @@ namespace Mutabakat
                 // With no usable address, the partner is logged and no mail is built.
                 if (rowCount < 1)
                 {
-                    MailAdresiYok(CariKodu, CarUnvani, "Tanımlı mail adresi okunamadı");
+                    HataListesineEkle(CariKodu, CariUnvani, "Tanımlı mail adresi okunamadı");
                     return;
                 }
 
@@ -642,7 +640,7 @@ namespace Mutabakat
                     //-------------------------------------------------------------------------
                     string tempLogoPath = _eSessions.txtFirmaLogosu;
                     string tempImzaPath = _eSessions.txtFirmaImzasi;
-                    string MailIcerik = GetMailContent(CariKodu, CarUnvani, CariAdres, CariBakiye, lookup_oku_guid, OlusturmaTarihi, isEvrakGerekli, tempLogoPath, tempImzaPath);
+                    string MailIcerik = GetMailContent(CariKodu, CariUnvani, CariAdres, CariBakiye, logGuid, OlusturmaTarihi, isEvrakGerekli, tempLogoPath, tempImzaPath);
 
                     // When a document is required, the HTML is rendered to a PDF and attached
                     // under a short text body. Otherwise the HTML itself is the body, with the
@@ -712,12 +710,12 @@ namespace Mutabakat
                     // Failures while building or sending are logged with the row's code and name.
                     // These include a missing logo or signature file, the PDF conversion and SMTP
                     // errors.
-                    MailAdresiYok(CariKodu, CarUnvani, mailHata.Message);
+                    HataListesineEkle(CariKodu, CariUnvani, mailHata.Message);
                 }
             }
             catch (Exception ex)
             {
-                MailAdresiYok(Cari, Unvan, ex.Message);
+                HataListesineEkle(Cari, Unvan, ex.Message);
             }
         }//Fonksiyon Sonu
 
@@ -725,7 +723,7 @@ namespace Mutabakat
         /// Returns every valid address for a partner. The code is compared on both sides in its TRK
         /// form.
         /// </summary>
-        private List<string> gonderilcekMailleriGetir(string carikod, string cariIsim)
+        private List<string> gonderilecekMailleriGetir(string carikod, string cariIsim)
         {
             List<string> mails = new List<string>();
 
@@ -784,11 +782,11 @@ namespace Mutabakat
                         if (Extensions.IsMail(mailAdresi, ','))//mail format kontrolü
                             mails.Add(mailAdresi.Trim());
                         else
-                            MailAdresiYok(carikod, cariIsim, string.Format("Mail adresi hatalı: {0}", mailAdresi.Trim()));
+                            HataListesineEkle(carikod, cariIsim, string.Format("Mail adresi hatalı: {0}", mailAdresi.Trim()));
                 }
                 catch (Exception Hata)
                 {
-                    MailAdresiYok(carikod, cariIsim, string.Format("Mail adresleri okunurken hata oluştu. \nHata:{0}", Hata.Message));
+                    HataListesineEkle(carikod, cariIsim, string.Format("Mail adresleri okunurken hata oluştu. \nHata:{0}", Hata.Message));
                 }
             }
             oKomut.Dispose();
@@ -801,7 +799,7 @@ namespace Mutabakat
         /// Follows the same flow as MailAt for the BA/BS statement. _OlusturmaTarihi sets the
         /// default period heading, and the optional start and end dates replace it.
         /// </summary>
-        public void MailAtBaBs(int i, string Cari, string Unvan, DateTime date, Guid _Guid, DateTime _OlusturmaTarihi)
+        public void MailAtBaBs(int i, string Cari, string Unvan, DateTime date, Guid logGuid, DateTime _OlusturmaTarihi)
         {
             try
             {
@@ -826,26 +824,25 @@ namespace Mutabakat
                 // when both dates are present.
                 DateTime? baBsBasDate = DateTime.TryParse(row["BaBsBaslangicTarihi"].ToString(), out baBsBaslangic) ? (DateTime?)baBsBaslangic : null;
                 DateTime? baBsBitisDate = DateTime.TryParse(row["BaBsBitisTarihi"].ToString(), out baBsBitis) ? (DateTime?)baBsBitis : null;
-                var baTutarBaslik = string.Empty;
-                var bsTutarBaslik = string.Empty;
+                var baBakiyeYaziyla = string.Empty;
+                var bsBakiyeYaziyla = string.Empty;
                 var baTutarTuru = "₺";
                 var bsTutarTuru = "₺";
-                var babakiyeyaziyla = string.Empty;
-                var bsbakiyeyaziyla = string.Empty;
-                Guid lookup_oku_guid = _Guid;
+                var sadeceBaBakiye = string.Empty;
+                var sadeceBsBakiye = string.Empty;
 
                 //-------BA
-                babakiyeyaziyla = $"{BaTutar:n2}";
+                sadeceBaBakiye = $"{BaTutar:n2}";
                 BaBakiye = $"{BaTutar:n2}" + " " + baTutarTuru + " (" + MutabakatDAL.Helpers.Methods.getMoneyToTrString(BaTutar.ToString()) + ")";
-                baTutarBaslik = MutabakatDAL.Helpers.Methods.getMoneyToTrString(BaTutar.ToString());
+                baBakiyeYaziyla = MutabakatDAL.Helpers.Methods.getMoneyToTrString(BaTutar.ToString());
                 if (BaBakiye == "")
                 {
                     BaBakiye = string.Format("{0:n2}", 0) + " " + baTutarTuru + ". ";
                 }
                 //-------BS
-                bsbakiyeyaziyla = $"{BsTutar:n2}";
+                sadeceBsBakiye = $"{BsTutar:n2}";
                 BsBakiye = $"{BsTutar:n2}" + " " + baTutarTuru + ". (" + MutabakatDAL.Helpers.Methods.getMoneyToTrString(BsTutar.ToString()) + ")";
-                bsTutarBaslik = MutabakatDAL.Helpers.Methods.getMoneyToTrString(BsTutar.ToString());
+                bsBakiyeYaziyla = MutabakatDAL.Helpers.Methods.getMoneyToTrString(BsTutar.ToString());
                 if (BsBakiye == "")
                 {
                     BsBakiye = string.Format("{0:n2}", 0) + " " + baTutarTuru + ". ";
@@ -924,7 +921,7 @@ namespace Mutabakat
 
                 if (rowCount < 1)
                 {
-                    MailAdresiYok(CariKodu, CariAdi, "Tanımlı mail adresi okunamadı");
+                    HataListesineEkle(CariKodu, CariAdi, "Tanımlı mail adresi okunamadı");
                     return;
                 }
 
@@ -935,11 +932,11 @@ namespace Mutabakat
                     string tempLogoPath = _eSessions.txtFirmaLogosu;
                     string tempImzaPath = _eSessions.txtFirmaImzasi;
 
-                    // The values are passed by position: babakiyeyaziyla goes to sadeceBaBakiye,
-                    // BaBakiye to babakiye, baTutarTuru to babakiyekur and baTutarBaslik to
-                    // babakiyeYaziyla. The same mapping holds for the BS values.
+                    // The values are passed by position: BaBakiye goes to babakiye and baTutarTuru to
+                    // babakiyekur, the others to the parameters of their own names. The same holds for
+                    // the BS values.
                     string MailIcerik = GetMailContentBaBs(_OlusturmaTarihi, CariKodu, CariAdi, CariAdres, CariVergiDairesi, CariVergiNo
-                                                           , BaBelgeAdet, babakiyeyaziyla, BaBakiye, baTutarTuru, baTutarBaslik, BsBelgeAdet, bsbakiyeyaziyla, BsBakiye, bsTutarTuru, bsTutarBaslik, lookup_oku_guid, isEvrakGerekli, tempLogoPath, tempImzaPath, baBsBasDate, baBsBitisDate);
+                                                           , BaBelgeAdet, sadeceBaBakiye, BaBakiye, baTutarTuru, baBakiyeYaziyla, BsBelgeAdet, sadeceBsBakiye, BsBakiye, bsTutarTuru, bsBakiyeYaziyla, logGuid, isEvrakGerekli, tempLogoPath, tempImzaPath, baBsBasDate, baBsBitisDate);
 
                     if (isEvrakGerekli)
                     {
@@ -990,12 +987,12 @@ namespace Mutabakat
                 }
                 catch (Exception mailHata)
                 {
-                    MailAdresiYok(CariKodu, CariAdi, mailHata.Message);
+                    HataListesineEkle(CariKodu, CariAdi, mailHata.Message);
                 }
             }
             catch (Exception ex)
             {
-                MailAdresiYok(Cari, Unvan, ex.Message);
+                HataListesineEkle(Cari, Unvan, ex.Message);
             }
         }//Fonksiyon Sonu
 
@@ -1004,7 +1001,7 @@ namespace Mutabakat
         /// disk for the PDF conversion; otherwise they use the cid: names that MailAt attaches. The
         /// 600px width is set only for the mail body.
         /// </summary>
-        private string GetMailContent(string carikod, string cariad, string adres, string bakiye, Guid lookup_oku_guid, DateTime bazTarihi, bool isEvrakGerekli, string pathlogo, string pathimza)
+        private string GetMailContent(string carikod, string cariad, string adres, string bakiye, Guid logGuid, DateTime bazTarihi, bool isEvrakGerekli, string pathlogo, string pathimza)
         {
             string firmaLogo = isEvrakGerekli ? GetFullPath(pathlogo) : "cid:image1";
             string firmaImza = isEvrakGerekli ? GetFullPath(pathimza) : "cid:image2";
@@ -1127,7 +1124,7 @@ namespace Mutabakat
                 // encoding, as SifreCoz does with Encoding.Unicode.
                 MailIcerik += "<tr>" +
                               "<td align='center'  style='border-style: solid'>" +
-                              " <strong><a href='" + _eSessions.txtCevaplamaUygulamasi + "/frmMutabakatCevap.aspx?Id=" + lookup_oku_guid + "&Id2=" + Sifrele(_eSessions.ServerName, Encoding.Unicode) + "&Id3=" + Sifrele(_eSessions.Sirket, Encoding.Unicode) + "'>Cevaplamak için tıklayınız...</a></strong>" +
+                              " <strong><a href='" + _eSessions.txtCevaplamaUygulamasi + "/frmMutabakatCevap.aspx?Id=" + logGuid + "&Id2=" + Sifrele(_eSessions.ServerName, Encoding.Unicode) + "&Id3=" + Sifrele(_eSessions.Sirket, Encoding.Unicode) + "'>Cevaplamak için tıklayınız...</a></strong>" +
                               "  <br/><br/>" +
                               "</td>" +
                               "<td>" +
@@ -1156,7 +1153,7 @@ namespace Mutabakat
                                                  string vergino, int baadet, string sadeceBaBakiye,
                                                  string babakiye, string babakiyekur, string babakiyeYaziyla,
                                                  int bsadet, string sadeceBsBakiye, string bsbakiye,
-                                                 string bsbakiyekur, string bsbakiyeYaziyla, Guid lookup_oku_guid,
+                                                 string bsbakiyekur, string bsbakiyeYaziyla, Guid logGuid,
                                                  bool isEvrakGerekli, string pathlogo, string pathimza, DateTime? baBsBaslangic, DateTime? baBsBitis)
         {
             string firmaLogo = isEvrakGerekli ? GetFullPath(pathlogo) : "cid:image1";
@@ -1317,7 +1314,7 @@ namespace Mutabakat
                 // reply page.
                 MailIcerik += @"<tr>" +
                             @"<td align='center'  style='border-style: solid'>
-                            <strong><a href='" + _eSessions.txtCevaplamaUygulamasi + "/frmMutabakatCevap.aspx?Id=" + lookup_oku_guid + "&Id2=" + Sifrele(_eSessions.ServerName, Encoding.Unicode) + @"&Id3="+Sifrele(_eSessions.Sirket,Encoding.Unicode)+ @"'>Cevaplamak için tıklayınız...</a></strong>" +
+                            <strong><a href='" + _eSessions.txtCevaplamaUygulamasi + "/frmMutabakatCevap.aspx?Id=" + logGuid + "&Id2=" + Sifrele(_eSessions.ServerName, Encoding.Unicode) + @"&Id3="+Sifrele(_eSessions.Sirket,Encoding.Unicode)+ @"'>Cevaplamak için tıklayınız...</a></strong>" +
                               "<br/><br/>" +
                               "</td>" +
                               "<td>" +
@@ -1344,7 +1341,7 @@ namespace Mutabakat
         /// <summary>
         /// Appends one error row for a partner and rebinds the error grid.
         /// </summary>
-        private void MailAdresiYok(string carikod, string cariad, string hata)
+        private void HataListesineEkle(string carikod, string cariad, string hata)
         {
             DataRow dr = null;
             dr = dt.NewRow();

@@ -1000,13 +1000,13 @@ namespace Mutabakat
                 return;
             using (var repository = new SqlRepository(_eSessions.ActiveSirketConnectionString))
             {
-                var met =
+                var loglar =
                     repository.ExecuteQueryToList<_Lannezo_Mutabakat_Log>($@"select * from {MutabakatDAL.Helpers.SqlNative.Tables._Lannezo_Mutabakat_Log} WHERE 1=1 "
                                                                     + $@" AND {MutabakatDAL.Helpers.SqlNative.Columns.SubeKodu}={_eSessions.SubeKodu}");
-                if (met.Count == 0)
+                if (loglar.Count == 0)
                     return;
 
-                UIClass.LoadingPanel($@" {met.Count} adet gönderilecek");
+                UIClass.LoadingPanel($@" {loglar.Count} adet gönderilecek");
             }
         }
 

@@ -183,14 +183,13 @@ namespace Mutabakat
         
         private void SirketiSirketListesineEkle()
         {
-            int IsleniyorMu = 0;
+            int kayitliSirketSayisi = 0;
             SqlConnection cnn = null;
             SqlCommand sqlcmd = null;
             try
             {
                 //Sql connection
-                string connetionString = _eSessions.ConnectionString;
-                cnn = new SqlConnection(connetionString);
+                cnn = new SqlConnection(_eSessions.ConnectionString);
                 cnn.Open();
 
                 string sql = "SELECT count(*) FROM [dbo].[_Lannezo_Mutabakat_tblSirketler] WHERE SirketAdi = @SirketAdi";
@@ -198,7 +197,7 @@ namespace Mutabakat
                 sqlcmd.Connection = cnn;
                 sqlcmd.Parameters.Add("@SirketAdi", SqlDbType.VarChar, 50);
                 sqlcmd.Parameters["@SirketAdi"].Value = cmbSirket.Text;
-                IsleniyorMu = (int)sqlcmd.ExecuteScalar();
+                kayitliSirketSayisi = (int)sqlcmd.ExecuteScalar();
                 
                 sqlcmd.Dispose();
                 cnn.Dispose();
@@ -211,7 +210,7 @@ namespace Mutabakat
             }
 
             // If the count query failed, the count stays 0 and an insert is still attempted.
-            if (IsleniyorMu == 0)
+            if (kayitliSirketSayisi == 0)
             {
                 try
                 {

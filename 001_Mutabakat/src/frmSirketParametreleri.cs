@@ -58,10 +58,10 @@ namespace Mutabakat
                     // The company database is chosen by replacing the literal "Initial
                     // Catalog=NETSIS". A connection string without that exact text stays on its
                     // original catalog.
-                    using (var sql1 = new SqlRepository(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket)))
+                    using (var repository = new SqlRepository(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket)))
                     {
-                        sql1.ClearParameters();
-                        rowCount = sql1.ExecuteQuery(sql).Rows.Count;
+                        repository.ClearParameters();
+                        rowCount = repository.ExecuteQuery(sql).Rows.Count;
                     }
 
                     // Zero rows only shows a notice. There is no return, so saving continues.

@@ -640,12 +640,12 @@ namespace Mutabakat.Helpers
             }
         }
 
-        public static void SirketTablesAndParametersInitialize(string cmbSirket, string cmbSube)
+        public static void SirketTablesAndParametersInitialize(string sirket, string subeKodu)
         {
             try
             {
                 // con and NesneVarmi use ActiveSirketConnectionString, while KayitVarmi and
-                // KayitVarmiBySube build their connection from cmbSirket. cmbSirket must name the
+                // KayitVarmiBySube build their connection from sirket. sirket must name the
                 // same database, or the row checks look at one database while the writes land in
                 // another.
                 using var con = new SqlConnection(_eSessions.ActiveSirketConnectionString);
@@ -655,13 +655,13 @@ namespace Mutabakat.Helpers
                 // is left as it is, and its columns are not brought up to date here.
                 if (NesneVarmi("_Lannezo_Mutabakat_CariMailBilgileriEk") == 0)
                 {
-                    var ou =
+                    var createEkTableSql =
                         new SqlCommand(
                             "CREATE TABLE [dbo].[_Lannezo_Mutabakat_CariMailBilgileriEk](\r\n                                    [CARI_KOD][nvarchar](4000) NULL,\r\n                                    [CARI_ISIM][nvarchar](4000) NULL,\r\n                                    [CARI_EMAIL][nvarchar](4000) NULL,\r\n                                    [YETKILIKISI][nvarchar](4000) NULL,\r\n                                    [EMAIL][nvarchar](255) NULL,\r\n                                    [DUYURU_KOD][nvarchar](8) NULL,\r\n                                    [VERGI_NUMARASI][nvarchar](15) NULL\r\n                                ) ",
                             con);
 
-                    ou.ExecuteNonQuery();
-                    ou.Dispose();
+                    createEkTableSql.ExecuteNonQuery();
+                    createEkTableSql.Dispose();
                 }
                 if (NesneVarmi("_Lannezo_Mutabakat_CariMailBilgileri") == 0)
                 {
@@ -679,26 +679,26 @@ namespace Mutabakat.Helpers
                 {
                     // The view is rewritten on every run, so a change to its definition reaches
                     // databases that already have it.
-                    var createViewSql =
+                    var alterViewSql =
                         new SqlCommand(
                             "ALTER VIEW [dbo].[_Lannezo_Mutabakat_CariMailBilgileri] AS SELECT         dbo.TRK(dbo.TBLCASABIT.CARI_KOD) AS CARI_KOD,  dbo.TRK(dbo.TBLCASABIT.CARI_ISIM) AS CARI_ISIM,  dbo.TRK(dbo.TBLCASABIT.EMAIL) AS CARI_EMAIL,  dbo.TRK(dbo.TBLCARIEMAIL.YETKILIKISI) AS YETKILIKISI,  dbo.TBLCARIEMAIL.EMAIL,  dbo.TBLCARIEMAIL.DUYURU_KOD, dbo.TBLCASABIT.VERGI_NUMARASI FROM dbo.TBLCASABIT LEFT OUTER JOIN dbo.TBLCARIEMAIL ON dbo.TBLCASABIT.CARI_KOD = dbo.TBLCARIEMAIL.CARI_KOD   UNION ALL\r\n                          SELECT\r\n                          CARI_KOD\r\n                         ,CARI_ISIM\r\n                         ,CARI_EMAIL\r\n                         ,YETKILIKISI\r\n                         ,EMAIL\r\n                         ,DUYURU_KOD\r\n                         ,VERGI_NUMARASI\r\n                        FROM dbo._Lannezo_Mutabakat_CariMailBilgileriEk",
                             con);
 
-                    createViewSql.ExecuteNonQuery();
-                    createViewSql.Dispose();
+                    alterViewSql.ExecuteNonQuery();
+                    alterViewSql.Dispose();
                 }
 
 
                 //Logo: IMAGE tipi kullanılmıyor
-                var _log =
+                var createLogTableSql =
                     new SqlCommand(
                         " IF NOT EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[_Lannezo_Mutabakat_Log]') AND type in (N'U')) CREATE TABLE [dbo].[_Lannezo_Mutabakat_Log](     [id] [int] IDENTITY(1,1) NOT NULL,     [Guid] [uniqueidentifier] NULL,     [IncKeyNo] [int] NULL,     [OlusturmaTarihi] [datetime] NULL,     [Aciklama] [nvarchar](250) NULL,     [Tarih] [datetime] NULL,     [Tur] [nvarchar](50) NULL,     [CariKodu] [nvarchar](50) NULL,     [CariAdi] [nvarchar](250) NULL,     [VergiDairesi] [nvarchar](50) NULL,     [VergiNo] [nvarchar](50) NULL,     [ChBorc] [decimal](18, 2) NULL,     [ChAlacak] [decimal](18, 2) NULL,     [ChTutar] [decimal](18, 2) NULL,     [BaBelgeAdet] [int] NULL,     [BaTutar] [decimal](18, 2) NULL,     [BsBelgeAdet] [int] NULL,     [BsTutar] [decimal](18, 2) NULL,     [Durumu] [nvarchar](50) NULL,     [TekrarGondermeTarihi] [datetime] NULL,     [Cevaplayan] [nvarchar](150) NULL,     [CevapAciklama] [nvarchar](250) NULL,     [CevaplananTarih] [datetime] NULL,     [KapatmaTarihi] [datetime] NULL,     [EvrakGerekliMi] [bit] NOT NULL,     [SubeKodu] [int] NOT NULL,     [CevaplayanIP] NVARCHAR(50) NULL,     [BaBsBaslangicTarihi] [datetime] NULL,     [BaBsBitisTarihi] [datetime] NULL,     [dizaynHtmlKodu] NVARCHAR(MAX) NULL,  CONSTRAINT [PK__Lannezo_Mutabakat_Log] PRIMARY KEY CLUSTERED  (     [id] ASC )WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY] ) ON [PRIMARY]",
                         con);
                 // The log table is created only when missing. The checks below then add columns
                 // one by one for log tables that lack them. On a new table each check finds its
                 // column and does nothing.
-                _log.ExecuteNonQuery();
-                _log.Dispose();
+                createLogTableSql.ExecuteNonQuery();
+                createLogTableSql.Dispose();
 
                 // A NOT NULL column can be added to a table that already has rows only with a
                 // default, and those rows get 0.
@@ -1165,7 +1165,7 @@ namespace Mutabakat.Helpers
 
                 // KayitVarmiBySube returns 0 on any error as well as when no row exists, so a
                 // failed count also leads to this insert.
-                if (KayitVarmiBySube("_Lannezo_Mutabakat_Parametreler", cmbSube.ToInt32(), cmbSirket) == 0)
+                if (KayitVarmiBySube("_Lannezo_Mutabakat_Parametreler", subeKodu.ToInt32(), sirket) == 0)
                 {
                     checkLog =
                         new SqlCommand(
@@ -1287,7 +1287,7 @@ namespace Mutabakat.Helpers
                             con);
 
                     checkLog.Parameters.Add("@SubeKodu", SqlDbType.Int);
-                    checkLog.Parameters["@SubeKodu"].Value = cmbSube.ToInt32();
+                    checkLog.Parameters["@SubeKodu"].Value = subeKodu.ToInt32();
 
                     checkLog.Parameters.Add("@txtFirmaUnvani", SqlDbType.VarChar, 255);
                     checkLog.Parameters["@txtFirmaUnvani"].Value = "Firma Ünvanı";
@@ -1537,9 +1537,9 @@ namespace Mutabakat.Helpers
                     // from _eSessions.
                     using (var cmd_tmp = new SqlCommand("SELECT TOP 1 txtBaBsCarilerBirlessin FROM[dbo].[_Lannezo_Mutabakat_Parametreler] WHERE SubeKodu = @SubeKodu", con))
                     {
-                        // cmbSube is passed as a string, and the server converts it to compare
+                        // subeKodu is passed as a string, and the server converts it to compare
                         // with the int SubeKodu column.
-                        cmd_tmp.Parameters.Add(new SqlParameter("@SubeKodu", cmbSube));
+                        cmd_tmp.Parameters.Add(new SqlParameter("@SubeKodu", subeKodu));
                         // If the branch has no row, the scalar is null and the cast throws. If the
                         // column is NULL, the value is DBNull and the cast throws as well. In both
                         // cases the catch below leaves scrBaBs empty, and the empty command
@@ -1737,9 +1737,9 @@ namespace Mutabakat.Helpers
                 cmdUserLogin.ExecuteNonQuery();
                 cmdUserLogin.Dispose();
 
-                // KayitVarmi counts rows in cmbSirket's database and returns 0 on error as well as
+                // KayitVarmi counts rows in sirket's database and returns 0 on error as well as
                 // for an empty table. The default user is inserted only in that case.
-                if (KayitVarmi("_Lannezo_Mutabakat_User", cmbSirket) == 0)
+                if (KayitVarmi("_Lannezo_Mutabakat_User", sirket) == 0)
                 {
                     checkLog =
                         new SqlCommand(
@@ -1769,7 +1769,7 @@ namespace Mutabakat.Helpers
                     "SELECT TOP 1 * FROM [dbo].[_Lannezo_Mutabakat_Parametreler] WHERE SubeKodu = @SubeKodu";
                 var cmdParameter =
                     new SqlCommand(strParameter, con); //SqlCOmmand nesnesi oluşturuluyor
-                var prmSubeKodu = new SqlParameter("@SubeKodu", cmbSube.ToInt32());
+                var prmSubeKodu = new SqlParameter("@SubeKodu", subeKodu.ToInt32());
                 cmdParameter.Parameters.Add(prmSubeKodu);
 
                 // The reader must be disposed before another command runs on con. Without multiple
@@ -1973,7 +1973,7 @@ namespace Mutabakat.Helpers
                             "           ,@ce_BagliCarileriTekGoster )",
                             con);
                     insertSqlBySube.Parameters.Add("@SubeKodu", SqlDbType.Int);
-                    insertSqlBySube.Parameters["@SubeKodu"].Value = cmbSube.ToInt32();
+                    insertSqlBySube.Parameters["@SubeKodu"].Value = subeKodu.ToInt32();
                     insertSqlBySube.Parameters.Add("@txtFirmaUnvani", SqlDbType.VarChar, 255);
                     insertSqlBySube.Parameters["@txtFirmaUnvani"].Value = "Firma Ünvanı";
                     insertSqlBySube.Parameters.Add("@txtFirmaLogosu", SqlDbType.VarChar, 255);
@@ -2153,7 +2153,7 @@ namespace Mutabakat.Helpers
             }
         }
 
-        public static int KayitVarmi(string p, string cmbSirket)
+        public static int KayitVarmi(string tabloAdi, string sirket)
         {
             var cnt = 0;
             SqlConnection con = null;
@@ -2161,12 +2161,12 @@ namespace Mutabakat.Helpers
             try
             {
                 con = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS",
-                    "Initial Catalog=" + cmbSirket)); //NETSIS Db başlatılıyor
+                    "Initial Catalog=" + sirket)); //NETSIS Db başlatılıyor
                 con.Open(); //NETSIS Db açılıyor
 
                 // Doubling ']' keeps the name a single bracketed identifier; for example, "a]b"
                 // becomes [a]]b].
-                string strSql = @"SELECT count(*) FROM [dbo].[" + p.Replace("]", "]]") + "]";
+                string strSql = @"SELECT count(*) FROM [dbo].[" + tabloAdi.Replace("]", "]]") + "]";
                 cmd = new SqlCommand(strSql); //SqlCOmmand nesnesi oluşturuluyor
                 cmd.Connection = con;
                 cnt = (int)cmd.ExecuteScalar();
@@ -2183,19 +2183,19 @@ namespace Mutabakat.Helpers
             }
         }
 
-        public static int KayitVarmiBySube(string p, int subeKodu, string cmbSirket)
+        public static int KayitVarmiBySube(string tabloAdi, int subeKodu, string sirket)
         {
             try
             {
                 var _ConnectionStringDatabase =
-                    _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + cmbSirket);
+                    _eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + sirket);
                 using var con = new SqlConnection(_ConnectionStringDatabase); //NETSIS Db başlatılıyor
                 con.Open(); //NETSIS Db açılıyor
 
                 // Same bracket quoting as KayitVarmi. The table must have a SubeKodu column, or
                 // the query fails and 0 is returned.
                 var strSql =
-                    $"SELECT count(*) FROM [dbo].[{p.Replace("]", "]]")}] WHERE SubeKodu = @SubeKodu";
+                    $"SELECT count(*) FROM [dbo].[{tabloAdi.Replace("]", "]]")}] WHERE SubeKodu = @SubeKodu";
                 var cmd = new SqlCommand(strSql, con); //SqlCOmmand nesnesi oluşturuluyor
                 cmd.Parameters.Add("@SubeKodu", SqlDbType.Int);
                 cmd.Parameters["@SubeKodu"].Value = subeKodu;
