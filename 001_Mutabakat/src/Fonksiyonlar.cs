@@ -55,16 +55,11 @@ namespace Mutabakat
             try
             {
                 var cariKodu = gonderimBilgisi.CariKodu;
-                var unvan = gonderimBilgisi.CariAdi?.ToString();
-                var adres = gonderimBilgisi.CariAdres?.ToString();
-                var vd = gonderimBilgisi.VergiDairesi?.ToString();
-                var vn = gonderimBilgisi.VergiNo?.ToString();
+                var vn = gonderimBilgisi.VergiNo;
                 // Round-trips through a string in the current culture; ToString and Parse use the
                 // same culture, so the value is unchanged.
                 var alacak = decimal.Parse(gonderimBilgisi.BaTutar.ToString());
                 var borc = decimal.Parse(gonderimBilgisi.BsTutar.ToString());
-                var ba = int.Parse(gonderimBilgisi.BaBelgeSayisi.ToString());
-                var bs = int.Parse(gonderimBilgisi.BsBelgeSayisi.ToString());
                 var ba_yazi = "";
                 var bs_yazi = "";
                 var alacak_str = string.Empty;
@@ -223,7 +218,7 @@ namespace Mutabakat
                 }
                 // Sending happens only in live mode; otherwise the log row is deleted and Onaysiz
                 // returned.
-                if (bool.Parse(_eSessions.txtCanli.ToString()))
+                if (_eSessions.txtCanli)
                 {
                     var kime = gonderimBilgisi.Mail;
                     // The user name falls back to the account name when blank. A non-numeric port

@@ -55,7 +55,7 @@ namespace Mutabakat
             IList<ParseError> parseErrors;
             using (StringReader sr = new StringReader(sql))
             {
-                var fragment = parser.Parse(sr, out parseErrors);
+                parser.Parse(sr, out parseErrors);
 
                 if (parseErrors.Count == 0)
                 {

@@ -105,7 +105,7 @@ namespace Mutabakat
         {
             // Any open wait form is closed before the dialog. Errors from closing are ignored, so
             // the message still appears when no wait form is shown.
-            try { if ((ssm != null)) { ssm.CloseWaitForm(); } }
+            try { if (ssm != null) { ssm.CloseWaitForm(); } }
             catch (Exception) {}
             XtraMessageBoxArgs args = new XtraMessageBoxArgs();
             args.Icon = SystemIcons.Information;
@@ -114,12 +114,12 @@ namespace Mutabakat
             args.Buttons = new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK };
             args.DefaultButtonIndex = 1;
             args.Showing += Args_Showing;
-            XtraMessageBox.Show(args).ToString();
+            XtraMessageBox.Show(args);
         }
 
         public static void MesajGoster(string Icerik, string Caption,Icon iconType,int DelaySecond = 3000)
         {
-            try { if ((ssm != null)) { ssm.CloseWaitForm(); } }
+            try { if (ssm != null) { ssm.CloseWaitForm(); } }
             catch (Exception) { }
             XtraMessageBoxArgs args = new XtraMessageBoxArgs();
             args.Icon = iconType;
@@ -128,13 +128,13 @@ namespace Mutabakat
             args.Buttons = new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK };
             args.DefaultButtonIndex = 1;
             args.Showing += Args_Showing;
-            XtraMessageBox.Show(args).ToString();
+            XtraMessageBox.Show(args);
             
         }
 
         public static void MesajGoster(string Icerik, bool Delay , int DelaySecond = 3000 , string Caption = "Bilgi")
         {
-            try { if ((ssm != null)) { ssm.CloseWaitForm(); } }
+            try { if (ssm != null) { ssm.CloseWaitForm(); } }
             catch (Exception) { }
             XtraMessageBoxArgs args = new XtraMessageBoxArgs();
             args.Caption = Caption;
@@ -142,7 +142,7 @@ namespace Mutabakat
             args.Buttons = new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK };
             args.DefaultButtonIndex = 1;
             args.Showing += Args_Showing;
-            XtraMessageBox.Show(args).ToString();
+            XtraMessageBox.Show(args);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace Mutabakat
         /// </summary>
         public static DialogResult MesajGoster(string Icerik, DialogResult[] dialog, Icon iconType, string Caption = "Bilgi", int buttonIndex = 1)
         {
-            try { if ((ssm != null)) { ssm.CloseWaitForm(); } }
+            try { if (ssm != null) { ssm.CloseWaitForm(); } }
             catch (Exception) { }
             XtraMessageBoxArgs args = new XtraMessageBoxArgs();
             args.Icon = iconType;
@@ -169,7 +169,7 @@ namespace Mutabakat
         /// </summary>
         public static string InputBox(string Caption = "Bilgi")
         {
-            try { if ((ssm != null)) { ssm.CloseWaitForm(); } }
+            try { if (ssm != null) { ssm.CloseWaitForm(); } }
             catch (Exception) { }
             var value = String.Empty;
              TextEdit textEdit = new TextEdit();
@@ -193,8 +193,6 @@ namespace Mutabakat
                 layoutControl.Dock = DockStyle.Fill;
                 
 
-                CheckEdit ce = new CheckEdit() { Text = "Keep me signed in" };
-                SeparatorControl separator = new SeparatorControl();
                 layoutControl.AddItem(string.Empty, textEdit).TextVisible = false;
 
                 this.Controls.Add(layoutControl);

@@ -126,7 +126,7 @@ namespace Mutabakat
                 SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
                 // The row is chosen by the session's branch code, so each branch keeps its own
                 // five slots.
-                SqlParameter sqlParameter = new SqlParameter("@SubeKodu", (object)_eSessions.SubeKodu);
+                SqlParameter sqlParameter = new SqlParameter("@SubeKodu", _eSessions.SubeKodu);
                 sqlCommand.Parameters.Add(sqlParameter);
                 SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                 // The query is TOP 1, so this loop runs at most once. If the branch has no row,
@@ -169,7 +169,7 @@ namespace Mutabakat
             // The column keys "Name", "Description" and "Query" must match the CustomParameter
             // property names. Query is hidden because this list only documents the parameter
             // names.
-            this.gcParametreler.DataSource = (object)this.GetParameterList();
+            this.gcParametreler.DataSource = this.GetParameterList();
             this.gvParametreler.Columns["Name"].Caption = "Parametre Adı";
             this.gvParametreler.Columns["Description"].Caption = "Açıklama";
             this.gvParametreler.Columns["Query"].Visible = false;
@@ -215,7 +215,7 @@ namespace Mutabakat
                 {
                     if (!string.IsNullOrWhiteSpace(paramTextBox.Text))
                     {
-                        MessageBox.Show(string.Format("Param{0} parametresinde açıklama var ama sorgu cümlesi yok!", (object)index));
+                        MessageBox.Show(string.Format("Param{0} parametresinde açıklama var ama sorgu cümlesi yok!", index));
                         this.mainTabControl.SelectedTabPageIndex = index - 1;
                         queryTextBox.Focus();
                         return;
@@ -228,12 +228,12 @@ namespace Mutabakat
                     {
                         // Unlike the other checks, a parse failure shows the message without
                         // switching tab or moving focus.
-                        MessageBox.Show(string.Format("Param{0} parametresindeki sorguda hata:\r\n\r\n{1}", (object)index, (object)sqlParseResult.ErrorMessage));
+                        MessageBox.Show(string.Format("Param{0} parametresindeki sorguda hata:\r\n\r\n{1}", index, sqlParseResult.ErrorMessage));
                         return;
                     }
                     if (string.IsNullOrWhiteSpace(paramTextBox.Text))
                     {
-                        MessageBox.Show(string.Format("Lütfen Param{0} parametresine açıklama giriniz!", (object)index));
+                        MessageBox.Show(string.Format("Lütfen Param{0} parametresine açıklama giriniz!", index));
                         this.mainTabControl.SelectedTabPageIndex = index - 1;
                         paramTextBox.Focus();
                         return;
@@ -242,7 +242,7 @@ namespace Mutabakat
                     // the account being mailed.
                     if (!SqlParseHelper.IsQueryHaveThisParameter(sorgu, "CariKod") && !SqlParseHelper.IsQueryHaveThisParameter(sorgu, "VergiNo"))
                     {
-                        MessageBox.Show(string.Format("Param{0} parametresinde CariKod veya VergiNo parametrelerinden en az birini kullanmalısınız!", (object)index));
+                        MessageBox.Show(string.Format("Param{0} parametresinde CariKod veya VergiNo parametrelerinden en az birini kullanmalısınız!", index));
                         this.mainTabControl.SelectedTabPageIndex = index - 1;
                         queryTextBox.Focus();
                         return;
@@ -251,7 +251,7 @@ namespace Mutabakat
                     // @DonemBitis must appear. One is enough; both are not required.
                     if (tarihGerekli && !SqlParseHelper.IsQueryHaveThisParameter(sorgu, "DonemBaslangic") && !SqlParseHelper.IsQueryHaveThisParameter(sorgu, "DonemBitis"))
                     {
-                        MessageBox.Show(string.Format("Param{0} parametresinde tarih gerekli alanı açık olduğundan dolayı DonemBaslangic veya DonemBitis parametrelerinden en az birini kullanmalısınız!", (object)index));
+                        MessageBox.Show(string.Format("Param{0} parametresinde tarih gerekli alanı açık olduğundan dolayı DonemBaslangic veya DonemBitis parametrelerinden en az birini kullanmalısınız!", index));
                         this.mainTabControl.SelectedTabPageIndex = index - 1;
                         queryTextBox.Focus();
                         return;
@@ -267,22 +267,22 @@ namespace Mutabakat
                     // affected-row count is not read, so the confirmation below appears even when
                     // nothing matched.
                     SqlCommand sqlCommand = new SqlCommand("UPDATE _Lannezo_Mutabakat_Parametreler SET txtDesignParam1Desc = @txtDesignParam1Desc, txtDesignParam1Query = @txtDesignParam1Query, txtDesignParam2Desc = @txtDesignParam2Desc, txtDesignParam2Query = @txtDesignParam2Query, txtDesignParam3Desc = @txtDesignParam3Desc, txtDesignParam3Query = @txtDesignParam3Query, txtDesignParam4Desc = @txtDesignParam4Desc, txtDesignParam4Query = @txtDesignParam4Query, txtDesignParam5Desc = @txtDesignParam5Desc, txtDesignParam5Query = @txtDesignParam5Query, txtBYedek1 = @txtBYedek1, txtBYedek2 = @txtBYedek2, txtBYedek3 = @txtBYedek3, txtBYedek4 = @txtBYedek4, txtBYedek5 = @txtBYedek5 WHERE SubeKodu = @SubeKodu", sqlConnection);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam1Desc", (object)this.txtParam1Aciklama.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam1Query", (object)this.txtParam1Sql.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam2Desc", (object)this.txtParam2Aciklama.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam2Query", (object)this.txtParam2Sql.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam3Desc", (object)this.txtParam3Aciklama.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam3Query", (object)this.txtParam3Sql.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam4Desc", (object)this.txtParam4Aciklama.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam4Query", (object)this.txtParam4Sql.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam5Desc", (object)this.txtParam5Aciklama.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtDesignParam5Query", (object)this.txtParam5Sql.Text);
-                    sqlCommand.Parameters.AddWithValue("@txtBYedek1", (object)this.chkParam1TarihGerekli.Checked);
-                    sqlCommand.Parameters.AddWithValue("@txtBYedek2", (object)this.chkParam2TarihGerekli.Checked);
-                    sqlCommand.Parameters.AddWithValue("@txtBYedek3", (object)this.chkParam3TarihGerekli.Checked);
-                    sqlCommand.Parameters.AddWithValue("@txtBYedek4", (object)this.chkParam4TarihGerekli.Checked);
-                    sqlCommand.Parameters.AddWithValue("@txtBYedek5", (object)this.chkParam5TarihGerekli.Checked);
-                    sqlCommand.Parameters.AddWithValue("@SubeKodu", (object)_eSessions.SubeKodu);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam1Desc", this.txtParam1Aciklama.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam1Query", this.txtParam1Sql.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam2Desc", this.txtParam2Aciklama.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam2Query", this.txtParam2Sql.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam3Desc", this.txtParam3Aciklama.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam3Query", this.txtParam3Sql.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam4Desc", this.txtParam4Aciklama.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam4Query", this.txtParam4Sql.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam5Desc", this.txtParam5Aciklama.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtDesignParam5Query", this.txtParam5Sql.Text);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek1", this.chkParam1TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek2", this.chkParam2TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek3", this.chkParam3TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek4", this.chkParam4TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@txtBYedek5", this.chkParam5TarihGerekli.Checked);
+                    sqlCommand.Parameters.AddWithValue("@SubeKodu", _eSessions.SubeKodu);
                     sqlCommand.ExecuteNonQuery();
                     sqlCommand.Dispose();
                     MessageBox.Show("Parametreler Kaydedildi.");
@@ -326,15 +326,15 @@ namespace Mutabakat
         {
             if (string.IsNullOrWhiteSpace(sqlQuery))
                 return;
-            object donemBaslangic = (object)basTarih;
+            object donemBaslangic = basTarih;
             // A date equal to new DateTime(1, 1, 1) counts as "no date" and is sent as DBNull.
             // Passing year 1 as a DateTime parameter would be outside SQL Server's datetime range,
             // which starts in 1753.
             if (basTarih == new DateTime(1, 1, 1))
-                donemBaslangic = (object)DBNull.Value;
-            object donemBitis = (object)bitTarih;
+                donemBaslangic = DBNull.Value;
+            object donemBitis = bitTarih;
             if (bitTarih == new DateTime(1, 1, 1))
-                donemBitis = (object)DBNull.Value;
+                donemBitis = DBNull.Value;
             SqlParseHelper.SqlParseResult sqlParseResult = SqlParseHelper.SqlParseSelectControl(sqlQuery);
             if (!sqlParseResult.Success)
             {
@@ -359,9 +359,9 @@ namespace Mutabakat
                     // All five parameters are bound every time, whether or not the query uses
                     // them. These names must match those listed in GetParameterList, because that
                     // list is what staff write their queries against.
-                    sqlCommand.Parameters.AddWithValue("@SubeKodu", (object)_eSessions.SubeKodu);
-                    sqlCommand.Parameters.AddWithValue("@CariKod", (object)cariKod);
-                    sqlCommand.Parameters.AddWithValue("@VergiNo", (object)vergiNo);
+                    sqlCommand.Parameters.AddWithValue("@SubeKodu", _eSessions.SubeKodu);
+                    sqlCommand.Parameters.AddWithValue("@CariKod", cariKod);
+                    sqlCommand.Parameters.AddWithValue("@VergiNo", vergiNo);
                     sqlCommand.Parameters.AddWithValue("@DonemBaslangic", donemBaslangic);
                     sqlCommand.Parameters.AddWithValue("@DonemBitis", donemBitis);
                     // ExecuteScalar returns the first column of the first row, of any type. A NULL

@@ -342,7 +342,7 @@ namespace Mutabakat
             gcGiden.DataSource = dt;
             gwGiden.PopulateColumns();
             //Eğer en son çalışan query BaBs'ti, isLastQueryBaBs true olur
-            isLastQueryBaBs = rgTur.EditValue.ToString() == "BaBs" ? true : false;
+            isLastQueryBaBs = rgTur.EditValue.ToString() == "BaBs";
             //Kullanıcı daha önce formu düzenlemiş mi diye bakma:
             if (isLastQueryBaBs && File.Exists(FileHelper.GetRoamingAddress(baBsLayoutFileName)))
             {
@@ -458,7 +458,7 @@ namespace Mutabakat
             // each one back into its DataRow.
             foreach (int i in gwGiden.GetSelectedRows())
             {
-                DataRow dr = (DataRow)gwGiden.GetDataRow(i);
+                DataRow dr = gwGiden.GetDataRow(i);
 
                 try
                 {
@@ -523,7 +523,7 @@ namespace Mutabakat
         {
             try
             {
-                DataRow row = (DataRow)gwGiden.GetDataRow(i);
+                DataRow row = gwGiden.GetDataRow(i);
 
                 string CariKodu = row["CariKodu"].ToString();
                 string CariUnvani = row["CariAdi"].ToString();
@@ -582,7 +582,7 @@ namespace Mutabakat
                     // column is used, filtered by the announcement code; otherwise CARI_EMAIL is
                     // used. The parameter added further down depends on the same setting and must
                     // stay in step with this query.
-                    if (bool.Parse(_eSessions.txtMailIletisimden.ToString()))
+                    if (_eSessions.txtMailIletisimden)
                     {
                         _q = "select [EMAIL] AS AtilacakMail FROM [_Lannezo_Mutabakat_CariMailBilgileri] WHERE [CARI_KOD] = @CARI_KOD AND [DUYURU_KOD] = @DUYURU_KOD";
                     }
@@ -595,7 +595,7 @@ namespace Mutabakat
 
                     oKomut.Parameters.Add("@CARI_KOD", SqlDbType.VarChar, 50);
                     oKomut.Parameters["@CARI_KOD"].Value = CariKodu;
-                    if (bool.Parse(_eSessions.txtMailIletisimden.ToString()))
+                    if (_eSessions.txtMailIletisimden)
                     {
                         oKomut.Parameters.Add("@DUYURU_KOD", SqlDbType.VarChar, 50);
                         oKomut.Parameters["@DUYURU_KOD"].Value = _eSessions.txtIletisimDuyuruKodu;
@@ -700,7 +700,7 @@ namespace Mutabakat
 
                     // When txtCanli is false, the mail is fully built but never sent, and nothing
                     // goes to the error list, so a test run looks like a successful one.
-                    if (bool.Parse(_eSessions.txtCanli.ToString()))
+                    if (_eSessions.txtCanli)
                     {
                         SmtpServer.Send(mail);
                     }
@@ -735,9 +735,9 @@ namespace Mutabakat
             {
                 oBaglanti = new SqlConnection(_eSessions.ConnectionString.Replace("Initial Catalog=NETSIS", "Initial Catalog=" + _eSessions.Sirket));
                 oBaglanti.Open();
-                string _q = "select [CARI_EMAIL] AS AtilacakMail FROM [_Lannezo_Mutabakat_CariMailBilgileri] WHERE [CARI_KOD] = dbo.TRK(@CARI_KOD)";
+                string _q;
 
-                if (bool.Parse(_eSessions.txtMailIletisimden.ToString()))
+                if (_eSessions.txtMailIletisimden)
                 {
                     _q = "select [EMAIL] AS AtilacakMail FROM [_Lannezo_Mutabakat_CariMailBilgileri] WHERE [CARI_KOD] = dbo.TRK(@CARI_KOD) AND [DUYURU_KOD] = @DUYURU_KOD";
                 }
@@ -749,7 +749,7 @@ namespace Mutabakat
                 oKomut = new SqlCommand(_q);
 
                 oKomut.Connection = oBaglanti;
-                if (bool.Parse(_eSessions.txtMailIletisimden.ToString()))
+                if (_eSessions.txtMailIletisimden)
                 {
                     oKomut.Parameters.Add("@CARI_KOD", SqlDbType.VarChar, 50);
                     oKomut.Parameters["@CARI_KOD"].Value = TrkHelper.ReplaceToSqlChar(carikod);
@@ -803,7 +803,7 @@ namespace Mutabakat
         {
             try
             {
-                DataRow row = (DataRow)gwGiden.GetDataRow(i);
+                DataRow row = gwGiden.GetDataRow(i);
 
                 string CariKodu = row["CariKodu"].ToString();
                 string CariAdi = row["CariAdi"].ToString();
@@ -875,7 +875,7 @@ namespace Mutabakat
                     oBaglanti.Open();
                     string _q;
 
-                    if (bool.Parse(_eSessions.txtMailIletisimden.ToString()))
+                    if (_eSessions.txtMailIletisimden)
                     {
                         _q = "select [EMAIL] AS AtilacakMail FROM [_Lannezo_Mutabakat_CariMailBilgileri] WHERE [CARI_KOD] = @CARI_KOD AND [DUYURU_KOD] = @DUYURU_KOD";
                     }
@@ -888,7 +888,7 @@ namespace Mutabakat
 
                     oKomut.Parameters.Add("@CARI_KOD", SqlDbType.VarChar, 50);
                     oKomut.Parameters["@CARI_KOD"].Value = CariKodu;
-                    if (bool.Parse(_eSessions.txtMailIletisimden.ToString()))
+                    if (_eSessions.txtMailIletisimden)
                     {
                         oKomut.Parameters.Add("@DUYURU_KOD", SqlDbType.VarChar, 50);
                         oKomut.Parameters["@DUYURU_KOD"].Value = _eSessions.txtIletisimDuyuruKodu;
@@ -980,7 +980,7 @@ namespace Mutabakat
                                 mail.Headers.Add("Disposition-Notification-To", mailAdresi.Trim());
                     }
 
-                    if (bool.Parse(_eSessions.txtCanli.ToString()))
+                    if (_eSessions.txtCanli)
                     {
                         SmtpServer.Send(mail);
                     }
@@ -1343,8 +1343,7 @@ namespace Mutabakat
         /// </summary>
         private void HataListesineEkle(string carikod, string cariad, string hata)
         {
-            DataRow dr = null;
-            dr = dt.NewRow();
+            DataRow dr = dt.NewRow();
 
             dr["CariKodu"] = carikod;
             dr["CariAdi"] = cariad;
@@ -1402,8 +1401,7 @@ namespace Mutabakat
 
                 if (kaydet.ShowDialog() == DialogResult.OK)
                 {
-                    var xlsExportOptions = new XlsExportOptions { SheetName = "Gönderilen Mutabakatlar (" + DateTime.Now.ToString("yyyyMMdd-HHmmssfff") + ")" };
-                    XlsExportOptions opt = xlsExportOptions;
+                    XlsExportOptions opt = new XlsExportOptions { SheetName = "Gönderilen Mutabakatlar (" + DateTime.Now.ToString("yyyyMMdd-HHmmssfff") + ")" };
 
                     // This also resizes the on-screen columns. The new widths are saved with the
                     // layout on the next query or on close.

@@ -147,8 +147,7 @@ namespace Mutabakat
                 }
                 // Columns are mapped to grd_GonderilmisMutabakatlar by name, so the SQL aliases
                 // are the model's property names (CariAdres, CarIl, CariFax and so on).
-                var gcData = dt.ToList<grd_GonderilmisMutabakatlar>();
-                gcGiden.DataSource = gcData;
+                gcGiden.DataSource = dt.ToList<grd_GonderilmisMutabakatlar>();
             }
             // A saved layout takes precedence over everything below. The defaults only apply on
             // first use or after Gridi Sıfırla.
@@ -354,12 +353,10 @@ namespace Mutabakat
 
         /// <summary>
         /// Checks run in order and stop at the first failure, which shows its own message.
-        /// bool.Parse throws when txtCanli is not "True" or "False"; in btnMail_Click that
-        /// exception goes to the catch block.
         /// </summary>
         private bool MailGonderimKontrol()
         {
-            if (!bool.Parse(_eSessions.txtCanli.ToString()))
+            if (!_eSessions.txtCanli)
             {
                 UIClass.MesajGoster("Mail gönderim aktif değil, gönderilemedi", "Uyarı", SystemIcons.Information);
                 return false;
@@ -478,7 +475,7 @@ namespace Mutabakat
                 }
                 else
                 {
-                    UIClass.MesajGoster($"Tekrar gönderme işlemi başarılı bir şekilde tamamlanmıştır.", "Mail gönderim işlemi", SystemIcons.Information);
+                    UIClass.MesajGoster("Tekrar gönderme işlemi başarılı bir şekilde tamamlanmıştır.", "Mail gönderim işlemi", SystemIcons.Information);
                 }
                 UIClass.LoadingPanel(false);
             }

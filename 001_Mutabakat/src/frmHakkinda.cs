@@ -32,7 +32,7 @@ namespace Mutabakat
             {
                 btnLisansAl.Enabled = false;
             }
-            label1.Text = label1.Text + Application.ProductVersion.ToString();
+            label1.Text = label1.Text + Application.ProductVersion;
         }
 
         private void UpdateControl()

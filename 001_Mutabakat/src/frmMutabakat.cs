@@ -64,7 +64,7 @@ namespace Mutabakat
             try
             {
                 var cariKod = Methods.GetCariKod();
-                bsiVersiyon.Caption += Application.ProductVersion.ToString();
+                bsiVersiyon.Caption += Application.ProductVersion;
                 bsi_LisansCarisi.Caption = "Lisans Carisi: " + cariKod;
 
                 if (!string.IsNullOrWhiteSpace(cariKod))

@@ -48,7 +48,7 @@ namespace Mutabakat
 
             // The saved company is restored only while it is still in SIRKETLER30; otherwise the
             // lookup keeps showing its NullText.
-            if (!(String.IsNullOrEmpty(_eSessions.Sirket) == true) && cmbSirket.Properties.GetDataSourceRowByKeyValue(_eSessions.Sirket) != null)
+            if (!string.IsNullOrEmpty(_eSessions.Sirket) && cmbSirket.Properties.GetDataSourceRowByKeyValue(_eSessions.Sirket) != null)
             {
                 cmbSirket.EditValue = _eSessions.Sirket;
             }

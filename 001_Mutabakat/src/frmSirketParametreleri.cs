@@ -28,7 +28,7 @@ namespace Mutabakat
             // text. Contains is case-sensitive, so "@cari_kod" fails this check.
             if (ce_DovizliTabloKullan.Checked && !string.IsNullOrWhiteSpace(txt_DovizliTabloFiltresi.Text))
             {
-                if (!txt_DovizliTabloFiltresi.Text.ToString().Contains("@CARI_KOD"))
+                if (!txt_DovizliTabloFiltresi.Text.Contains("@CARI_KOD"))
                 {
                     xtraTabControl1.SelectedTabPage = tp_CariHesap;
                     txt_DovizliTabloFiltresi.Focus();
@@ -81,7 +81,7 @@ namespace Mutabakat
                 // commas. Each must pass IsMail.
                 if (!txtCevapMailHesapAdi.Text.IsMail(','))
                 {
-                    MessageBox.Show($"Lütfen bildirimin gönderilemesini istediğiniz mail adres(ler)inizi kontrol ediniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Lütfen bildirimin gönderilemesini istediğiniz mail adres(ler)inizi kontrol ediniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     xtraTabControl1.SelectedTabPage = tp_ProgramTanimlari;
                     txtCevapMailHesapAdi.Focus();
                     return;
@@ -91,7 +91,7 @@ namespace Mutabakat
             // The copy address is optional. It is validated only when it has text.
             if (!string.IsNullOrWhiteSpace(txtIkinciMailHesapAdi.Text) && !txtIkinciMailHesapAdi.Text.IsMail(','))
             {
-                MessageBox.Show($"Lütfen ikinci mail adres(ler)inizi kontrol ediniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Lütfen ikinci mail adres(ler)inizi kontrol ediniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 xtraTabControl1.SelectedTabPage = tp_ProgramTanimlari;
                 txtIkinciMailHesapAdi.Focus();
                 return;

@@ -131,12 +131,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SeparatorControl : Control
-    {
-        public SeparatorControl() { Height = 10; }
-        protected override void OnPaint(PaintEventArgs e) => e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2);
-    }
-
     public class XtraMessageShowingArgs : EventArgs
     {
         public XtraMessageShowingArgs(Form form) { Form = form; }

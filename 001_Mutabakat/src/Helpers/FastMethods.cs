@@ -143,11 +143,7 @@ namespace Mutabakat.Helpers
         {
             // Only one parameter column is handled, and the result of ParametreCreate is returned
             // unchanged.
-            var result = false;
-            result = ParametreCreate(ParametreList.ce_BagliCarileriTekGoster);
-            if (!result)
-                return result;
-            return result;
+            return ParametreCreate(ParametreList.ce_BagliCarileriTekGoster);
         }
 
         public static bool ParametreCreate(ParametreList parametre)
@@ -273,9 +269,8 @@ namespace Mutabakat.Helpers
                 adapter.Fill(dataTable);
                 return dataTable;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var hata = ex.Message;
                 // Any error returns an empty table, so a failure looks the same to callers as an
                 // account with no movements.
                 return new DataTable();
@@ -311,9 +306,9 @@ namespace Mutabakat.Helpers
                 // Sifirlar is 0 by default, 1 when zero balances are wanted, and 2 when only
                 // accounts active in the last months are wanted. The second check runs last, so
                 // with both flags set the value is 2.
-                if (Convert.ToBoolean(_eSessions.txtCaharSifirBakiyeler.ToString()))
+                if (_eSessions.txtCaharSifirBakiyeler)
                     sifirlar = 1;
-                if (Convert.ToBoolean(_eSessions.txtCaharSonAyIslemGorenler.ToString()))
+                if (_eSessions.txtCaharSonAyIslemGorenler)
                     sifirlar = 2;
                 var kacAy = _eSessions.txtKacAy;
                 // The month count is capped at the base date's month number, so the period never
@@ -347,9 +342,8 @@ namespace Mutabakat.Helpers
                 adapter.Fill(dataTable);
                 return dataTable;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var hata = ex.Message;
                 return new DataTable();
             }
             finally
@@ -432,9 +426,8 @@ namespace Mutabakat.Helpers
                 adapter.Fill(dataTable);
                 return dataTable;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var hata = ex.Message;
                 return new DataTable();
             }
             finally
@@ -602,7 +595,7 @@ namespace Mutabakat.Helpers
                 // Contact mode takes the contact address, EMAIL, from rows whose DUYURU_KOD equals
                 // the configured code. There is no DISTINCT here, so one account can yield several
                 // pairs and the same pair can repeat.
-                if (Convert.ToBoolean(_eSessions.txtMailIletisimden.ToString()))
+                if (_eSessions.txtMailIletisimden)
                 {
                     strSql =
                         "select [CARI_KOD] CariKod, [EMAIL] AS AtilacakMail FROM [_Lannezo_Mutabakat_CariMailBilgileri] WHERE [DUYURU_KOD] = @DUYURU_KOD";
@@ -610,7 +603,7 @@ namespace Mutabakat.Helpers
                 var cmd = new SqlCommand(strSql, con); //SqlCOmmand nesnesi oluşturuluyor
                 // This check reads the same flag as the one above, so the parameter is added
                 // exactly when the query text uses it.
-                if (Convert.ToBoolean(_eSessions.txtMailIletisimden.ToString()))
+                if (_eSessions.txtMailIletisimden)
                 {
                     cmd.Parameters.Add("@DUYURU_KOD", SqlDbType.VarChar, 50);
                     cmd.Parameters["@DUYURU_KOD"].Value = _eSessions.txtIletisimDuyuruKodu;
@@ -743,10 +736,9 @@ namespace Mutabakat.Helpers
 
                 checkLog =
                     new SqlCommand(
-                        $"IF NOT EXISTS (SELECT TOP 1 1 FROM sys.columns WHERE object_id = OBJECT_ID(N'[dbo].[_Lannezo_Mutabakat_Log]') AND name = '{"dizaynHtmlKodu"}') BEGIN ALTER TABLE _Lannezo_Mutabakat_Log ADD {"dizaynHtmlKodu"} NVARCHAR(MAX) NULL DEFAULT('') END",
+                        $"IF NOT EXISTS (SELECT TOP 1 1 FROM sys.columns WHERE object_id = OBJECT_ID(N'[dbo].[_Lannezo_Mutabakat_Log]') AND name = 'dizaynHtmlKodu') BEGIN ALTER TABLE _Lannezo_Mutabakat_Log ADD dizaynHtmlKodu NVARCHAR(MAX) NULL DEFAULT('') END",
                         con);
                 checkLog.ExecuteNonQuery();
-                checkLog.Dispose();
                 checkLog.Dispose();
 
 
@@ -2134,8 +2126,7 @@ namespace Mutabakat.Helpers
                     _eSessions.txt_DovizliTabloFiltresi = string.Empty;
                     _eSessions.ce_BildirimMailiOnay = false;
                     _eSessions.ce_BildirimMailEkineOnay = false;
-                    var defaultValueBagliCariKullan = ParametreList.ce_BagliCarileriTekGoster.GetEnumDefaultValue();
-                    _eSessions.ce_BagliCarileriTekGoster = defaultValueBagliCariKullan.ToBool();
+                    _eSessions.ce_BagliCarileriTekGoster = ParametreList.ce_BagliCarileriTekGoster.GetEnumDefaultValue().ToBool();
                 }
 
                 if (!rwParameter.IsClosed) rwParameter.Dispose();
