@@ -34,7 +34,7 @@ namespace Mutabakat
                 User user = (User)gwKullanicilar.GetRow(rows[0]);
 
                 // Only type 1 is protected, so a user whose type is null can still be deleted.
-                if (user.UserTypeId == 1)
+                if (user.UserTypeId == (int)UserTypes.Admin)
                 {
                     MessageBox.Show("Admin kullanıcısı silinemez!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }

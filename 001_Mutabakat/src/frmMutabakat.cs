@@ -85,7 +85,7 @@ namespace Mutabakat
                 barStaticItem3.Caption = "";
 
                 barStaticItem4.Caption = "Kullanıcı : " + Program.User.UserName;
-                barStaticItem5.Caption = "Kullanıcı Tipi : " + (Program.User.UserTypeId == 1 ? "Admin" :
+                barStaticItem5.Caption = "Kullanıcı Tipi : " + (Program.User.UserTypeId == (int)UserTypes.Admin ? "Admin" :
                                             "Normal Kullanıcı");
 
                 if (HepAdminKal)
@@ -182,7 +182,7 @@ namespace Mutabakat
 
                 frmMutabakatGirisShow();
 
-                if (HepAdminKal || (Program.User != null && Program.User.UserTypeId != 1))
+                if (HepAdminKal || (Program.User != null && Program.User.UserTypeId != (int)UserTypes.Admin))
                 {
                     rbbnKullaniciYonetimi.Visible = false;
                     GroupKullaniciYonetimi.Visible = false;
@@ -416,7 +416,7 @@ namespace Mutabakat
                     Program.User = new User
                     {
                         UserName = "admin",
-                        UserTypeId = 1
+                        UserTypeId = (int)UserTypes.Admin
                     };
 
                     return;

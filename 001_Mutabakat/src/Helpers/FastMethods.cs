@@ -1749,7 +1749,7 @@ namespace Mutabakat.Helpers
                     // it.
                     checkLog.Parameters.Add("@PasswordEnc", SqlDbType.NVarChar, 200).Value =
                         Extensions.Sifrele("admin");
-                    checkLog.Parameters.Add("@UserType", SqlDbType.Int).Value = 1;
+                    checkLog.Parameters.Add("@UserType", SqlDbType.Int).Value = (int)UserTypes.Admin;
                     checkLog.ExecuteNonQuery();
                     checkLog.Dispose();
                     IsUserTableRenewed = true;
