@@ -39,8 +39,6 @@ namespace Mutabakat
             cmd.Parameters.AddWithValue("@Guid", logGuid.ToString());
             cmd.Parameters.AddWithValue("@Durumu", MutabakatGonderimTipi.MailGonderilecek.GetEnumDescription());
             cmd.ExecuteNonQuery();
-            cmd.Dispose();
-            cnn.Dispose();
         }
 
         /// <summary>

@@ -46,8 +46,6 @@ namespace Mutabakat
             cmbCari.Properties.DataSource = dtCariler;
             cmbCari.Properties.ValueMember = "CariKodu";
             cmbCari.Properties.DisplayMember = "CARI_ISIM";
-            cmd.Dispose();
-            cn.Dispose();
         }
 
         private void btnGetir_Click(object sender, EventArgs e)
@@ -148,9 +146,6 @@ namespace Mutabakat
             }
             
             gcListe.RefreshDataSource();
-
-            cmd.Dispose();
-            cn.Dispose();
         }
 
         private void btnKapat_Click(object sender, EventArgs e)

@@ -152,7 +152,6 @@ namespace Mutabakat
                 }
                 sqlDataReader.Dispose();
                 sqlCommand.Dispose();
-                sqlConnection.Dispose();
             }
             catch (Exception ex)
             {

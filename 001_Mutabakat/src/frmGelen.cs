@@ -58,8 +58,6 @@ namespace Mutabakat
             lookGrupKod.Properties.DataSource = dt;
             lookGrupKod.Properties.ValueMember = "GrupKod";
             lookGrupKod.Properties.DisplayMember = "GrupIsim";
-            cmd.Dispose();
-            gCon.Dispose();
         }
         public void Kod1Yukle()
         {
@@ -72,8 +70,6 @@ namespace Mutabakat
             lookKod1.Properties.DataSource = dt;
             lookKod1.Properties.ValueMember = "GrupKod";
             lookKod1.Properties.DisplayMember = "GrupIsim";
-            cmd.Dispose();
-            gCon.Dispose();
         }
         public void Kod2Yukle()
         {
@@ -88,8 +84,6 @@ namespace Mutabakat
             lookKod2.Properties.DataSource = dt;
             lookKod2.Properties.ValueMember = "GrupKod";
             lookKod2.Properties.DisplayMember = "GrupIsim";
-            cmd.Dispose();
-            gCon.Dispose();
         }
         public void Kod3Yukle()
         {
@@ -104,8 +98,6 @@ namespace Mutabakat
             lookKod3.Properties.DataSource = dt;
             lookKod3.Properties.ValueMember = "GrupKod";
             lookKod3.Properties.DisplayMember = "GrupIsim";
-            cmd.Dispose();
-            gCon.Dispose();
         }
         public void Kod4Yukle()
         {
@@ -119,8 +111,6 @@ namespace Mutabakat
             lookKod4.Properties.DataSource = dt;
             lookKod4.Properties.ValueMember = "GrupKod";
             lookKod4.Properties.DisplayMember = "GrupIsim";
-            cmd.Dispose();
-            gCon.Dispose();
         }
         public void Kod5Yukle()
         {
@@ -136,8 +126,6 @@ namespace Mutabakat
 
             lookKod5.Properties.ValueMember = "GrupKod";
             lookKod5.Properties.DisplayMember = "GrupIsim";
-            cmd.Dispose();
-            gCon.Dispose();
         }
         #endregion
         private void btnGetir_Click(object sender, EventArgs e)
@@ -315,8 +303,6 @@ namespace Mutabakat
                 gwGelen.OptionsView.ShowFooter = true;
             }
             gcGelen.RefreshDataSource();
-            cmd.Dispose();
-            gCon.Dispose();
         }
 
         private void btnMail_Click(object sender, EventArgs e)

@@ -112,9 +112,6 @@ namespace Mutabakat
             lookGrupKod.Properties.DataSource = dt;
             lookGrupKod.Properties.ValueMember = "GrupKod";
             lookGrupKod.Properties.DisplayMember = "GrupIsim";
-
-            command.Dispose();
-            baglanti.Dispose();
         }
         public void Kod1Yukle()
         {
@@ -130,9 +127,6 @@ namespace Mutabakat
             lookKod1.Properties.DataSource = dt;
             lookKod1.Properties.ValueMember = "GrupKod";
             lookKod1.Properties.DisplayMember = "GrupIsim";
-
-            command.Dispose();
-            baglanti.Dispose();
         }
 
         public void Kod2Yukle()
@@ -149,9 +143,6 @@ namespace Mutabakat
             lookKod2.Properties.DataSource = dt;
             lookKod2.Properties.ValueMember = "GrupKod";
             lookKod2.Properties.DisplayMember = "GrupIsim";
-
-            command.Dispose();
-            baglanti.Dispose();
         }
 
         public void Kod3Yukle()
@@ -168,9 +159,6 @@ namespace Mutabakat
             lookKod3.Properties.DataSource = dt;
             lookKod3.Properties.ValueMember = "GrupKod";
             lookKod3.Properties.DisplayMember = "GrupIsim";
-
-            command.Dispose();
-            baglanti.Dispose();
         }
         public void Kod4Yukle()
         {
@@ -186,9 +174,6 @@ namespace Mutabakat
             lookKod4.Properties.DataSource = dt;
             lookKod4.Properties.ValueMember = "GrupKod";
             lookKod4.Properties.DisplayMember = "GrupIsim";
-
-            command.Dispose();
-            baglanti.Dispose();
         }
         public void Kod5Yukle()
         {
@@ -204,9 +189,6 @@ namespace Mutabakat
             lookKod5.Properties.DataSource = dt;
             lookKod5.Properties.ValueMember = "GrupKod";
             lookKod5.Properties.DisplayMember = "GrupIsim";
-
-            command.Dispose();
-            baglanti.Dispose();
         }
 
         /// <summary>
@@ -420,8 +402,6 @@ namespace Mutabakat
 
             }
             gcGiden.RefreshDataSource();
-            command.Dispose();
-            baglanti.Dispose();
         }
 
         private void btnKapat_Click(object sender, EventArgs e)

@@ -251,9 +251,6 @@ namespace Mutabakat
             lookGrupKod.Properties.DataSource = dtSource;
             lookGrupKod.Properties.ValueMember = "GrupKod";
             lookGrupKod.Properties.DisplayMember = "GrupIsim";
-
-            cmd.Dispose();
-            conn.Dispose();
         }
 
         public void Kod1Yukle()
@@ -267,9 +264,6 @@ namespace Mutabakat
             lookKod1.Properties.DataSource = dtSource;
             lookKod1.Properties.ValueMember = "GrupKod";
             lookKod1.Properties.DisplayMember = "GrupIsim";
-
-            cmd.Dispose();
-            conn.Dispose();
         }
 
         public void Kod2Yukle()
@@ -283,9 +277,6 @@ namespace Mutabakat
             lookKod2.Properties.DataSource = dtSource;
             lookKod2.Properties.ValueMember = "GrupKod";
             lookKod2.Properties.DisplayMember = "GrupIsim";
-
-            cmd.Dispose();
-            conn.Dispose();
         }
 
         public void Kod3Yukle()
@@ -299,9 +290,6 @@ namespace Mutabakat
             lookKod3.Properties.DataSource = dtSource;
             lookKod3.Properties.ValueMember = "GrupKod";
             lookKod3.Properties.DisplayMember = "GrupIsim";
-
-            cmd.Dispose();
-            conn.Dispose();
         }
 
         public void Kod4Yukle()
@@ -315,9 +303,6 @@ namespace Mutabakat
             lookKod4.Properties.DataSource = dtSource;
             lookKod4.Properties.ValueMember = "GrupKod";
             lookKod4.Properties.DisplayMember = "GrupIsim";
-
-            cmd.Dispose();
-            conn.Dispose();
         }
 
         public void Kod5Yukle()
@@ -331,10 +316,6 @@ namespace Mutabakat
             lookKod5.Properties.DataSource = dtSource;
             lookKod5.Properties.ValueMember = "GrupKod";
             lookKod5.Properties.DisplayMember = "GrupIsim";
-
-
-            cmd.Dispose();
-            conn.Dispose();
         }
 
         /// <summary>

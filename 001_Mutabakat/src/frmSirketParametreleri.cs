@@ -538,7 +538,6 @@ namespace Mutabakat
                 dataReader.Dispose();
 
                 sqlcomm.Dispose();
-                connection.Dispose();
 
                 // This mirrors the enabled state for the loaded zero-balance flag. Only these two
                 // editors are switched, and the checkbox value is left as loaded.

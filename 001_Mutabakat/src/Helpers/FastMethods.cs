@@ -91,7 +91,6 @@ namespace Mutabakat.Helpers
                         cmd.ExecuteNonQuery();
                         cmd.Dispose();
                     }
-                    con.Close();
                 }
                 return true;
             }
@@ -183,7 +182,6 @@ namespace Mutabakat.Helpers
                             $" END ",
                             con);
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 return true;
             }
@@ -382,7 +380,6 @@ namespace Mutabakat.Helpers
                     {
                         cariKodlari.Add(Convert.ToString(oku["CARI_KOD"]));
                     }
-                    baglan.Close();
                 }
                 return cariKodlari;
             }
@@ -565,7 +562,6 @@ namespace Mutabakat.Helpers
                         Convert.ToInt16(_eSessions.ceMerkezSubeOlarakCalis);
                     var reader = cmd.ExecuteReader();
                     dataTable.Load(reader);
-                    connection.Close();
                 }
             }
             catch (Exception e)
@@ -622,7 +618,6 @@ namespace Mutabakat.Helpers
                 }
                 cmd.Dispose();
                 rw.Dispose();
-                con.Close();
                 return liste;
             }
             catch
@@ -2131,7 +2126,6 @@ namespace Mutabakat.Helpers
 
                 if (!rwParameter.IsClosed) rwParameter.Dispose();
                 cmdParameter.Dispose();
-                con.Dispose();
             }
             catch (Exception ex)
             {
@@ -2192,7 +2186,6 @@ namespace Mutabakat.Helpers
                 cmd.Parameters["@SubeKodu"].Value = subeKodu;
                 var cnt = (int)cmd.ExecuteScalar();
                 cmd.Dispose();
-                con.Dispose();
                 return cnt;
             }
             catch (Exception)
