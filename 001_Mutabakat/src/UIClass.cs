@@ -3,14 +3,12 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraSplashScreen;
 using System.Threading;
 using DevExpress.Utils;
-using DevExpress.Data.Filtering;
 
 namespace Mutabakat
 {

@@ -85,11 +85,6 @@ namespace DevExpress.Utils
 }
 
 namespace DevExpress.Data { public enum SummaryItemType { None, Count } }
-namespace DevExpress.Data.Filtering { public class FilteringPlaceholder { } }
-namespace DevExpress.Skins { public class SkinsPlaceholder { } }
-namespace DevExpress.XtraBars.Ribbon.Gallery { public class GalleryPlaceholder { } }
-namespace DevExpress.XtraEditors.DXErrorProvider { public class ErrorProviderPlaceholder { } }
-namespace DevExpress.XtraGrid.Views.Layout { public class LayoutViewPlaceholder { } }
 
 namespace DevExpress.LookAndFeel
 {
