@@ -47,7 +47,7 @@ namespace Mutabakat
         /// </summary>
         public string Faks { get; set; }
         /// <summary>
-        /// Alacak Bakyei
+        /// Alacak Bakiye
         /// </summary>
         public decimal AlacakBakiye { get; set; }
 

@@ -161,7 +161,7 @@ namespace Mutabakat
             // Gönderim Durumu Filtresi
             cmbGonderimDurumu.EditValue = "Tümü";
 
-            // Gönderim Tüpü Filtresi
+            // Gönderim Tipi Filtresi
             cmbMutabakatTipi.EditValue = "Tümü";
 
             // Mutabakat Dönem Filtresi

@@ -54,7 +54,7 @@ namespace Mutabakat
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
-            this.btnMailExcell = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMailExcel = new DevExpress.XtraEditors.SimpleButton();
             this.btnMailKapat = new DevExpress.XtraEditors.SimpleButton();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -345,7 +345,7 @@ namespace Mutabakat
             // panelControl1
             // 
             this.panelControl1.Controls.Add(this.labelControl9);
-            this.panelControl1.Controls.Add(this.btnMailExcell);
+            this.panelControl1.Controls.Add(this.btnMailExcel);
             this.panelControl1.Controls.Add(this.btnMailKapat);
             this.panelControl1.Controls.Add(this.gridControl1);
             this.panelControl1.Location = new System.Drawing.Point(332, 6);
@@ -364,13 +364,13 @@ namespace Mutabakat
             this.labelControl9.TabIndex = 2;
             this.labelControl9.Text = "Hata Raporu";
             // 
-            // btnMailExcell
+            // btnMailExcel
             // 
-            this.btnMailExcell.Location = new System.Drawing.Point(268, 259);
-            this.btnMailExcell.Name = "btnMailExcell";
-            this.btnMailExcell.Size = new System.Drawing.Size(99, 23);
-            this.btnMailExcell.TabIndex = 1;
-            this.btnMailExcell.Text = "Excell\'e Gönder";
+            this.btnMailExcel.Location = new System.Drawing.Point(268, 259);
+            this.btnMailExcel.Name = "btnMailExcel";
+            this.btnMailExcel.Size = new System.Drawing.Size(99, 23);
+            this.btnMailExcel.TabIndex = 1;
+            this.btnMailExcel.Text = "Excell\'e Gönder";
             // 
             // btnMailKapat
             // 
@@ -533,7 +533,7 @@ namespace Mutabakat
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl9;
-        private DevExpress.XtraEditors.SimpleButton btnMailExcell;
+        private DevExpress.XtraEditors.SimpleButton btnMailExcel;
         private DevExpress.XtraEditors.SimpleButton btnMailKapat;
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;

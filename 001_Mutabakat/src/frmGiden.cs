@@ -26,7 +26,6 @@ namespace Mutabakat
         /// </summary>
         private const string cariHesapLayoutFileName = "lytGidenCarHesap.xml";
         private const string baBsLayoutFileName = "lytGidenBaBs.xml";
-        const string mailRegex = @"^[a-zA-Z0-9.!#$%&’*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\.[a-zA-Z0-9-]+)*$";
         #endregion
 
         #region Public Variables
