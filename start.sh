@@ -13,6 +13,6 @@ mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe --port 1433 --data "$DATA/sql
 mono stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe --port 8733 & PIDS+=($!)
 /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$DATA/mail" & PIDS+=($!)
 sleep 2
-cd 001_Mutabakat/bin/Debug/net48
+cd Mutabakat/bin/Debug/net48
 export LANG=${MUTABAKAT_LANG:-tr_TR.UTF-8}  # Turkish settings, as on the users' machines
 if [ -n "${DISPLAY:-}" ]; then mono Mutabakat.exe; else xvfb-run -a -s "-screen 0 1280x1024x24" mono Mutabakat.exe; fi
