@@ -89,7 +89,6 @@ namespace Mutabakat
             // 
             // btnSirketBaglan
             // 
-            this.btnSirketBaglan.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSirketBaglan.ImageUri.Uri = "Apply;Size16x16";
             this.btnSirketBaglan.Location = new System.Drawing.Point(232, 100);
             this.btnSirketBaglan.Name = "btnSirketBaglan";

@@ -113,8 +113,7 @@ namespace Mutabakat
 
         private void btnSirketBaglan_Click(object sender, EventArgs e)
         {
-            // The button's DialogResult is OK, so it is reset to None to keep the dialog open.
-            // Text equals NullText while nothing is chosen.
+            // Text equals NullText while nothing is chosen; returning keeps the dialog open.
             if (cmbSirket.Text == "[Şirket Seçin]")
             {
                 this.DialogResult = DialogResult.None;
@@ -147,7 +146,7 @@ namespace Mutabakat
                         "\nBaşlangıç için hesap bilgileri:\n\nKullanıcı Adı: admin\nŞifre: admin\n\nBu bilgileri ve diğer kullanıcı bilgilerini üst veya sol menüden \"Kullanıcı Yönetimi\" ekranından düzenleyebilirsiniz.",
                         "Kullanıcı Girişi Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                this.Close();
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

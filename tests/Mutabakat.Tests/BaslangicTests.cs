@@ -48,6 +48,44 @@ namespace Mutabakat.Tests
         }
 
         [Fact]
+        public void SirketSecilmedenBaglanPencereyiKapatmazSecilinceOkDoner()
+        {
+            _eSessions.Sirket = "";
+            var adim = 0;
+            var secilmedenAcikKaldi = false;
+            try
+            {
+                using (var form = new frmSirketAyarla())
+                using (var zamanlayici = new Timer { Interval = 100 })
+                {
+                    var baglan = (Button)form.AcceptButton;
+                    zamanlayici.Tick += (s, e) =>
+                    {
+                        if (!form.Visible) return;
+                        adim++;
+                        if (adim == 1) baglan.PerformClick();
+                        else if (adim == 2)
+                        {
+                            secilmedenAcikKaldi = true;
+                            form.cmbSirket.EditValue = TestOrtami.Sirket;
+                            baglan.PerformClick();
+                        }
+                        else if (adim > 50) form.Close();
+                    };
+                    zamanlayici.Start();
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                }
+                Assert.True(secilmedenAcikKaldi);
+                Assert.Equal(TestOrtami.Sirket, _eSessions.Sirket);
+                Assert.Equal(0, _eSessions.SubeKodu);
+            }
+            finally
+            {
+                SirketOrtami.SirketSec(0);
+            }
+        }
+
+        [Fact]
         public void KullaniciGirisiKabulVeRedEdilir()
         {
             var dokuman = new XmlDocument();
